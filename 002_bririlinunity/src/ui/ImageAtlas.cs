@@ -126,9 +126,9 @@ using UnityEngine;
 			}
 			ImageAtlas a = new ImageAtlas();
 			a.imgAtlas_ = ( Image )IApplication.GetCurrentApp().RunOnUiThread( delegate() {
-				Texture2D afm = new Texture2D( width, height, format, false );
+				Texture2D afm = new Texture2D( width, height, ( TextureFormat )format, false );
 				afm.wrapMode = TextureWrapMode.Clamp;
-				afm.filterMode = filterMode;
+				afm.filterMode = ( FilterMode )filterMode;
 				return new Image( afm );
 			}, true );
 			a.imgAtlas_.Clear( Graphics.GetColorOfRGB( 0, 0, 0, 0 ) );
@@ -355,7 +355,7 @@ using UnityEngine;
 			if ( height == 0 ) {
 				height = image.GetHeight();
 			}
-			Image.AlphaType alphaType = image.GetAlphaType();
+			int alphaType = image.GetAlphaType();
 			AtlasRegion region = new AtlasRegion( this );
 			region.Image = image;
 			region.Width = width;
@@ -391,6 +391,7 @@ using UnityEngine;
 					if ( region.Image.image_ != null ) {
 						region.Image.Release();
 					}
+					this.RegistBSP( region );
 					return;
 				}
 			}

@@ -111,6 +111,51 @@ namespace bririlin.unity.m3d4.util3d
          */
         public void Invert()
         {
+            // Gauss-Jordan elimination with partial pivoting on [M | I]
+            float[] a = new float[16];
+            float[] inv = new float[16];
+            JSystem.Arraycopy(mtx_, 0, a, 0, 16);
+            JSystem.Arraycopy(identityMatrix_, 0, inv, 0, 16);
+            for (int c = 0; c < 4; c++)
+            {
+                int pivot = c;
+                for (int r = c + 1; r < 4; r++)
+                {
+                    if (Math.Abs(a[r * 4 + c]) > Math.Abs(a[pivot * 4 + c]))
+                    {
+                        pivot = r;
+                    }
+                }
+                if (a[pivot * 4 + c] == 0)
+                {
+                    throw new ArithmeticException();
+                }
+                for (int k = 0; k < 4; k++)
+                {
+                    float t = a[c * 4 + k]; a[c * 4 + k] = a[pivot * 4 + k]; a[pivot * 4 + k] = t;
+                    t = inv[c * 4 + k]; inv[c * 4 + k] = inv[pivot * 4 + k]; inv[pivot * 4 + k] = t;
+                }
+                float d = a[c * 4 + c];
+                for (int k = 0; k < 4; k++)
+                {
+                    a[c * 4 + k] /= d;
+                    inv[c * 4 + k] /= d;
+                }
+                for (int r = 0; r < 4; r++)
+                {
+                    float f = a[r * 4 + c];
+                    if (r == c || f == 0)
+                    {
+                        continue;
+                    }
+                    for (int k = 0; k < 4; k++)
+                    {
+                        a[r * 4 + k] -= f * a[c * 4 + k];
+                        inv[r * 4 + k] -= f * inv[c * 4 + k];
+                    }
+                }
+            }
+            Set(inv);
         }
 
         /**
@@ -248,6 +293,22 @@ namespace bririlin.unity.m3d4.util3d
          */
         public void RotateQuat(float x, float y, float z, float w)
         {
+            float n = FastMath.Sqrt(x * x + y * y + z * z + w * w);
+            if (n == 0)
+            {
+                throw new ArithmeticException();
+            }
+            x /= n;
+            y /= n;
+            z /= n;
+            w /= n;
+            Transform matrix = new Transform();
+            matrix.Set(new[] {
+            1 - 2 * (y * y + z * z), 2 * (x * y - z * w), 2 * (x * z + y * w), 0,
+            2 * (x * y + z * w), 1 - 2 * (x * x + z * z), 2 * (y * z - x * w), 0,
+            2 * (x * z - y * w), 2 * (y * z + x * w), 1 - 2 * (x * x + y * y), 0,
+            0, 0, 0, 1});
+            Multiply(matrix);
         }
 
         /**
@@ -261,6 +322,7 @@ namespace bririlin.unity.m3d4.util3d
          */
         public void RotateQuat(Vector3D v, float w)
         {
+            RotateQuat(v.GetX(), v.GetY(), v.GetZ(), w);
         }
 
         /**
