@@ -144,8 +144,8 @@ public class FrameworkUiTests {
 		Assert.Same(registered, sm.Find("Test/Registered"));
 		ShaderBuilder b = new ShaderBuilder();
 		b.Init(new Graphics(0, 0, 1));
-		Shader built = b.ToShader();
-		Assert.Same(built, sm.Find(b.GetName()));
+		Assert.Equal(b.GetName(), b.ToShader().name);
+		Assert.Equal(b.GetName(), sm.Find(b.GetName()).name);	// エンジンが作ったものを見つけて覚える
 	}
 
 	[Fact]

@@ -23,77 +23,77 @@ namespace form
                     int desk = 0;
                     for (i = 0; i < KaishaZisyaMax; i++)
                     {
-                        if (this.DeskSyain[i] == -1)
+                        if (DeskSyain[i] == -1)
                         {
                             desk = i;
                             break;
                         }
                     }
-                    this.DeskSyain[desk] = syain;
-                    this.SyainMyDesk[syain] = desk;
-                    this.HumanGoalPoint[this.HumanIndex] = this.SyainMyDesk[syain];
-                    this.HumanMeetMode[this.HumanIndex] = 1;
+                    DeskSyain[desk] = syain;
+                    SyainMyDesk[syain] = desk;
+                    HumanGoalPoint[HumanIndex] = SyainMyDesk[syain];
+                    HumanMeetMode[HumanIndex] = 1;
                     j = this.Rndm(5);
                     string[] greetings = new string[] { "よろしくお願いします。がんばって働きます!!", "わぁ、夢にまでみた<0>で働けるとは!!/頑張りますので、よろしくお願いします。", "やったぁ!!ふつつかものですが、よろしくお願いします。", "ありがとうございます。私が来たからには大船に乗ったつもりでいてください。", "<0>に骨をうずめる覚悟ですので、よろしくお願いします。" };
                     if ((j == 1) || (j == 4))
                     {
-                        kaiwaText = StringUtil.Replace(MyFormBase.LT(greetings[j]), this.KaishaName);
+                        kaiwaText = StringUtil.Replace(MyFormBase.LT(greetings[j]), KaishaName);
                     }
                     else
                     {
                         kaiwaText = MyFormBase.LT(greetings[j]);
                     }
-                    int oldKoyoMax = this.KoyoListMax;
-                    int[] oldKoyoList = new int[this.KoyoList.Length];
+                    int oldKoyoMax = KoyoListMax;
+                    int[] oldKoyoList = new int[KoyoList.Length];
                     for (i = 0; i < oldKoyoMax; i++)
                     {
-                        oldKoyoList[i] = this.KoyoList[i];
+                        oldKoyoList[i] = KoyoList[i];
                     }
-                    this.KoyoListMax = 0;
+                    KoyoListMax = 0;
                     for (i = 0; i < oldKoyoMax; i++)
                     {
                         if (oldKoyoList[i] != syain)
                         {
-                            this.KoyoList[this.KoyoListMax++] = oldKoyoList[i];
+                            KoyoList[KoyoListMax++] = oldKoyoList[i];
                         }
                     }
                     int nextForm = 0;
-                    if (this.KoyoListMax > 0)
+                    if (KoyoListMax > 0)
                     {
-                        this.StatusX = 0;
-                        this.StatusY = 0;
-                        this.FormY = 0;
-                        this.FormPageNow = 2;
+                        StatusX = 0;
+                        StatusY = 0;
+                        FormY = 0;
+                        FormPageNow = 2;
                         nextForm = 0x13;
                     }
                     else
                     {
                         nextForm = 0;
                     }
-                    this.AddKaiwa(kaiwaText, nextForm, 1, 14, 4, this.SyainName[syain], (int) this.SyainFaceG[syain], (int) this.SyainBodyG[syain]);
+                    this.AddKaiwa(kaiwaText, nextForm, 1, 14, 4, SyainName[syain], (int) SyainFaceG[syain], (int) SyainBodyG[syain]);
                     return;
                 }
                 return;
             }
             if (TIndex == 2)
             {
-                this.ListMax = 0;
-                for (i = 0; i < this.GameEnabled.Length; i++)
+                ListMax = 0;
+                for (i = 0; i < GameEnabled.Length; i++)
                 {
-                    if (this.GameEnabled[i] >= 1)
+                    if (GameEnabled[i] >= 1)
                     {
-                        this.List[this.ListMax++] = i;
+                        List[ListMax++] = i;
                     }
                 }
-                for (i = 0; i < this.ListMax; i++)
+                for (i = 0; i < ListMax; i++)
                 {
                     for (j = i; j > 0; j--)
                     {
-                        if (this.GameDay[this.List[j]] > this.GameDay[this.List[j - 1]])
+                        if (GameDay[List[j]] > GameDay[List[j - 1]])
                         {
-                            tmp = this.List[j - 1];
-                            this.List[j - 1] = this.List[j];
-                            this.List[j] = tmp;
+                            tmp = List[j - 1];
+                            List[j - 1] = List[j];
+                            List[j] = tmp;
                         }
                         else
                         {
@@ -105,27 +105,27 @@ namespace form
             }
             if (TIndex == 4)
             {
-                this.StatusX = 0;
-                this.StatusY = 0;
-                this.FormX = 0;
-                this.FormY = 0;
-                this.HardListMax = 0;
+                StatusX = 0;
+                StatusY = 0;
+                FormX = 0;
+                FormY = 0;
+                HardListMax = 0;
                 for (i = 0; i < HardMax; i++)
                 {
-                    if (this.HardEnabled[i] == 2)
+                    if (HardEnabled[i] == 2)
                     {
-                        this.HardList[this.HardListMax++] = i;
+                        HardList[HardListMax++] = i;
                     }
                 }
-                for (i = 0; i < this.HardListMax; i++)
+                for (i = 0; i < HardListMax; i++)
                 {
                     for (j = i; j > 0; j--)
                     {
-                        if (this.HardSyukka[this.HardList[j]] > this.HardSyukka[this.HardList[j - 1]])
+                        if (HardSyukka[HardList[j]] > HardSyukka[HardList[j - 1]])
                         {
-                            tmp = this.HardList[j - 1];
-                            this.HardList[j - 1] = this.HardList[j];
-                            this.HardList[j] = tmp;
+                            tmp = HardList[j - 1];
+                            HardList[j - 1] = HardList[j];
+                            HardList[j] = tmp;
                         }
                         else
                         {
@@ -133,53 +133,53 @@ namespace form
                         }
                     }
                 }
-                this.BestListMax = 0;
+                BestListMax = 0;
                 for (i = 0; i < 10; i++)
                 {
-                    if (this.KaishaBestProject[i] == -1)
+                    if (KaishaBestProject[i] == -1)
                     {
                         break;
                     }
-                    this.BestListMax++;
+                    BestListMax++;
                 }
-                this.ModeForm = CrossDendo;
+                ModeForm = CrossDendo;
                 return;
             }
             if ((TIndex >= 6) && (TIndex <= 8))
             {
-                this.KoyoListMax = 0;
+                KoyoListMax = 0;
                 for (i = 1; i < KaishaZisyaMax; i++)
                 {
-                    if (this.ZisyaSyain[i] >= 0)
+                    if (ZisyaSyain[i] >= 0)
                     {
                         int hit = 0;
-                        if ((TIndex == 6) && (this.SyainJobLevel[this.ZisyaSyain[i]][1] > 0))
+                        if ((TIndex == 6) && (SyainJobLevel[ZisyaSyain[i]][1] > 0))
                         {
                             hit = 1;
                         }
-                        if ((TIndex == 7) && (this.SyainJobLevel[this.ZisyaSyain[i]][2] > 0))
+                        if ((TIndex == 7) && (SyainJobLevel[ZisyaSyain[i]][2] > 0))
                         {
                             hit = 1;
                         }
-                        if ((TIndex == 8) && (this.SyainJobLevel[this.ZisyaSyain[i]][3] > 0))
+                        if ((TIndex == 8) && (SyainJobLevel[ZisyaSyain[i]][3] > 0))
                         {
                             hit = 1;
                         }
                         if (hit == 1)
                         {
-                            this.KoyoList[this.KoyoListMax++] = this.ZisyaSyain[i];
-                            this.SyainHiyou[this.ZisyaSyain[i]] = 0;
+                            KoyoList[KoyoListMax++] = ZisyaSyain[i];
+                            SyainHiyou[ZisyaSyain[i]] = 0;
                         }
                     }
                 }
-                for (i = 0; i < this.SyainMax; i++)
+                for (i = 0; i < SyainMax; i++)
                 {
-                    if (((((TIndex == 6) && (this.SyainSyurui[i] == 3)) || ((TIndex == 7) && (this.SyainSyurui[i] == 4))) || ((TIndex == 8) && (this.SyainSyurui[i] == 5))) && (this.KaishaOffice >= this.SyainSpeed[i]))
+                    if (((((TIndex == 6) && (SyainSyurui[i] == 3)) || ((TIndex == 7) && (SyainSyurui[i] == 4))) || ((TIndex == 8) && (SyainSyurui[i] == 5))) && (KaishaOffice >= SyainSpeed[i]))
                     {
                         int canHire = 0;
-                        if (((this.SyainPoint[i] == 0x4a) || (this.SyainPoint[i] == 80)) || (this.SyainPoint[i] == 0x56))
+                        if (((SyainPoint[i] == 0x4a) || (SyainPoint[i] == 80)) || (SyainPoint[i] == 0x56))
                         {
-                            if (this.GameMax >= 2)
+                            if (GameMax >= 2)
                             {
                                 canHire = 1;
                             }
@@ -190,35 +190,35 @@ namespace form
                         }
                         if (canHire == 1)
                         {
-                            this.KoyoList[this.KoyoListMax++] = i;
-                            this.SyainHiyou[i] = this.GaichuHiyou[this.SyainKyuryo[i]];
+                            KoyoList[KoyoListMax++] = i;
+                            SyainHiyou[i] = GaichuHiyou[SyainKyuryo[i]];
                         }
                     }
                 }
-                this.StatusX = 0;
-                this.StatusY = 0;
-                this.FormY = 0;
-                this.FormPageNow = TIndex - 1;
-                this.ModeForm = 0x13;
+                StatusX = 0;
+                StatusY = 0;
+                FormY = 0;
+                FormPageNow = TIndex - 1;
+                ModeForm = 0x13;
                 return;
             }
             if (TIndex == 9)
             {
                 for (i = 0; i < 5; i++)
                 {
-                    this.GamePara[this.GameIndex][i] = this.KikakuPara[i];
+                    GamePara[GameIndex][i] = KikakuPara[i];
                 }
-                for (i = 0; i < this.HanbaiGame.Length; i++)
+                for (i = 0; i < HanbaiGame.Length; i++)
                 {
-                    if ((this.HanbaiGame[i] == 999) && (this.MyHardHanbai != i))
+                    if ((HanbaiGame[i] == 999) && (MyHardHanbai != i))
                     {
-                        this.HanbaiGame[i] = -1;
+                        HanbaiGame[i] = -1;
                     }
                 }
                 int hanbaiIndex = -1;
-                for (i = 0; i < this.HanbaiGame.Length; i++)
+                for (i = 0; i < HanbaiGame.Length; i++)
                 {
-                    if (this.HanbaiGame[i] == -1)
+                    if (HanbaiGame[i] == -1)
                     {
                         hanbaiIndex = i;
                         break;
@@ -228,55 +228,55 @@ namespace form
                 {
                     Print("重大なエラー");
                 }
-                this.KikakuSigotoNow = 0;
-                this.KikakuMode = 0;
-                if (this.KikakuSeries == -1)
+                KikakuSigotoNow = 0;
+                KikakuMode = 0;
+                if (KikakuSeries == -1)
                 {
-                    this.GameSeriesTime[this.GameIndex] = 0;
-                    this.GameSeriesMoto[this.GameIndex] = this.GameTitle[this.GameIndex];
-                    this.GameSeriesGame[this.GameIndex] = this.GameIndex;
-                    this.GameSeriesEnd[this.GameIndex] = 0;
+                    GameSeriesTime[GameIndex] = 0;
+                    GameSeriesMoto[GameIndex] = GameTitle[GameIndex];
+                    GameSeriesGame[GameIndex] = GameIndex;
+                    GameSeriesEnd[GameIndex] = 0;
                 }
                 else
                 {
-                    this.GameSeriesTime[this.GameIndex] = this.GameSeriesTime[this.KikakuSeries] + 1;
-                    this.GameSeriesMoto[this.GameIndex] = this.GameSeriesMoto[this.KikakuSeries];
-                    this.GameSeriesGame[this.GameIndex] = this.KikakuSeries;
-                    this.GameSeriesEnd[this.KikakuSeries] = 1;
-                    this.GameSeriesEnd[this.GameIndex] = 0;
+                    GameSeriesTime[GameIndex] = GameSeriesTime[KikakuSeries] + 1;
+                    GameSeriesMoto[GameIndex] = GameSeriesMoto[KikakuSeries];
+                    GameSeriesGame[GameIndex] = KikakuSeries;
+                    GameSeriesEnd[KikakuSeries] = 1;
+                    GameSeriesEnd[GameIndex] = 0;
                 }
-                this.GameEnabled[this.GameIndex] = 1;
-                this.GameDay[this.GameIndex] = this.TimeDay + 1;
-                this.GameSyukka[this.GameIndex] = 0L;
-                this.GameUriage[this.GameIndex] = 0L;
-                this.GameSeisaku[this.GameIndex] = this.KikakuHiyou;
-                this.GameTopChart[this.GameIndex] = 0L;
-                this.GameHard[this.GameIndex] = this.KikakuHard;
-                this.GameHardName[this.GameIndex] = this.HardName[this.KikakuHard];
-                this.GameHardGraph[this.GameIndex] = this.HardGraph[this.KikakuHard];
-                this.GameZyanru[this.GameIndex] = this.KikakuZyanru;
-                this.GameNaiyo[this.GameIndex] = this.KikakuNaiyo;
-                this.GameProject[this.GameIndex] = this.KikakuProject;
-                this.NewParaBest = new int[7];
-                int kumi = this.KumiZyanruNaiyo[this.ZyanruPoint[this.GameZyanru[this.GameIndex]]][this.NaiyoPoint[this.GameNaiyo[this.GameIndex]]];
-                this.GameNinki[this.GameIndex] = 0;
+                GameEnabled[GameIndex] = 1;
+                GameDay[GameIndex] = TimeDay + 1;
+                GameSyukka[GameIndex] = 0;
+                GameUriage[GameIndex] = 0;
+                GameSeisaku[GameIndex] = KikakuHiyou;
+                GameTopChart[GameIndex] = 0;
+                GameHard[GameIndex] = KikakuHard;
+                GameHardName[GameIndex] = HardName[KikakuHard];
+                GameHardGraph[GameIndex] = HardGraph[KikakuHard];
+                GameZyanru[GameIndex] = KikakuZyanru;
+                GameNaiyo[GameIndex] = KikakuNaiyo;
+                GameProject[GameIndex] = KikakuProject;
+                NewParaBest = new int[7];
+                int kumi = KumiZyanruNaiyo[ZyanruPoint[GameZyanru[GameIndex]]][NaiyoPoint[GameNaiyo[GameIndex]]];
+                GameNinki[GameIndex] = 0;
                 if (MyConfig.PRINT)
                 {
                     Print("----人気計算開始----");
                 }
                 int kiso = 0;
-                kiso += (this.ZyanruNinkiNow[this.KikakuZyanru] * 50) / 50;
-                kiso += (this.NaiyoNinkiNow[this.KikakuNaiyo] * 50) / 50;
-                kiso += (this.ZyanruLevel[this.KikakuZyanru] * 30) / 50;
-                kiso += (this.NaiyoLevel[this.KikakuNaiyo] * 30) / 50;
-                this.GameNinki[this.GameIndex] += kiso;
+                kiso += (ZyanruNinkiNow[KikakuZyanru] * 50) / 50;
+                kiso += (NaiyoNinkiNow[KikakuNaiyo] * 50) / 50;
+                kiso += (ZyanruLevel[KikakuZyanru] * 30) / 50;
+                kiso += (NaiyoLevel[KikakuNaiyo] * 30) / 50;
+                GameNinki[GameIndex] += kiso;
                 if (MyConfig.PRINT)
                 {
                     Print("TKiso:" + kiso);
                 }
                 int gyoretu = 0;
-                gyoretu += this.KikakuEventTime[0] * 10;
-                if (this.KikakuEventTime[0] >= 7)
+                gyoretu += KikakuEventTime[0] * 10;
+                if (KikakuEventTime[0] >= 7)
                 {
                     gyoretu += PINCH_SACLE_PADDING;
                 }
@@ -285,108 +285,108 @@ namespace form
                     Print("TGyoretu:" + gyoretu);
                 }
                 int kaisha = 0;
-                kaisha += this.KaishaNinki;
-                this.GameNinki[this.GameIndex] += kaisha;
+                kaisha += KaishaNinki;
+                GameNinki[GameIndex] += kaisha;
                 if (MyConfig.PRINT)
                 {
                     Print("TKaisha:" + kaisha);
                 }
                 int gameSoft = 0;
-                gameSoft += (this.KikakuPara[5] * 50) / DLGID_TESTLIMIT;
-                gameSoft += (this.KikakuPara[6] * 50) / DLGID_TESTLIMIT;
+                gameSoft += (KikakuPara[5] * 50) / DLGID_TESTLIMIT;
+                gameSoft += (KikakuPara[6] * 50) / DLGID_TESTLIMIT;
                 if (MyConfig.PRINT)
                 {
                     Print("TGameSoft:" + gameSoft);
                 }
                 int gPara = 0;
-                if (this.KikakuPara[0] < DLGID_TESTLIMIT)
+                if (KikakuPara[0] < DLGID_TESTLIMIT)
                 {
-                    gPara += (this.KikakuPara[0] * 0x2d) / DLGID_TESTLIMIT;
+                    gPara += (KikakuPara[0] * 0x2d) / DLGID_TESTLIMIT;
                 }
-                else if (this.KikakuPara[0] < 200)
+                else if (KikakuPara[0] < 200)
                 {
-                    gPara += 0x2d + ((this.KikakuPara[0] - DLGID_TESTLIMIT) / 4);
+                    gPara += 0x2d + ((KikakuPara[0] - DLGID_TESTLIMIT) / 4);
                 }
-                else if (this.KikakuPara[0] < 500)
+                else if (KikakuPara[0] < 500)
                 {
-                    gPara += 70 + ((this.KikakuPara[0] - 200) / 15);
-                }
-                else
-                {
-                    gPara += 90 + ((this.KikakuPara[0] - 500) / 50);
-                }
-                if (this.KikakuPara[1] < DLGID_TESTLIMIT)
-                {
-                    gPara += (this.KikakuPara[1] * 0x2d) / DLGID_TESTLIMIT;
-                }
-                else if (this.KikakuPara[1] < 200)
-                {
-                    gPara += 0x2d + ((this.KikakuPara[1] - DLGID_TESTLIMIT) / 4);
-                }
-                else if (this.KikakuPara[1] < 500)
-                {
-                    gPara += 70 + ((this.KikakuPara[1] - 200) / 15);
+                    gPara += 70 + ((KikakuPara[0] - 200) / 15);
                 }
                 else
                 {
-                    gPara += 90 + ((this.KikakuPara[1] - 500) / 50);
+                    gPara += 90 + ((KikakuPara[0] - 500) / 50);
                 }
-                if (this.KikakuPara[2] < DLGID_TESTLIMIT)
+                if (KikakuPara[1] < DLGID_TESTLIMIT)
                 {
-                    gPara += (this.KikakuPara[2] * DebugBodyMax) / DLGID_TESTLIMIT;
+                    gPara += (KikakuPara[1] * 0x2d) / DLGID_TESTLIMIT;
                 }
-                else if (this.KikakuPara[2] < 200)
+                else if (KikakuPara[1] < 200)
                 {
-                    gPara += DebugBodyMax + ((this.KikakuPara[2] - DLGID_TESTLIMIT) / 10);
+                    gPara += 0x2d + ((KikakuPara[1] - DLGID_TESTLIMIT) / 4);
                 }
-                else if (this.KikakuPara[2] < 500)
+                else if (KikakuPara[1] < 500)
                 {
-                    gPara += 0x23 + ((this.KikakuPara[2] - 200) / 30);
+                    gPara += 70 + ((KikakuPara[1] - 200) / 15);
                 }
                 else
                 {
-                    gPara += 0x2d + ((this.KikakuPara[2] - 500) / DLGID_TESTLIMIT);
+                    gPara += 90 + ((KikakuPara[1] - 500) / 50);
                 }
-                if (this.KikakuPara[3] < DLGID_TESTLIMIT)
+                if (KikakuPara[2] < DLGID_TESTLIMIT)
                 {
-                    gPara += (this.KikakuPara[3] * DebugBodyMax) / DLGID_TESTLIMIT;
+                    gPara += (KikakuPara[2] * DebugBodyMax) / DLGID_TESTLIMIT;
                 }
-                else if (this.KikakuPara[3] < 200)
+                else if (KikakuPara[2] < 200)
                 {
-                    gPara += DebugBodyMax + ((this.KikakuPara[3] - DLGID_TESTLIMIT) / 10);
+                    gPara += DebugBodyMax + ((KikakuPara[2] - DLGID_TESTLIMIT) / 10);
                 }
-                else if (this.KikakuPara[3] < 500)
+                else if (KikakuPara[2] < 500)
                 {
-                    gPara += 0x23 + ((this.KikakuPara[3] - 200) / 30);
+                    gPara += 0x23 + ((KikakuPara[2] - 200) / 30);
                 }
                 else
                 {
-                    gPara += 0x2d + ((this.KikakuPara[3] - 500) / DLGID_TESTLIMIT);
+                    gPara += 0x2d + ((KikakuPara[2] - 500) / DLGID_TESTLIMIT);
                 }
-                this.GameNinki[this.GameIndex] += gPara;
+                if (KikakuPara[3] < DLGID_TESTLIMIT)
+                {
+                    gPara += (KikakuPara[3] * DebugBodyMax) / DLGID_TESTLIMIT;
+                }
+                else if (KikakuPara[3] < 200)
+                {
+                    gPara += DebugBodyMax + ((KikakuPara[3] - DLGID_TESTLIMIT) / 10);
+                }
+                else if (KikakuPara[3] < 500)
+                {
+                    gPara += 0x23 + ((KikakuPara[3] - 200) / 30);
+                }
+                else
+                {
+                    gPara += 0x2d + ((KikakuPara[3] - 500) / DLGID_TESTLIMIT);
+                }
+                GameNinki[GameIndex] += gPara;
                 if (MyConfig.PRINT)
                 {
                     Print("TGPara:" + gPara);
                 }
-                if (this.KikakuPara[0] > 50)
+                if (KikakuPara[0] > 50)
                 {
-                    this.GameNinki[this.GameIndex] = (this.GameNinki[this.GameIndex] * 120) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 120) / DLGID_TESTLIMIT;
                     if (MyConfig.PRINT)
                     {
                         Print("おもしろさが50以上なので 人気20%アップ");
                     }
                 }
-                if (this.KikakuPara[0] > DLGID_TESTLIMIT)
+                if (KikakuPara[0] > DLGID_TESTLIMIT)
                 {
-                    this.GameNinki[this.GameIndex] = (this.GameNinki[this.GameIndex] * 0x6c) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 0x6c) / DLGID_TESTLIMIT;
                     if (MyConfig.PRINT)
                     {
                         Print("おもしろさが100以上なので さらに人気8%アップ");
                     }
                 }
-                if ((this.KikakuPara[1] > 60) && (this.KikakuPara[0] < ((this.KikakuPara[1] * 0x4b) / DLGID_TESTLIMIT)))
+                if ((KikakuPara[1] > 60) && (KikakuPara[0] < ((KikakuPara[1] * 0x4b) / DLGID_TESTLIMIT)))
                 {
-                    this.GameNinki[this.GameIndex] = (this.GameNinki[this.GameIndex] * 0x41) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 0x41) / DLGID_TESTLIMIT;
                     if (MyConfig.PRINT)
                     {
                         Print("独創性におもしろさがついてけなくて65%にダウン");
@@ -394,7 +394,7 @@ namespace form
                 }
                 if (MyConfig.PRINT)
                 {
-                    Print("GameNinki " + this.GameNinki[this.GameIndex]);
+                    Print("GameNinki " + GameNinki[GameIndex]);
                 }
                 int kumiPoint = 0;
                 int kumiNinki = 0;
@@ -431,7 +431,7 @@ namespace form
                 }
                 else if (kumi == 5)
                 {
-                    if (this.GamePara[this.GameIndex][1] < 30)
+                    if (GamePara[GameIndex][1] < 30)
                     {
                         kumiNinki += 10;
                         if (this.Rndm(3) == 0)
@@ -443,7 +443,7 @@ namespace form
                             kumiPoint -= 10;
                         }
                     }
-                    else if (this.GamePara[this.GameIndex][1] < 80)
+                    else if (GamePara[GameIndex][1] < 80)
                     {
                         if (this.Rndm(3) == 0)
                         {
@@ -479,69 +479,69 @@ namespace form
                 {
                     Print("TKumiPoint:" + kumiPoint + "%ｱｯﾌﾟ");
                 }
-                this.GameNinki[this.GameIndex] += kumiNinki;
-                this.GameNinki[this.GameIndex] = this.GameNinki[this.GameIndex] + ((DLGID_TESTLIMIT * kumiPoint) / DLGID_TESTLIMIT);
-                if (this.KikakuEventTime[7] == 1)
+                GameNinki[GameIndex] += kumiNinki;
+                GameNinki[GameIndex] = GameNinki[GameIndex] + ((DLGID_TESTLIMIT * kumiPoint) / DLGID_TESTLIMIT);
+                if (KikakuEventTime[7] == 1)
                 {
-                    this.GameNinki[this.GameIndex] = (this.GameNinki[this.GameIndex] * 50) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 50) / DLGID_TESTLIMIT;
                 }
-                if (this.KikakuEventTime[8] == 1)
+                if (KikakuEventTime[8] == 1)
                 {
-                    this.GameNinki[this.GameIndex] = (this.GameNinki[this.GameIndex] * 130) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 130) / DLGID_TESTLIMIT;
                     if (MyConfig.PRINT)
                     {
                         Print("メーカー援護で33%ｱｯﾌﾟ");
                     }
                 }
-                else if (this.KikakuEventTime[8] == 2)
+                else if (KikakuEventTime[8] == 2)
                 {
-                    this.GameNinki[this.GameIndex] = (this.GameNinki[this.GameIndex] * 0x76) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 0x76) / DLGID_TESTLIMIT;
                     if (MyConfig.PRINT)
                     {
                         Print("特集記事で18%ｱｯﾌﾟ");
                     }
                 }
-                if (this.KikakuHousin == 1)
+                if (KikakuHousin == 1)
                 {
                     if (this.Rndm(3) == 0)
                     {
-                        this.GameNinki[this.GameIndex] = (this.GameNinki[this.GameIndex] * 70) / DLGID_TESTLIMIT;
+                        GameNinki[GameIndex] = (GameNinki[GameIndex] * 70) / DLGID_TESTLIMIT;
                     }
                     else
                     {
-                        this.GameNinki[this.GameIndex] = (this.GameNinki[this.GameIndex] * 50) / DLGID_TESTLIMIT;
+                        GameNinki[GameIndex] = (GameNinki[GameIndex] * 50) / DLGID_TESTLIMIT;
                     }
                 }
-                if (this.GameNinki[this.GameIndex] < 1)
+                if (GameNinki[GameIndex] < 1)
                 {
-                    this.GameNinki[this.GameIndex] = 1;
+                    GameNinki[GameIndex] = 1;
                 }
                 if (MyConfig.PRINT)
                 {
-                    Print(string.Concat(new object[] { "KikakuPara:", this.KikakuPara[0], " ", this.KikakuPara[1], " ", this.KikakuPara[2], " ", this.KikakuPara[3], " ", this.KikakuPara[4] }));
+                    Print(string.Concat(new object[] { "KikakuPara:", KikakuPara[0], " ", KikakuPara[1], " ", KikakuPara[2], " ", KikakuPara[3], " ", KikakuPara[4] }));
                 }
                 this.CommonCode(10);
-                this.HardUpNinki[this.KikakuHard] += this.GameCrossTen[this.GameIndex] / 6;
-                if (this.HardUpNinki[this.KikakuHard] > 50)
+                HardUpNinki[KikakuHard] += GameCrossTen[GameIndex] / 6;
+                if (HardUpNinki[KikakuHard] > 50)
                 {
-                    this.HardUpNinki[this.KikakuHard] = 50;
+                    HardUpNinki[KikakuHard] = 50;
                 }
-                this.ZyanruNinkiNow[this.KikakuZyanru] += this.GameCrossTen[this.GameIndex] / 15;
-                if (this.ZyanruNinkiNow[this.KikakuZyanru] > 80)
+                ZyanruNinkiNow[KikakuZyanru] += GameCrossTen[GameIndex] / 15;
+                if (ZyanruNinkiNow[KikakuZyanru] > 80)
                 {
-                    this.ZyanruNinkiNow[this.KikakuZyanru] = 80;
+                    ZyanruNinkiNow[KikakuZyanru] = 80;
                 }
-                this.NaiyoNinkiNow[this.KikakuNaiyo] += this.GameCrossTen[this.GameIndex] / 15;
-                if (this.NaiyoNinkiNow[this.KikakuNaiyo] > 80)
+                NaiyoNinkiNow[KikakuNaiyo] += GameCrossTen[GameIndex] / 15;
+                if (NaiyoNinkiNow[KikakuNaiyo] > 80)
                 {
-                    this.NaiyoNinkiNow[this.KikakuNaiyo] = 80;
+                    NaiyoNinkiNow[KikakuNaiyo] = 80;
                 }
-                int cross = this.GameCrossTen[this.GameIndex];
-                if (this.GameCrossTen[this.GameIndex] >= 0x24)
+                int cross = GameCrossTen[GameIndex];
+                if (GameCrossTen[GameIndex] >= 0x24)
                 {
                     cross *= 4;
                 }
-                else if (this.GameCrossTen[this.GameIndex] >= CrossDendo)
+                else if (GameCrossTen[GameIndex] >= CrossDendo)
                 {
                     cross *= 3;
                 }
@@ -549,199 +549,199 @@ namespace form
                 {
                     cross *= 2;
                 }
-                this.GameNinki[this.GameIndex] += cross;
+                GameNinki[GameIndex] += cross;
                 if (MyConfig.PRINT)
                 {
                     Print("TCross:" + cross);
                 }
-                if (this.GameMax == 0)
+                if (GameMax == 0)
                 {
-                    this.GameNinki[this.GameIndex] = (this.GameNinki[this.GameIndex] * 70) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 70) / DLGID_TESTLIMIT;
                 }
-                else if (this.GameMax == 1)
+                else if (GameMax == 1)
                 {
-                    this.GameNinki[this.GameIndex] = (this.GameNinki[this.GameIndex] * 90) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 90) / DLGID_TESTLIMIT;
                 }
-                else if (this.GameMax == 2)
+                else if (GameMax == 2)
                 {
-                    this.GameNinki[this.GameIndex] = (this.GameNinki[this.GameIndex] * 110) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 110) / DLGID_TESTLIMIT;
                 }
-                if (this.GameMax < 5)
+                if (GameMax < 5)
                 {
-                    this.GameNinki[this.GameIndex] += this.GameMax * 5;
+                    GameNinki[GameIndex] += GameMax * 5;
                 }
-                if (this.GameNinki[this.GameIndex] < 300)
+                if (GameNinki[GameIndex] < 300)
                 {
                     if (this.Rndm(4) == 0)
                     {
-                        this.GameNinki[this.GameIndex] = (this.GameNinki[this.GameIndex] * 0x85) / DLGID_TESTLIMIT;
+                        GameNinki[GameIndex] = (GameNinki[GameIndex] * 0x85) / DLGID_TESTLIMIT;
                     }
                 }
                 if (MyConfig.PRINT)
                 {
-                    Print(string.Concat(new object[] { "GameNinki ", this.GameMax, " ", this.GameNinki[this.GameIndex] }));
+                    Print(string.Concat(new object[] { "GameNinki ", GameMax, " ", GameNinki[GameIndex] }));
                 }
-                this.GameHanbai[this.GameIndex] = hanbaiIndex;
-                this.HanbaiGame[hanbaiIndex] = this.GameIndex;
-                this.HanbaiTime[hanbaiIndex] = 0;
-                for (i = 0; i < this.HanbaiWeekly[hanbaiIndex].Length; i++)
+                GameHanbai[GameIndex] = hanbaiIndex;
+                HanbaiGame[hanbaiIndex] = GameIndex;
+                HanbaiTime[hanbaiIndex] = 0;
+                for (i = 0; i < HanbaiWeekly[hanbaiIndex].Length; i++)
                 {
-                    this.HanbaiWeekly[hanbaiIndex][i] = 0L;
-                    this.HanbaiChart[hanbaiIndex][i] = 0L;
+                    HanbaiWeekly[hanbaiIndex][i] = 0;
+                    HanbaiChart[hanbaiIndex][i] = 0;
                 }
-                for (i = 0; i < this.HanbaiEvent[hanbaiIndex].Length; i++)
+                for (i = 0; i < HanbaiEvent[hanbaiIndex].Length; i++)
                 {
-                    this.HanbaiEvent[hanbaiIndex][i] = 0;
+                    HanbaiEvent[hanbaiIndex][i] = 0;
                 }
                 j = this.Rndm(DLGID_TESTLIMIT);
-                this.HanbaiEvent[hanbaiIndex][1] = -1;
-                if ((this.GamePara[this.GameIndex][4] <= 3) || (this.GameMax <= 1))
+                HanbaiEvent[hanbaiIndex][1] = -1;
+                if ((GamePara[GameIndex][4] <= 3) || (GameMax <= 1))
                 {
                 }
-                else if (this.GamePara[this.GameIndex][4] <= 10)
+                else if (GamePara[GameIndex][4] <= 10)
                 {
                     if (j <= 2)
                     {
-                        this.HanbaiEvent[hanbaiIndex][1] = 1;
+                        HanbaiEvent[hanbaiIndex][1] = 1;
                     }
                     else if (j <= 12)
                     {
-                        this.HanbaiEvent[hanbaiIndex][1] = 0;
+                        HanbaiEvent[hanbaiIndex][1] = 0;
                     }
                 }
-                else if (this.GamePara[this.GameIndex][4] <= 20)
+                else if (GamePara[GameIndex][4] <= 20)
                 {
                     if (j <= 7)
                     {
-                        this.HanbaiEvent[hanbaiIndex][1] = 1;
+                        HanbaiEvent[hanbaiIndex][1] = 1;
                     }
                     else if (j <= VIEW_Y)
                     {
-                        this.HanbaiEvent[hanbaiIndex][1] = 0;
+                        HanbaiEvent[hanbaiIndex][1] = 0;
                     }
                 }
                 else if (j <= 30)
                 {
-                    this.HanbaiEvent[hanbaiIndex][1] = 1;
+                    HanbaiEvent[hanbaiIndex][1] = 1;
                 }
                 else if (j <= 50)
                 {
-                    this.HanbaiEvent[hanbaiIndex][1] = 0;
+                    HanbaiEvent[hanbaiIndex][1] = 0;
                 }
-                if ((this.HanbaiEvent[hanbaiIndex][1] >= 0) && MyConfig.PRINT)
+                if ((HanbaiEvent[hanbaiIndex][1] >= 0) && MyConfig.PRINT)
                 {
-                    Print("バグ回収予約 " + this.HanbaiEvent[hanbaiIndex][1]);
+                    Print("バグ回収予約 " + HanbaiEvent[hanbaiIndex][1]);
                 }
-                this.EventCall[0] = 0;
-                if (this.GameCrossTen[this.GameIndex] <= 4)
+                EventCall[0] = 0;
+                if (GameCrossTen[GameIndex] <= 4)
                 {
-                    this.HanbaiLong[hanbaiIndex] = (this.TimeWeekHanbai * 0x3c) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 0x3c) / 10;
                 }
-                else if (this.GameCrossTen[this.GameIndex] <= 8)
+                else if (GameCrossTen[GameIndex] <= 8)
                 {
-                    this.HanbaiLong[hanbaiIndex] = (this.TimeWeekHanbai * 60) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 60) / 10;
                 }
-                else if (this.GameCrossTen[this.GameIndex] <= 12)
+                else if (GameCrossTen[GameIndex] <= 12)
                 {
-                    this.HanbaiLong[hanbaiIndex] = (this.TimeWeekHanbai * 0x41) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 0x41) / 10;
                 }
-                else if (this.GameCrossTen[this.GameIndex] <= 0x10)
+                else if (GameCrossTen[GameIndex] <= 0x10)
                 {
-                    this.HanbaiLong[hanbaiIndex] = (this.TimeWeekHanbai * 70) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 70) / 10;
                 }
-                else if (this.GameCrossTen[this.GameIndex] <= 20)
+                else if (GameCrossTen[GameIndex] <= 20)
                 {
-                    this.HanbaiLong[hanbaiIndex] = (this.TimeWeekHanbai * 0x4b) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 0x4b) / 10;
                 }
-                else if (this.GameCrossTen[this.GameIndex] <= 0x18)
+                else if (GameCrossTen[GameIndex] <= 0x18)
                 {
-                    this.HanbaiLong[hanbaiIndex] = (this.TimeWeekHanbai * 80) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 80) / 10;
                 }
-                else if (this.GameCrossTen[this.GameIndex] <= 0x1c)
+                else if (GameCrossTen[GameIndex] <= 0x1c)
                 {
-                    this.HanbaiLong[hanbaiIndex] = (this.TimeWeekHanbai * 0x55) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 0x55) / 10;
                 }
-                else if (this.GameCrossTen[this.GameIndex] <= 30)
+                else if (GameCrossTen[GameIndex] <= 30)
                 {
-                    this.HanbaiLong[hanbaiIndex] = (this.TimeWeekHanbai * 90) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 90) / 10;
                 }
-                else if (this.GameCrossTen[this.GameIndex] <= CrossDendo)
+                else if (GameCrossTen[GameIndex] <= CrossDendo)
                 {
-                    this.HanbaiLong[hanbaiIndex] = (this.TimeWeekHanbai * DLGID_TESTLIMIT) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * DLGID_TESTLIMIT) / 10;
                 }
-                else if (this.GameCrossTen[this.GameIndex] <= 0x22)
+                else if (GameCrossTen[GameIndex] <= 0x22)
                 {
-                    this.HanbaiLong[hanbaiIndex] = (this.TimeWeekHanbai * 0x69) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 0x69) / 10;
                 }
-                else if (this.GameCrossTen[this.GameIndex] <= 0x24)
+                else if (GameCrossTen[GameIndex] <= 0x24)
                 {
-                    this.HanbaiLong[hanbaiIndex] = (this.TimeWeekHanbai * 110) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 110) / 10;
                 }
-                else if (this.GameCrossTen[this.GameIndex] <= 0x25)
+                else if (GameCrossTen[GameIndex] <= 0x25)
                 {
-                    this.HanbaiLong[hanbaiIndex] = (this.TimeWeekHanbai * 0x73) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 0x73) / 10;
                 }
-                else if (this.GameCrossTen[this.GameIndex] <= PINCH_SACLE_PADDING)
+                else if (GameCrossTen[GameIndex] <= PINCH_SACLE_PADDING)
                 {
-                    this.HanbaiLong[hanbaiIndex] = (this.TimeWeekHanbai * 120) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 120) / 10;
                 }
-                this.HanbaiBonus[hanbaiIndex] = (this.HanbaiLong[hanbaiIndex] * 7) / 10;
-                this.HanbaiNinkiLong[hanbaiIndex] = this.HanbaiLong[hanbaiIndex] - 30;
-                if (this.HanbaiNinkiLong[hanbaiIndex] < 0)
+                HanbaiBonus[hanbaiIndex] = (HanbaiLong[hanbaiIndex] * 7) / 10;
+                HanbaiNinkiLong[hanbaiIndex] = HanbaiLong[hanbaiIndex] - 30;
+                if (HanbaiNinkiLong[hanbaiIndex] < 0)
                 {
-                    this.HanbaiNinkiLong[hanbaiIndex] = 0;
+                    HanbaiNinkiLong[hanbaiIndex] = 0;
                 }
                 if (MyConfig.PRINT)
                 {
-                    Print("HanbaiLong:" + this.HanbaiLong[hanbaiIndex]);
+                    Print("HanbaiLong:" + HanbaiLong[hanbaiIndex]);
                 }
                 for (i = 0; i < 4; i++)
                 {
                     int commentIndex = this.Rndm(9);
-                    if (this.CrossTen[i] <= 1)
+                    if (CrossTen[i] <= 1)
                     {
                         string[] comments = new string[] { "ダメだこりゃ", "ぶっ", "…", "思わず叩き割った", "個性を履き違えてる", "本当は０点を与えたい", "編集部一同絶句", "返品したいんですけど", "かわいそうに…" };
-                        this.CrossText[i] = MyFormBase.LT(comments[commentIndex]);
+                        CrossText[i] = MyFormBase.LT(comments[commentIndex]);
                     }
-                    else if (this.CrossTen[i] <= 3)
+                    else if (CrossTen[i] <= 3)
                     {
                         string[] comments = new string[] { "ゴミ箱にダンク", "こりゃつまらん", "なんじゃこりゃ…！", "ｱｲﾃﾞｱは悪くないが…", "社員に教育をしてみよう", "次があったら頑張れ", "世に出さないでほしい", "悪くはないが良くもない", "仕事としてやりました" };
-                        this.CrossText[i] = MyFormBase.LT(comments[commentIndex]);
+                        CrossText[i] = MyFormBase.LT(comments[commentIndex]);
                     }
-                    else if (this.CrossTen[i] <= 4)
+                    else if (CrossTen[i] <= 4)
                     {
                         string[] comments = new string[] { "まだまだですな", "いちから出直そう", "将来性を感じる作りだ!!", "組み合わせを見直すべき", "努力の痕跡が見られる", "おつかれさまでした", "うーん…技術不足", "個人的には好きな部類だ", "ｱｲﾃﾞｱはおもしろかった!" };
-                        this.CrossText[i] = MyFormBase.LT(comments[commentIndex]);
+                        CrossText[i] = MyFormBase.LT(comments[commentIndex]);
                     }
-                    else if (this.CrossTen[i] <= 5)
+                    else if (CrossTen[i] <= 5)
                     {
                         string[] comments = new string[] { "ちょっと期待はずれ", "惜しい　もっとがんばれ", "ｱｲﾃﾞｱは好きだ 楽しめた", "狙いは良いと思う", "好きな人もいると思うが", "タイトル画面は良かった", "悪くない　次回作に期待", "作り手の感情が出過ぎだ", "ﾎﾞﾘｭｰﾑ感が不足している" };
-                        this.CrossText[i] = MyFormBase.LT(comments[commentIndex]);
+                        CrossText[i] = MyFormBase.LT(comments[commentIndex]);
                     }
-                    else if (this.CrossTen[i] <= 6)
+                    else if (CrossTen[i] <= 6)
                     {
                         string[] comments = new string[] { "ちょっとイイかも!!", "全てが中途半端", "ちょっとマニア向けかな", "完成度が低く感じます…", "気軽には楽しめるが…", "悪くはないが良くはない", "一般人にはｵｽｽﾒできない", "見た目は楽しそうだった", "私は長時間ハマれました" };
-                        this.CrossText[i] = MyFormBase.LT(comments[commentIndex]);
+                        CrossText[i] = MyFormBase.LT(comments[commentIndex]);
                     }
-                    else if (this.CrossTen[i] <= 7)
+                    else if (CrossTen[i] <= 7)
                     {
                         string[] comments = new string[] { "全体の詰めが甘い　残念", "なかなか上出来だが…", "非常に惜しい　もう一味", "いい仕事をしている", "作りは荒いが個性がある", "いいね　次回作に期待だ", "会社が伸びてきてるな…", "組み合わせが楽しめた", "内容がとてもよかった" };
-                        this.CrossText[i] = MyFormBase.LT(comments[commentIndex]);
+                        CrossText[i] = MyFormBase.LT(comments[commentIndex]);
                     }
-                    else if (this.CrossTen[i] <= 8)
+                    else if (CrossTen[i] <= 8)
                     {
                         string[] comments = new string[] { "これはおもしろいね!!", "若干ツメが甘いが合格点", "好みもあるが「買い」だ", "今年一番の出来栄えです", "文句なく今週のオススメ", "合格点だがもうひと押し", "ひとひねり欲しかった", "長く遊べる良品ゲーム", "社員の個性を感じます" };
-                        this.CrossText[i] = MyFormBase.LT(comments[commentIndex]);
+                        CrossText[i] = MyFormBase.LT(comments[commentIndex]);
                     }
-                    else if (this.CrossTen[i] <= 9)
+                    else if (CrossTen[i] <= 9)
                     {
                         string[] comments = new string[] { "いいねヒット間違い無し", "うむ　とっても楽しい!!", "これは殿堂入りかなぁ？", "グッジョブでござる", "好きだ　毎日やってます", "編集部一同ニコニコ", "久々に見る傑作ですね!!", "涙で画面が見えません!!", "家に帰って続きを遊ぶ" };
-                        this.CrossText[i] = MyFormBase.LT(comments[commentIndex]);
+                        CrossText[i] = MyFormBase.LT(comments[commentIndex]);
                     }
-                    else if (this.CrossTen[i] == 10)
+                    else if (CrossTen[i] == 10)
                     {
                         string[] comments = new string[] { "パーフェクトやでーっ!!", "これは…感動したぁ!!", "いいねいいね!!すごい♪", "歴史に残る名作じゃ!!", "これは稀に見る傑作!!", "今世紀の最高傑作品!!", "個人的に三本買いました", "充実したボリュームです", "文句のつけようがない" };
-                        this.CrossText[i] = MyFormBase.LT(comments[commentIndex]);
+                        CrossText[i] = MyFormBase.LT(comments[commentIndex]);
                     }
                 }
                 return;
@@ -754,18 +754,18 @@ namespace form
                     hyoka = 0;
                     if (i == 0)
                     {
-                        hyoka += (this.KikakuPara[0] * 300) / DLGID_TESTLIMIT;
-                        hyoka += (this.KikakuPara[1] * 200) / DLGID_TESTLIMIT;
-                        hyoka += (this.KikakuPara[2] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
-                        hyoka += (this.KikakuPara[3] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[0] * 300) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[1] * 200) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[2] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[3] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
                         hyoka = (hyoka * (90 + this.Rndm(0x15))) / DLGID_TESTLIMIT;
                     }
                     else if (i == 1)
                     {
-                        hyoka += (this.KikakuPara[0] * 200) / DLGID_TESTLIMIT;
-                        hyoka += (this.KikakuPara[1] * 300) / DLGID_TESTLIMIT;
-                        hyoka += (this.KikakuPara[2] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
-                        hyoka += (this.KikakuPara[3] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[0] * 200) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[1] * 300) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[2] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[3] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
                         if (this.Rndm(10) <= 6)
                         {
                             hyoka = (hyoka * 0x70) / DLGID_TESTLIMIT;
@@ -773,23 +773,23 @@ namespace form
                     }
                     else if (i == 2)
                     {
-                        hyoka += (this.KikakuPara[0] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
-                        hyoka += (this.KikakuPara[1] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
-                        hyoka += (this.KikakuPara[2] * 250) / DLGID_TESTLIMIT;
-                        hyoka += (this.KikakuPara[3] * 250) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[0] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[1] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[2] * 250) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[3] * 250) / DLGID_TESTLIMIT;
                     }
                     else if (i == 3)
                     {
-                        hyoka += (this.KikakuPara[0] * 200) / DLGID_TESTLIMIT;
-                        hyoka += (this.KikakuPara[1] * 170) / DLGID_TESTLIMIT;
-                        hyoka += (this.KikakuPara[2] * 160) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[0] * 200) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[1] * 170) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[2] * 160) / DLGID_TESTLIMIT;
                         if (this.Rndm(10) <= 1)
                         {
-                            hyoka += (this.KikakuPara[3] * 170) / DLGID_TESTLIMIT;
+                            hyoka += (KikakuPara[3] * 170) / DLGID_TESTLIMIT;
                         }
                         else
                         {
-                            hyoka += (this.KikakuPara[3] * 250) / DLGID_TESTLIMIT;
+                            hyoka += (KikakuPara[3] * 250) / DLGID_TESTLIMIT;
                         }
                         if (this.Rndm(10) <= 1)
                         {
@@ -813,7 +813,7 @@ namespace form
                     {
                         hyoka = (hyoka * 90) / DLGID_TESTLIMIT;
                     }
-                    if (this.GameMax == 2)
+                    if (GameMax == 2)
                     {
                         hyoka = (hyoka * 110) / DLGID_TESTLIMIT;
                     }
@@ -823,103 +823,103 @@ namespace form
                     }
                     if (hyoka <= PINCH_SACLE_PADDING)
                     {
-                        this.CrossTen[i] = 1;
+                        CrossTen[i] = 1;
                     }
                     else if (hyoka <= DLGID_TESTLIMIT)
                     {
-                        this.CrossTen[i] = 2 + this.Rndm(2);
+                        CrossTen[i] = 2 + this.Rndm(2);
                     }
                     else if (hyoka <= 250)
                     {
-                        this.CrossTen[i] = 3 + this.Rndm(3);
+                        CrossTen[i] = 3 + this.Rndm(3);
                     }
                     else if (hyoka <= 300)
                     {
-                        this.CrossTen[i] = 4 + this.Rndm(3);
+                        CrossTen[i] = 4 + this.Rndm(3);
                     }
                     else if (hyoka <= 400)
                     {
-                        this.CrossTen[i] = 5 + this.Rndm(2);
+                        CrossTen[i] = 5 + this.Rndm(2);
                     }
                     else if (hyoka <= 500)
                     {
-                        this.CrossTen[i] = 6 + this.Rndm(2);
+                        CrossTen[i] = 6 + this.Rndm(2);
                     }
                     else if (hyoka <= 650)
                     {
-                        this.CrossTen[i] = 7 + this.Rndm(2);
+                        CrossTen[i] = 7 + this.Rndm(2);
                     }
                     else if (hyoka <= 0x44c)
                     {
-                        this.CrossTen[i] = 8 + this.Rndm(2);
+                        CrossTen[i] = 8 + this.Rndm(2);
                     }
                     else if (hyoka <= 0x514)
                     {
-                        this.CrossTen[i] = 9 + (this.Rndm(4) / 3);
+                        CrossTen[i] = 9 + (this.Rndm(4) / 3);
                     }
                     else
                     {
-                        this.CrossTen[i] = 9 + this.Rndm(2);
+                        CrossTen[i] = 9 + this.Rndm(2);
                     }
                 }
-                if (this.DebugNextDendo == 1)
+                if (DebugNextDendo == 1)
                 {
-                    this.DebugNextDendo = 0;
-                    this.CrossTen[0] = 9;
-                    this.CrossTen[1] = 9;
-                    this.CrossTen[2] = 9;
-                    this.CrossTen[3] = 9;
+                    DebugNextDendo = 0;
+                    CrossTen[0] = 9;
+                    CrossTen[1] = 9;
+                    CrossTen[2] = 9;
+                    CrossTen[3] = 9;
                 }
-                this.GameCrossTen[this.GameIndex] = ((this.CrossTen[0] + this.CrossTen[1]) + this.CrossTen[2]) + this.CrossTen[3];
+                GameCrossTen[GameIndex] = ((CrossTen[0] + CrossTen[1]) + CrossTen[2]) + CrossTen[3];
                 return;
             }
             if (TIndex == 11)
             {
                 int successPer = 0;
-                if (this.ChosenMode == 0)
+                if (ChosenMode == 0)
                 {
-                    successPer = ((this.SyainPara[this.SyainIndex][0] * 0x42) / DLGID_TESTLIMIT) + ((this.SyainPara[this.SyainIndex][1] * 0x21) / DLGID_TESTLIMIT);
-                    if (this.JobTypePoint[this.SyainJobType[this.SyainIndex]] == 0)
+                    successPer = ((SyainPara[SyainIndex][0] * 0x42) / DLGID_TESTLIMIT) + ((SyainPara[SyainIndex][1] * 0x21) / DLGID_TESTLIMIT);
+                    if (JobTypePoint[SyainJobType[SyainIndex]] == 0)
                     {
                         successPer += 30;
                     }
-                    if (this.JobTypePoint[this.SyainJobType[this.SyainIndex]] == 4)
+                    if (JobTypePoint[SyainJobType[SyainIndex]] == 4)
                     {
                         successPer += 50;
                     }
                 }
-                else if (this.ChosenMode == 1)
+                else if (ChosenMode == 1)
                 {
-                    successPer = ((this.SyainPara[this.SyainIndex][0] * 0x21) / DLGID_TESTLIMIT) + ((this.SyainPara[this.SyainIndex][1] * 0x42) / DLGID_TESTLIMIT);
-                    if (this.JobTypePoint[this.SyainJobType[this.SyainIndex]] == 1)
+                    successPer = ((SyainPara[SyainIndex][0] * 0x21) / DLGID_TESTLIMIT) + ((SyainPara[SyainIndex][1] * 0x42) / DLGID_TESTLIMIT);
+                    if (JobTypePoint[SyainJobType[SyainIndex]] == 1)
                     {
                         successPer += 30;
                     }
-                    if (this.JobTypePoint[this.SyainJobType[this.SyainIndex]] == 5)
+                    if (JobTypePoint[SyainJobType[SyainIndex]] == 5)
                     {
                         successPer += 50;
                     }
                 }
-                else if (this.ChosenMode == 2)
+                else if (ChosenMode == 2)
                 {
-                    successPer = ((this.SyainPara[this.SyainIndex][2] * 80) / DLGID_TESTLIMIT) + ((this.SyainPara[this.SyainIndex][0] * 20) / DLGID_TESTLIMIT);
-                    if (this.JobTypePoint[this.SyainJobType[this.SyainIndex]] == 2)
+                    successPer = ((SyainPara[SyainIndex][2] * 80) / DLGID_TESTLIMIT) + ((SyainPara[SyainIndex][0] * 20) / DLGID_TESTLIMIT);
+                    if (JobTypePoint[SyainJobType[SyainIndex]] == 2)
                     {
                         successPer += 30;
                     }
-                    if (this.JobTypePoint[this.SyainJobType[this.SyainIndex]] == 7)
+                    if (JobTypePoint[SyainJobType[SyainIndex]] == 7)
                     {
                         successPer -= 50;
                     }
                 }
-                else if (this.ChosenMode == 3)
+                else if (ChosenMode == 3)
                 {
-                    successPer = ((this.SyainPara[this.SyainIndex][3] * 80) / DLGID_TESTLIMIT) + ((this.SyainPara[this.SyainIndex][1] * 20) / DLGID_TESTLIMIT);
-                    if (this.JobTypePoint[this.SyainJobType[this.SyainIndex]] == 3)
+                    successPer = ((SyainPara[SyainIndex][3] * 80) / DLGID_TESTLIMIT) + ((SyainPara[SyainIndex][1] * 20) / DLGID_TESTLIMIT);
+                    if (JobTypePoint[SyainJobType[SyainIndex]] == 3)
                     {
                         successPer += 30;
                     }
-                    if (this.JobTypePoint[this.SyainJobType[this.SyainIndex]] == 7)
+                    if (JobTypePoint[SyainJobType[SyainIndex]] == 7)
                     {
                         successPer -= 50;
                     }
@@ -930,206 +930,206 @@ namespace form
                 }
                 if (successPer < 15)
                 {
-                    successPer += this.ChosenData / 1;
+                    successPer += ChosenData / 1;
                 }
                 else if (successPer < 30)
                 {
                     successPer = 10 + (((successPer - 15) * 10) / 15);
-                    successPer += this.ChosenData / 1;
+                    successPer += ChosenData / 1;
                 }
                 else if (successPer < 60)
                 {
                     successPer = 20 + (((successPer - 30) * 15) / 30);
-                    successPer += this.ChosenData / 1;
+                    successPer += ChosenData / 1;
                 }
                 else if (successPer < DLGID_TESTLIMIT)
                 {
                     successPer = 0x23 + (((successPer - 60) * 10) / PINCH_SACLE_PADDING);
-                    successPer += this.ChosenData * 1;
+                    successPer += ChosenData * 1;
                 }
                 else if (successPer < 150)
                 {
                     successPer = 0x2d + (((successPer - DLGID_TESTLIMIT) * 10) / 50);
-                    successPer += this.ChosenData * 2;
+                    successPer += ChosenData * 2;
                 }
                 else
                 {
                     successPer = 50;
-                    successPer += this.ChosenData * 5;
+                    successPer += ChosenData * 5;
                 }
-                this.ChosenSuccessPer = successPer;
-                if (this.ChosenSuccessPer >= 80)
+                ChosenSuccessPer = successPer;
+                if (ChosenSuccessPer >= 80)
                 {
-                    this.ChosenSuccessPer = 80;
+                    ChosenSuccessPer = 80;
                 }
-                if (this.ChosenSuccessPer <= 20)
+                if (ChosenSuccessPer <= 20)
                 {
-                    this.ChosenSuccessPer = 20;
+                    ChosenSuccessPer = 20;
                 }
                 return;
             }
             if (TIndex == 12)
             {
-                int kumi = this.KumiZyanruNaiyo[this.ZyanruPoint[this.KikakuZyanru]][this.NaiyoPoint[this.KikakuNaiyo]];
-                this.KikakuPara[5] = 0;
+                int kumi = KumiZyanruNaiyo[ZyanruPoint[KikakuZyanru]][NaiyoPoint[KikakuNaiyo]];
+                KikakuPara[5] = 0;
                 j = 0;
-                if (this.KaishaDendou > 0)
+                if (KaishaDendou > 0)
                 {
-                    j = 10 + this.KaishaDendou;
+                    j = 10 + KaishaDendou;
                     if (j > 20)
                     {
                         j = 20;
                     }
                 }
-                this.KikakuPara[5] += j;
+                KikakuPara[5] += j;
                 j = 0;
                 for (i = 0; i < 10; i++)
                 {
-                    j += this.GameZinko[i % 5][i / 5];
+                    j += GameZinko[i % 5][i / 5];
                 }
                 if (j < DLGID_TESTLIMIT)
                 {
-                    this.KikakuPara[6] = j / 10;
+                    KikakuPara[6] = j / 10;
                 }
                 else if (j < 500)
                 {
-                    this.KikakuPara[6] = 10 + ((j - DLGID_TESTLIMIT) / 20);
+                    KikakuPara[6] = 10 + ((j - DLGID_TESTLIMIT) / 20);
                 }
                 else if (j < 1500)
                 {
-                    this.KikakuPara[6] = 30 + ((j - 0x3e8) / 50);
+                    KikakuPara[6] = 30 + ((j - 0x3e8) / 50);
                 }
                 else if (j < 0xbb8)
                 {
-                    this.KikakuPara[6] = PINCH_SACLE_PADDING + ((j - 0x5dc) / 150);
+                    KikakuPara[6] = PINCH_SACLE_PADDING + ((j - 0x5dc) / 150);
                 }
                 else
                 {
-                    this.KikakuPara[6] = 50;
+                    KikakuPara[6] = 50;
                 }
-                this.KikakuPara[6] += this.Rndm(3);
-                if (this.KikakuSeries == -1)
+                KikakuPara[6] += this.Rndm(3);
+                if (KikakuSeries == -1)
                 {
                     if (kumi == 0)
                     {
-                        this.EventGraphic = 2;
-                        this.EventHyouzyou = 1;
+                        EventGraphic = 2;
+                        EventHyouzyou = 1;
                     }
                     else if (kumi == 1)
                     {
-                        this.KikakuPara[5] += 10;
+                        KikakuPara[5] += 10;
                         base.SoundPlay(1, 1);
-                        this.EventGraphic = 0;
+                        EventGraphic = 0;
                     }
                     else if (kumi == 2)
                     {
-                        this.KikakuPara[5] += 20;
+                        KikakuPara[5] += 20;
                         base.SoundPlay(1, 1);
-                        this.EventGraphic = 0;
+                        EventGraphic = 0;
                     }
                     else if (kumi == 3)
                     {
                         base.SoundPlay(1, 2);
-                        this.EventGraphic = 1;
+                        EventGraphic = 1;
                     }
                     else if (kumi == 4)
                     {
                         base.SoundPlay(1, 2);
-                        this.EventGraphic = 1;
+                        EventGraphic = 1;
                     }
                     else if (kumi == 5)
                     {
-                        this.KikakuPara[5] += 5;
-                        this.EventGraphic = 2;
-                        this.EventHyouzyou = 2;
+                        KikakuPara[5] += 5;
+                        EventGraphic = 2;
+                        EventHyouzyou = 2;
                     }
                     string[] kumiTexts = new string[] { "いよいよ開発に着手します。完成まで頑張っていきましょう。", "これは人気が出そうな組み合わせですね。完成が楽しみです。", "とても良い組み合わせですね!!社員の士気も高まっています。", "ちょっと微妙な組み合わせですね…うまく開発できればいいのですが…", "ジャンルと内容の組み合わせが悪いですね…売上が伸びるか怖いところです…", "かなり奇抜な組み合わせですね…はたしてどっちに転ぶでしょうか。" };
                     this.AddKaiwa(MyFormBase.LT(kumiTexts[kumi]), 0, 0, 14, 3);
-                    this.EventGChange(4, this.EventGraphic);
-                    this.EventModoriForm = 0;
-                    this.ModeForm = DebugBodyMax;
+                    this.EventGChange(4, EventGraphic);
+                    EventModoriForm = 0;
+                    ModeForm = DebugBodyMax;
                 }
                 else
                 {
-                    this.ModeForm = 0;
+                    ModeForm = 0;
                     j = 0;
                     for (i = 0; i < 4; i++)
                     {
-                        j = (this.GamePara[this.KikakuSeries][i] * 20) / DLGID_TESTLIMIT;
+                        j = (GamePara[KikakuSeries][i] * 20) / DLGID_TESTLIMIT;
                         if (j >= 50)
                         {
                             j = 0x2d + this.Rndm(10);
                         }
-                        this.KikakuPara[i] += j;
+                        KikakuPara[i] += j;
                         if (MyConfig.PRINT)
                         {
-                            Print("続編 " + this.ParaName[i] + "ｱｯﾌﾟ分 " + j);
+                            Print("続編 " + ParaName[i] + "ｱｯﾌﾟ分 " + j);
                         }
                     }
-                    this.KikakuPara[4] += (this.GamePara[this.KikakuSeries][4] * 30) / DLGID_TESTLIMIT;
-                    this.KikakuPara[5] += (this.GamePara[this.KikakuSeries][5] * 30) / DLGID_TESTLIMIT;
+                    KikakuPara[4] += (GamePara[KikakuSeries][4] * 30) / DLGID_TESTLIMIT;
+                    KikakuPara[5] += (GamePara[KikakuSeries][5] * 30) / DLGID_TESTLIMIT;
                 }
-                if (this.KikakuPara[4] > 80)
+                if (KikakuPara[4] > 80)
                 {
-                    this.KikakuPara[4] = 80;
+                    KikakuPara[4] = 80;
                 }
-                if (this.KikakuPara[5] > 80)
+                if (KikakuPara[5] > 80)
                 {
-                    this.KikakuPara[5] = 80;
+                    KikakuPara[5] = 80;
                 }
                 return;
             }
             if (TIndex == 13)
             {
-                base.Calcu(-this.KikakuHiyou, 2);
-                this.KikakuSigotoNow = 1;
-                this.KikakuSeries = -1;
-                this.KikakuMode = 7;
-                this.KikakuStopTime = 0;
-                for (i = 0; i < this.KikakuPara.Length; i++)
+                base.Calcu(-KikakuHiyou, 2);
+                KikakuSigotoNow = 1;
+                KikakuSeries = -1;
+                KikakuMode = 7;
+                KikakuStopTime = 0;
+                for (i = 0; i < KikakuPara.Length; i++)
                 {
-                    this.KikakuPara[i] = 0;
+                    KikakuPara[i] = 0;
                 }
                 for (i = 0; i < 4; i++)
                 {
-                    this.KikakuNewHardPara[i] = 0;
+                    KikakuNewHardPara[i] = 0;
                 }
-                this.KikakuNewHardPara[0] = (this.CPUDevPoint[this.KikakuCPU] + this.MediaDevPoint[this.KikakuMedia]) + this.KeitaiDevPoint[this.KikakuKeitai];
-                this.KikakuNewHardPara[2] = (this.CPUDevPoint[this.KikakuCPU] + this.MediaDevPoint[this.KikakuMedia]) + this.KeitaiDevPoint[this.KikakuKeitai];
-                this.KikakuSigotoMax = DLGID_TESTLIMIT;
-                for (i = 0; i < this.KikakuItemTimeP.Length; i++)
+                KikakuNewHardPara[0] = (CPUDevPoint[KikakuCPU] + MediaDevPoint[KikakuMedia]) + KeitaiDevPoint[KikakuKeitai];
+                KikakuNewHardPara[2] = (CPUDevPoint[KikakuCPU] + MediaDevPoint[KikakuMedia]) + KeitaiDevPoint[KikakuKeitai];
+                KikakuSigotoMax = DLGID_TESTLIMIT;
+                for (i = 0; i < KikakuItemTimeP.Length; i++)
                 {
-                    this.KikakuItemTimeP[i] = 0;
+                    KikakuItemTimeP[i] = 0;
                 }
-                this.KikakuStartDay = this.TimeDay;
-                this.KikakuProject = this.KaishaProjectMax;
-                this.InfoIndex = 1;
+                KikakuStartDay = TimeDay;
+                KikakuProject = KaishaProjectMax;
+                InfoIndex = 1;
                 this.AddKaiwa(MyFormBase.LT("いよいよハードの開発に着手します!!/ハードの開発は二段階で、まずは前半工程が開始されます。|長く険しい戦いですが頑張りましょう!!"), 0);
                 return;
             }
             if (TIndex == 14)
             {
-                this.KikakuSigotoNow = 1;
-                this.KikakuSeries = -1;
-                this.KikakuMode = 8;
-                this.KikakuStopTime = 0;
-                for (i = 0; i < this.KikakuPara.Length; i++)
+                KikakuSigotoNow = 1;
+                KikakuSeries = -1;
+                KikakuMode = 8;
+                KikakuStopTime = 0;
+                for (i = 0; i < KikakuPara.Length; i++)
                 {
-                    this.KikakuPara[i] = 0;
+                    KikakuPara[i] = 0;
                 }
                 for (i = 0; i < 4; i++)
                 {
-                    this.KikakuNewHardPara[i] = 0;
+                    KikakuNewHardPara[i] = 0;
                 }
-                this.KikakuNewHardPara[1] = (this.CPUDevPoint[this.KikakuCPU] + this.MediaDevPoint[this.KikakuMedia]) + this.KeitaiDevPoint[this.KikakuKeitai];
-                this.KikakuNewHardPara[3] = (this.CPUDevPoint[this.KikakuCPU] + this.MediaDevPoint[this.KikakuMedia]) + this.KeitaiDevPoint[this.KikakuKeitai];
-                this.KikakuSigotoMax = DLGID_TESTLIMIT;
-                for (i = 0; i < this.KikakuItemTimeP.Length; i++)
+                KikakuNewHardPara[1] = (CPUDevPoint[KikakuCPU] + MediaDevPoint[KikakuMedia]) + KeitaiDevPoint[KikakuKeitai];
+                KikakuNewHardPara[3] = (CPUDevPoint[KikakuCPU] + MediaDevPoint[KikakuMedia]) + KeitaiDevPoint[KikakuKeitai];
+                KikakuSigotoMax = DLGID_TESTLIMIT;
+                for (i = 0; i < KikakuItemTimeP.Length; i++)
                 {
-                    this.KikakuItemTimeP[i] = 0;
+                    KikakuItemTimeP[i] = 0;
                 }
-                this.InfoIndex = 1;
-                this.ModeForm = 0;
+                InfoIndex = 1;
+                ModeForm = 0;
             }
         }
     }

@@ -1,6 +1,4 @@
 using System;
-using cfg = cssextend.cfg;
-using main = cssextend.main;
 
 using Debug = System.Diagnostics.Debug;
 

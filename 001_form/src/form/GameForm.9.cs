@@ -4,7 +4,7 @@ using java.lang;
 using UnityEngine;
 namespace form
 {
-    public class GameForm : MyFormBase
+    public partial class GameForm : MyFormBase
     {
         public void DoEvent()
         {

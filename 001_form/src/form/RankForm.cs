@@ -108,7 +108,7 @@ namespace form
             long netHighScore = apdat_.GetNetHighScore();
             long highScore = apdat_.GetHighScore();
             if (page_ == 1) {
-                netHighScore = apdat_.GettMoneyNetHighScore();
+                netHighScore = apdat_.GetMoneyNetHighScore();
                 highScore = apdat_.GetMoneyHighScore();
             }
             if (state_ == STATE_TOP) {

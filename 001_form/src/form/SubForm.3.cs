@@ -422,8 +422,8 @@ namespace form {
 				}
 				if(GameForm.StatusY == 3) {
 					if(GameForm.KeyFlag == 2 || GameForm.KeyFlag == 4){
-						MyFormBase.sysSave_.ints[14] = (MyFormBase.sysSave_.ints[14] + 1) % 2;
-						canvas_.SetLinearFilterEnable( MyFormBase.sysSave_.ints[14] == 1 );
+						apdat_.sysSave_.ints[14] = (apdat_.sysSave_.ints[14] + 1) % 2;
+						canvas_.SetLinearFilterEnable( apdat_.sysSave_.ints[14] == 1 );
 					}
 				}
 				if(GameForm.KeyFlag == 5){

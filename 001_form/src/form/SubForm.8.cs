@@ -8,6 +8,7 @@ using bririlin.unity.util;
 using bririlin.unity.sound;
 using bririlin.unity.surface;
 using bririlin.unity.ad;
+using surface;
 
 namespace form
 {
@@ -274,7 +275,7 @@ namespace form
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 					if (Language.Japanese())
 					{
-						apdat_.frmGame_.DrawString(g, YEN(GameForm.GameDexSaiko, "人"), 208, 210, 1);
+						apdat_.frmGame_.DrawString(g, YEN("人", GameForm.GameDexSaiko), 208, 210, 1);
 					}
 					else
 					{

@@ -1,0 +1,72 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using form;
+using UnityEngine;
+using Xunit;
+
+// 事務所の画面：週が進み、社員が働き、毎週の中断データと手動のセーブ
+[Collection("engine")]
+public class OfficeTests {
+	// 会社名を入れ、秘書の紹介を読み終えた事務所
+	static GameDriver Start() {
+		GameDriver game = new GameDriver();
+		game.Frames(2);
+		game.Type("テスト社");
+		game.Frames(2);
+		Answer(game, null);
+		return game;
+	}
+
+	// 開いている会話やウィンドウを決定キーで進める（閉じなければソフトキー2）。会話の1行目を talks に
+	static void Answer(GameDriver game, List<string> talks) {
+		for (int i = 0; i < 40 && (GameForm.ModeForm != 0 || GameForm.ModeMenu != 0); i++) {
+			if (talks != null && GameForm.ModeForm == 14) talks.Add(GameForm.KaiwaLine[0]);
+			game.Key(i < 30 ? KeyCode.Return : KeyCode.F2);
+		}
+	}
+
+	[Fact]
+	public void WeeksPassWhileStaffWorkAndTheWeekIsAutoSaved() {
+		GameDriver game = Start();
+		// 社員 → 雇用する → 知人の紹介、見つかった人を雇う
+		game.Key(KeyCode.F2); game.Key(KeyCode.DownArrow); game.Key(KeyCode.Return);
+		game.Key(KeyCode.DownArrow); game.Key(KeyCode.DownArrow); game.Key(KeyCode.Return); game.Key(KeyCode.Return);
+		Answer(game, null);
+		Assert.True(GameForm.Shikin < 1000);
+		// 開発 → 受注開発 → 一つ目を受ける
+		game.Key(KeyCode.F2); game.Key(KeyCode.UpArrow); game.Key(KeyCode.Return);
+		game.Key(KeyCode.DownArrow); game.Key(KeyCode.Return); game.Key(KeyCode.Return);
+		Answer(game, null);
+		Assert.Equal(5, GameForm.KikakuMode);
+
+		List<string> talks = new List<string>();
+		while (GameForm.TimeDay < 12) {
+			game.Frames(1);
+			Answer(game, talks);
+		}
+		Assert.True(GameForm.KaishaData > 10 || GameForm.KikakuPara.Sum() > 0);	// 開発のポイント
+		Assert.Contains(talks, t => t.StartsWith("年度末"));						// 3月4週の年俸の話
+		Assert.True(File.Exists(Path.Combine(StandIn.DataPath, "auto.sav")));
+		Assert.Equal(1, GameForm.KirokuLoadAuto);
+		Assert.Equal(GameForm.TimeDay - 1, GameForm.KirokuLoadAutoDay);
+		Assert.Contains(StandIn.FrameLog, d => d.Text == "1年 3月 4週" || d.Text == "1年 4月 1週");
+	}
+
+	[Fact]
+	public void AManualSaveIsReadBackFieldForField() {
+		GameDriver game = Start();
+		game.Frames(150);
+		game.Key(KeyCode.F1);		// 事務所でソフトキー1：セーブ
+		Assert.Equal(1, GameForm.KirokuLoadGame);
+		byte[] saved = main.AppData.GetInstance().save_.bins[0];
+		game.Frames(250);			// 会社が変わる（中断データも書かれる）
+		Assert.NotEqual(saved, main.AppData.GetInstance().save_.bins[0]);
+
+		GameForm.frmGame_.GameLoad(GameForm.LOAD_MODE_GAME, 1);
+		GameForm.frmGame_.SaveGameData(1);
+		Assert.Equal(saved, main.AppData.GetInstance().save_.bins[0]);
+		game.Frames(2);
+		Assert.Contains(StandIn.FrameLog, d => d.Text == "テスト社");
+	}
+}
