@@ -6,11 +6,10 @@ using bririlin.unity.util;
 
 namespace form {
 	public partial class GameForm : MyFormBase {
-		// 人物・吹き出しの画像（体は [体][ポーズ] 16x32、顔は [顔][ポーズ] 16x32、最後の行の0番が影）
+		// 人物・吹き出しの画像（体は [体][ポーズ] 16x32 で体の後の行の 0 番が影、顔は [顔][ポーズ] 16x32、吹き出しは FukiCX/CY から）
 		public static Image imgHuman_;
 		public static Image imgFace_;
 		public static Image imgFuki_;
-		public const int HUMAN_BODY_MAX = 25;	// 体の数
 		public const int FUKI_HEIGHT = 21;		// 吹き出しの高さ
 
 		int oldKey_;						// 前のフレームのキー状態
@@ -454,7 +453,7 @@ namespace form {
 		/// <param name="kage">1 = 足元に影を描く</param>
 		public void DrawHuman(Graphics g, int x, int y, int face, int body, int pose, int kage) {
 			if (kage != 0) {
-				DrawImage(g, imgHuman_, x, y, 0, HUMAN_BODY_MAX * 32, 16, 32);
+				DrawImage(g, imgHuman_, x, y, 0, DebugBodyMax * 32, 16, 32);
 			}
 			DrawImage(g, imgHuman_, x, y, pose * 16, body * 32, 16, 32);
 			DrawImage(g, imgFace_, x, y, pose * 16, face * 32, 16, 32);

@@ -22,6 +22,14 @@ namespace java.io {
 			return b;
 		}
 
+		public sbyte ReadByte() {
+			return (sbyte)ReadUnsignedByte();
+		}
+
+		public short ReadShort() {
+			return (short)((ReadUnsignedByte() << 8) | ReadUnsignedByte());
+		}
+
 		public int ReadInt() {
 			int v = 0;
 			for (int i = 0; i < 4; i++) {
