@@ -64,6 +64,8 @@ namespace form
         public override Boolean Init()
         {
             base.Init();
+            // 背景 (RESEVENT_SEB_BG) は窓の中 182x84
+            resEvent_ = new ResourceManager("rank", new int[]{0, 0, 182, 84, 1});
             ChangeState(STATE_TOP);
             return true;
         }

@@ -13,6 +13,7 @@ using form;
 
 		void Start() {
 			app_ = new GameApplication();
+			NetSystem.SetUp(this, bririlin.common.cfg.Config.PID, cfg.MyConfig.APP_VER);
 			Canvas.GetInstance();
 			surface.GameView view = new surface.GameView();
 			FormManager formMan = FormManager.GetInstance();
