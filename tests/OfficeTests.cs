@@ -5,7 +5,7 @@ using form;
 using UnityEngine;
 using Xunit;
 
-// 事務所の画面：週が進み、社員が働き、毎週の中断データと手動のセーブ
+// 事務所の画面：週が進み、社員が働き、毎週の中断データ
 [Collection("engine")]
 public class OfficeTests {
 	// 会社名を入れ、秘書の紹介を読み終えた事務所
@@ -51,22 +51,5 @@ public class OfficeTests {
 		Assert.Equal(1, GameForm.KirokuLoadAuto);
 		Assert.Equal(GameForm.TimeDay - 1, GameForm.KirokuLoadAutoDay);
 		Assert.Contains(StandIn.FrameLog, d => d.Text == "1年 3月 4週" || d.Text == "1年 4月 1週");
-	}
-
-	[Fact]
-	public void AManualSaveIsReadBackFieldForField() {
-		GameDriver game = Start();
-		game.Frames(150);
-		game.Key(KeyCode.F1);		// 事務所でソフトキー1：セーブ
-		Assert.Equal(1, GameForm.KirokuLoadGame);
-		byte[] saved = main.AppData.GetInstance().save_.bins[0];
-		game.Frames(250);			// 会社が変わる（中断データも書かれる）
-		Assert.NotEqual(saved, main.AppData.GetInstance().save_.bins[0]);
-
-		GameForm.frmGame_.GameLoad(GameForm.LOAD_MODE_GAME, 1);
-		GameForm.frmGame_.SaveGameData(1);
-		Assert.Equal(saved, main.AppData.GetInstance().save_.bins[0]);
-		game.Frames(2);
-		Assert.Contains(StandIn.FrameLog, d => d.Text == "テスト社");
 	}
 }

@@ -325,7 +325,7 @@ namespace form
 								HelpTalk[7] = 2;
 								AddEvent(20, 1, 0);
 							}
-							if (cfg.MyConfig.TRIAL_VERSION && TimeDay / DebugFaceMax + 1 >= 4 && (TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1 >= 4 && TimeDay % 4 + 1 >= 1))
+							if (cfg.MyConfig.TRIAL_VERSION && TimeDay / DebugFaceMax + 1 >= 4 && (TimeDay / DebugFaceMax + 1 > 4 || TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1 >= 4 && TimeDay % 4 + 1 >= 1))
 							{
 								AddEvent(CrossDendo, 0, 0);
 							}

@@ -589,7 +589,7 @@ namespace form
                         {
                             kaiwa = LT("こんにちは、/アイテム販売の者ですが、|何か購入いたしますか？");
                         }
-                        AddKaiwa(kaiwa, 30, 1, 14, 4, KaiwaHumanSetName[KaiwaHumanSetIndex], KaiwaHumanSetFaceG[KaiwaHumanSetIndex], KaiwaHumanSetBodyG[KaiwaHumanSetIndex]);
+                        AddKaiwa(kaiwa, 40, 1, 14, 4, KaiwaHumanSetName[KaiwaHumanSetIndex], KaiwaHumanSetFaceG[KaiwaHumanSetIndex], KaiwaHumanSetBodyG[KaiwaHumanSetIndex]);
                         StatusX = 0;
                         FormPageNow = 1;
                     }

@@ -13,6 +13,7 @@ namespace form {
 		public const int FUKI_HEIGHT = 21;		// 吹き出しの高さ
 
 		int oldKey_;						// 前のフレームのキー状態
+		bool askName_;						// 続きからの画面を閉じたら会社名を聞く
 		int[] objecOrder_ = new int[0];		// 描く順のオブジェ
 		int objecOrderMax_;
 
@@ -21,6 +22,9 @@ namespace form {
 			base.Init();
 			// システムデータ
 			GameLoad(LOAD_MODE_SYSTEM, 0);
+			// 設定（音量は LoadSystemData、画面のフィルタは ints[14]）
+			GameSpeed = apdat_.sysSave_.ints[12];
+			pad_.SetMode(apdat_.sysSave_.ints[13]);
 			if (KidouKaisuu == 0) {
 				// 初回起動の音量
 				SoundVolume[0] = 3;
@@ -45,11 +49,16 @@ namespace form {
 
 			// ニューゲーム
 			NewGame();
-			// 続きから（ModeForm 101）はセーブがあるときここで開く（別件）
-
-			// 会社名の入力。入力が済むと最初のフレームで秘書の紹介（EventMode 14）が始まる
-			PanelMode = 1;
-			SetPanel();
+			if (KirokuLoadGame == 1 || KirokuLoadAuto == 1) {
+				// セーブがあれば続きから（ModeForm 101）。欄を選ぶとそれを読み、ソフトキー2で閉じるとこのニューゲームの会社名の入力へ（Resume）
+				StatusX = KirokuLoadAuto == 1 ? 0 : 1;
+				ModeForm = 101;
+				askName_ = true;
+			} else {
+				// 会社名の入力。入力が済むと最初のフレームで秘書の紹介（EventMode 14）が始まる
+				PanelMode = 1;
+				SetPanel();
+			}
 			SoftKeyChange();
 			return true;
 		}
@@ -77,6 +86,13 @@ namespace form {
 			base.Resume();
 			// サブフォームが見たキー状態から続ける
 			oldKey_ = KeyState();
+			if (askName_ && ModeForm == 0) {
+				// 続きからを読まずに閉じた：ニューゲームの会社名の入力
+				askName_ = false;
+				PanelMode = 1;
+				SetPanel();
+				SoftKeyChange();
+			}
 			return true;
 		}
 
@@ -524,6 +540,9 @@ namespace form {
 				}
 				((OutputStream)outputstream).Flush();
 				apdat_.sysSave_.bins[0] = outputstream.ToByteArray();
+				// 設定のうちゲームスピードとパッドの種類（画面のフィルタは ints[14]）
+				apdat_.sysSave_.ints[12] = GameSpeed;
+				apdat_.sysSave_.ints[13] = pad_.GetMode();
 				apdat_.SaveSystem();
 			} finally {
 				outputstream.Close();
@@ -533,7 +552,11 @@ namespace form {
 
 		// SaveGameData が書いた順に読む（内容データは読み込み済みであること）
 		public void LoadGameData(int id) {
-			apdat_.LoadGame(id == 2);
+			if (!apdat_.LoadGame(id == 2)) {
+				// この欄にはまだセーブが無い
+				return;
+			}
+			askName_ = false;
 			ByteArrayInputStream inputstream = new ByteArrayInputStream(apdat_.save_.bins[0]);
 			DataInputStream stream2 = new DataInputStream((InputStream)inputstream);
 			try {
@@ -897,7 +920,8 @@ namespace form {
 				KirokuName[0] = KaishaBestGameName;
 				change = true;
 			}
-			if (TimeDay / DebugFaceMax + 1 <= GameEndYear && KirokuSuzi[1] < Shikin) {
+			// 資産は20年の終わりまで（21年1月1週のエンディング（EventMode 30）が最後）
+			if (TimeDay <= GameEndYear * DebugFaceMax && KirokuSuzi[1] < Shikin) {
 				KirokuSuzi[1] = Shikin;
 				KirokuName[1] = KaishaName;
 				change = true;

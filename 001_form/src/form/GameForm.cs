@@ -1409,6 +1409,7 @@ namespace form{
 			KikakuSeries = -1;
 			KikakuSigotoMax = 1;
 			KaiwaNextNews = -1;
+			EventYesNo = -1;			// イベント窓は「はい/いいえ」なし (引っ越しの問いだけが 0 にする)
 			HardLicenseHave[0] = 1;		// パソコンはライセンス不要
 
 			// 事務所と人（秘書は座席 0、来客は入口の外で待つ）
@@ -1452,7 +1453,7 @@ namespace form{
 			HardHappyouHand = HardHappyouMode = HardHappyouOpen = MakerMax = MyHardEnabled = MyHardHanbai =
 			MyHardNinkiLong = MyHardBonus = MyHardNinki = MyHardLong = MyHardKingaku = MyHardMaxSyukka = KaishaHardMax =
 			AnkenMax = ZyuchuMax = ZyuchuIndex = Shikin = KaishaNinki = KaishaData = KaishaDendou = KaishaProjectMax =
-			KaishaHatubai = KaishaBestGameHonsu = BestListMax = TimeDay = TimeHour = GameSpeed = TaisyoCorpMax =
+			KaishaHatubai = KaishaBestGameHonsu = BestListMax = TimeDay = TimeHour = TaisyoCorpMax =
 			TaisyoMotoCorpMax = DexTaisyoMode = DexPanelMode = DexPanelTime = DexIndex = DexGuest = DexSaikoTime =
 			GameDexHuman = GameDexSaiko = GameDexNinki = GameDexTimeido = GameDexTime = GameDexEndTime = HumanDexMax =
 			EventMax = EventSuzi = EventSuzi2 = NewsMode = NewsNextMode = EventActionMode = EventGraphic =

@@ -3233,7 +3233,7 @@ namespace form {
 					if(GameForm.KikakuSigotoNow > 0) {
 						GameForm.frmGame_.AddKaiwa(LT("現在他のプロジェクトが進行しています。"),0);
 					}else {
-						GameForm.ZyuchuIndex = GameForm.List[GameForm.FormY+GameForm.StatusY];
+						GameForm.ZyuchuIndex = GameForm.List[GameForm.StatusX];
 						GameForm.ZyuchuEnabled[GameForm.ZyuchuIndex] = 2;
 						GameForm.KikakuSigotoNow = 1;	GameForm.KikakuSeries = -1;
 						GameForm.KikakuMode = 5;
