@@ -59,6 +59,7 @@ public class RemainingJobsTests {
 		Assert.Equal(32, GameForm.ModeForm);	// 市場リサーチ
 		game.Tap(120, 10);				// カメラ
 		Assert.Contains(StandIn.FrameLog, d => d.Text == "いいえ");
+		Assert.Equal(32, GameForm.ModeForm);	// 撮るのはこの画面
 		game.Tap(150, 170);				// いいえ
 		Assert.Empty(StandIn.Screenshots);
 		Assert.Equal(0, MyFormBase.twitted);

@@ -74,8 +74,9 @@ using main;
 
 		public override void SetTouchValue(int type, int value) {
 			if ((type & 0xffff0000) == 0x1b0000) {
-				// シェアのアイコン
+				// シェアのアイコン。タップは下の画面の決定キーにしない
 				twitted = value;
+				canvas_.ClearKeyBuffer();
 				return;
 			}
 			base.SetTouchValue(type, value);

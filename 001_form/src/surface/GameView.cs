@@ -17,7 +17,8 @@ using bririlin.unity.ui;
 	 *   値が 0x10000 未満ならそのキーコード (値なしの登録は決定キー)、値を持つ領域なら決定キー。
 	 *   ただしフラグ 1 の領域はキーを押さず、フラグ 8 / 16 の領域 (リストの行) は
 	 *   既に選ばれている行を触ったときだけ決定キーを押す (1回目は選ぶだけ)。
-	 * - キーは Canvas.PressKey でこのフレームだけ押され、次のフレームで離される。
+	 * - キーは Canvas.PressKey でこのフレームだけ押され、次のフレームで離される。値はキーを押してから渡すので、
+ *   値を受けたフォームはキーを取り消せる (シェアのアイコン)。
 	 */
 	public class GameView {
 		public const int SELECT_KEY = 20;		//値なしの領域が押すキー (決定)
@@ -161,13 +162,13 @@ using bririlin.unity.ui;
 					|| top.value >= 0x10000 && (flag & FLAG_SELECT_FIRST) != 0 && form.GetTouchValue(top.value, 0) != (top.value & 0xffff)) {
 				key = -1;
 			}
+			if (key >= 0) {
+				Canvas.GetInstance().PressKey(1 << key);
+			}
 			foreach (TouchComponent t in hits) {
 				if (t.value >= 0x10000) {
 					form.SetTouchValue(t.value, t.value & 0xffff);
 				}
-			}
-			if (key >= 0) {
-				Canvas.GetInstance().PressKey(1 << key);
 			}
 		}
 		#endregion タッチ
