@@ -17,9 +17,9 @@ public class BusinessCalendarTests {
 		return game;
 	}
 
-	// 時間を進め、開いた会話・ウィンドウ・発表会の舞台は決定キーで進める。until が成り立つまで (max フレームまで)
+	// 時間を進め、開いた会話・ウィンドウ・発表会の舞台は決定キーで進める。until が成り立つまで (max は 1週 100コマとしたフレーム数)
 	static void Play(GameDriver game, Func<bool> until, int max) {
-		for (int f = 0; f < max && !until(); f++) {
+		for (int f = 0; f < max * GameForm.TimeDayWidth / 100 && !until(); f++) {
 			if (GameForm.ModeForm != 0 || GameForm.ModeMenu != 0 || GameForm.MainMode == 3) game.Key(KeyCode.Return);
 			else game.Frames(1);
 		}
@@ -34,10 +34,10 @@ public class BusinessCalendarTests {
 		game.Key(KeyCode.Return);
 	}
 
-	// 週 day の hour コマ目から (暦の点に行く)
+	// 週 day の hour/100 の終わりから (暦の点に行く)
 	static void At(int day, int hour) {
 		GameForm.TimeDay = day;
-		GameForm.TimeHour = hour;
+		GameForm.TimeHour = (hour + 1) * GameForm.TimeDayWidth / 100 - 1;
 	}
 
 	// 新規企画を決めて開発を始め、仕上がったところ (完成した企画) から出荷して、発売の直前まで

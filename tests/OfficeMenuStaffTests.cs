@@ -38,7 +38,7 @@ public class OfficeMenuStaffTests {
 		Menu(game, 1, 2);
 		game.Key(KeyCode.Return);
 		Read(game);
-		for (int i = 0; i < 300 && G.ModeForm == 0; i++) game.Frames(1);
+		for (int i = 0; i < 3 * G.TimeDayWidth && G.ModeForm == 0; i++) game.Frames(1);
 		Read(game);
 		List<int> hired = new List<int>();
 		for (int n = 0; n < count && G.ModeForm == 19; n++) {
@@ -162,7 +162,7 @@ public class OfficeMenuStaffTests {
 		Menu(game, 1, 2);
 		game.Key(KeyCode.Return);	// 知人の紹介
 		Read(game);
-		for (int i = 0; i < 300 && G.ModeForm == 0; i++) game.Frames(1);
+		for (int i = 0; i < 3 * G.TimeDayWidth && G.ModeForm == 0; i++) game.Frames(1);
 		Read(game);
 		game.Key(KeyCode.F2);		// 応募者の画面から：雇用を終了します
 		Assert.Equal(15, G.ModeForm);
@@ -232,7 +232,7 @@ public class OfficeMenuStaffTests {
 		Menu(game, 1, 2);
 		game.Key(KeyCode.Return);	// 知人の紹介
 		Read(game);
-		for (int i = 0; i < 300 && G.ModeForm == 0; i++) game.Frames(1);
+		for (int i = 0; i < 3 * G.TimeDayWidth && G.ModeForm == 0; i++) game.Frames(1);
 		Read(game);
 		Assert.Equal(19, G.ModeForm);
 		Assert.Equal(2, G.FormPageNow);

@@ -52,4 +52,34 @@ public class OfficeTests {
 		Assert.Equal(GameForm.TimeDay - 1, GameForm.KirokuLoadAutoDay);
 		Assert.Contains(StandIn.FrameLog, d => d.Text == "1年 3月 4週" || d.Text == "1年 4月 1週");
 	}
+
+	// 最初の募集で来た社員が数日で席に着き、最初に受けた仕事を納期までに納める
+	[Fact]
+	public void TheFirstHiresDeliverTheFirstContractBeforeItsDeadline() {
+		MyFormBase.Rnd = new java.util.Random(7);
+		GameDriver game = new GameDriver();
+		game.Frames(2);
+		game.Type("テスト社");
+		game.Frames(2);
+		Answer(game, null);
+		// 社員 → 雇用する → 知人の紹介、週の70%に来た人を雇う
+		game.Key(KeyCode.F2); game.Key(KeyCode.DownArrow); game.Key(KeyCode.Return);
+		game.Key(KeyCode.DownArrow); game.Key(KeyCode.DownArrow); game.Key(KeyCode.Return); game.Key(KeyCode.Return);
+		while (GameForm.ZisyaSyain[1] < 0 && GameForm.TimeDay < 2) {
+			game.Frames(1);
+			Answer(game, null);
+		}
+		// 開発 → 受注開発 → 一つ目を受ける
+		game.Key(KeyCode.F2); game.Key(KeyCode.UpArrow); game.Key(KeyCode.Return);
+		game.Key(KeyCode.DownArrow); game.Key(KeyCode.Return); game.Key(KeyCode.Return);
+		Answer(game, null);
+		int job = GameForm.KikakuZyuchu;
+		long money = GameForm.Shikin + GameForm.ZyuchuHousyu[job];
+		Assert.Equal(5, GameForm.KikakuMode);
+		while (GameForm.KikakuSigotoNow > 0) {
+			game.Frames(1);
+			Answer(game, null);
+		}
+		Assert.Equal(money, GameForm.Shikin);		// 報酬が入った (納期を過ぎると取り消し)
+	}
 }

@@ -79,7 +79,7 @@ public class SaveContinueTests {
 		Assert.Equal(week, GameForm.TimeDay);
 		Assert.Equal(staff, GameForm.ZisyaSyain);
 		Assert.Equal(0, GameForm.GameMax);
-		game.Frames(110);
+		game.Frames(GameForm.TimeDayWidth + 10);
 		Assert.Equal(week + 1, GameForm.TimeDay);
 	}
 
