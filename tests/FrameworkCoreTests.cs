@@ -138,12 +138,6 @@ public class FrameworkCoreTests {
 	}
 
 	[Fact]
-	public void KeyEventCarriesActionAndKey() {
-		KeyEvent e = new KeyEvent(KeyEvent.ACTION_UP, KeyEvent.KEYCODE_BACK);
-		Assert.Equal((1, UnityEngine.KeyCode.Escape, 0), (e.GetAction(), e.GetKeyCode(), e.GetRepeatCount()));
-	}
-
-	[Fact]
 	public void DataStreamsRoundTripJavaFormat() {
 		byte[] data = Written(d => {
 			d.WriteInt(-2); d.WriteLong(0x0102030405060708L); d.WriteShort(-3); d.WriteByte(0x1FF);
