@@ -9,10 +9,7 @@ using Xunit;
 public class BusinessCalendarTests {
 	// 会社名を入れ、秘書の紹介を読み終えた事務所
 	static GameDriver Start() {
-		GameDriver game = new GameDriver();
-		game.Frames(2);
-		game.Type("テスト社");
-		game.Frames(2);
+		GameDriver game = GameDriver.NewCompany("テスト社");
 		Play(game, () => GameForm.ModeForm == 0, 40);
 		return game;
 	}

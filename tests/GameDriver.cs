@@ -29,6 +29,15 @@ public class GameDriver {
 		Call("Start");
 	}
 
+	// 新しいゲームを始めて会社名を入れる (秘書の紹介が始まるところ)
+	public static GameDriver NewCompany(string name) {
+		GameDriver game = new GameDriver();
+		game.Frames(2);
+		game.Type(name);
+		game.Frames(2);
+		return game;
+	}
+
 	void Call(string name) {
 		game_.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(game_, null);
 	}

@@ -11,10 +11,7 @@ using G = form.GameForm;
 public class OfficeMenuStaffTests {
 	// 会社名を入れ、秘書の紹介を読み終えた事務所
 	static GameDriver Start() {
-		GameDriver game = new GameDriver();
-		game.Frames(2);
-		game.Type("テスト社");
-		game.Frames(2);
+		GameDriver game = GameDriver.NewCompany("テスト社");
 		Read(game);
 		return game;
 	}
@@ -58,10 +55,7 @@ public class OfficeMenuStaffTests {
 	// J3
 	[Fact]
 	public void SecretaryGreetsTheNamedCompanyOnTheFirstTick() {
-		GameDriver game = new GameDriver();
-		game.Frames(2);
-		game.Type("テスト社");
-		game.Frames(2);
+		GameDriver game = GameDriver.NewCompany("テスト社");
 		Assert.Equal(14, G.ModeForm);
 		Assert.Equal(1, G.HelpTalk[0]);
 		string text = string.Concat(G.KaiwaLine.Take(G.KaiwaMax));
@@ -115,10 +109,7 @@ public class OfficeMenuStaffTests {
 	// J7
 	[Fact]
 	public void DialogueFirstCompletesThePageThenTurnsItByKeyOrTouch() {
-		GameDriver game = new GameDriver();
-		game.Frames(2);
-		game.Type("テスト社");
-		game.Frames(2);
+		GameDriver game = GameDriver.NewCompany("テスト社");
 		int full = G.KaiwaLine.Take(4).Sum(l => l.Length);
 		Assert.True(G.KaiwaTime < full);
 		game.Key(KeyCode.Return);

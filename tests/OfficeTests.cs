@@ -10,10 +10,7 @@ using Xunit;
 public class OfficeTests {
 	// 会社名を入れ、秘書の紹介を読み終えた事務所
 	static GameDriver Start() {
-		GameDriver game = new GameDriver();
-		game.Frames(2);
-		game.Type("テスト社");
-		game.Frames(2);
+		GameDriver game = GameDriver.NewCompany("テスト社");
 		Answer(game, null);
 		return game;
 	}
@@ -57,10 +54,7 @@ public class OfficeTests {
 	[Fact]
 	public void TheFirstHiresDeliverTheFirstContractBeforeItsDeadline() {
 		MyFormBase.Rnd = new java.util.Random(7);
-		GameDriver game = new GameDriver();
-		game.Frames(2);
-		game.Type("テスト社");
-		game.Frames(2);
+		GameDriver game = GameDriver.NewCompany("テスト社");
 		Answer(game, null);
 		// 社員 → 雇用する → 知人の紹介、週の70%に来た人を雇う
 		game.Key(KeyCode.F2); game.Key(KeyCode.DownArrow); game.Key(KeyCode.Return);

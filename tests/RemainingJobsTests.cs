@@ -18,10 +18,7 @@ using Graphics = bririlin.unity.ui.Graphics;
 public class RemainingJobsTests {
 	// 会社名を入れ、秘書の紹介を読み終えた事務所
 	static GameDriver Start() {
-		GameDriver game = new GameDriver();
-		game.Frames(2);
-		game.Type("テスト社");
-		game.Frames(2);
+		GameDriver game = GameDriver.NewCompany("テスト社");
 		Answer(game, 40);
 		return game;
 	}

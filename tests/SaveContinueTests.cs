@@ -11,10 +11,7 @@ using Xunit;
 public class SaveContinueTests {
 	// 会社名を入れ、秘書の紹介を読み終えた事務所
 	static GameDriver Start() {
-		GameDriver game = new GameDriver();
-		game.Frames(2);
-		game.Type("テスト社");
-		game.Frames(2);
+		GameDriver game = GameDriver.NewCompany("テスト社");
 		Answer(game);
 		return game;
 	}
