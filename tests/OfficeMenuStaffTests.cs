@@ -30,13 +30,18 @@ public class OfficeMenuStaffTests {
 		game.Key(KeyCode.Return);
 	}
 
-	// 知人の紹介で募集し、1週間後の応募者から count 人雇う。雇った社員の番号
-	static List<int> Hire(GameDriver game, int count) {
+	// 知人の紹介で募集し、1週間後に応募者の画面が開くまで進める
+	static void AwaitApplicants(GameDriver game) {
 		Menu(game, 1, 2);
-		game.Key(KeyCode.Return);
+		game.Key(KeyCode.Return);	// 知人の紹介
 		Read(game);
 		for (int i = 0; i < 3 * G.TimeDayWidth && G.ModeForm == 0; i++) game.Frames(1);
 		Read(game);
+	}
+
+	// 知人の紹介で募集し、1週間後の応募者から count 人雇う。雇った社員の番号
+	static List<int> Hire(GameDriver game, int count) {
+		AwaitApplicants(game);
 		List<int> hired = new List<int>();
 		for (int n = 0; n < count && G.ModeForm == 19; n++) {
 			hired.Add(G.KoyoList[G.StatusX]);
@@ -150,11 +155,7 @@ public class OfficeMenuStaffTests {
 	[Fact]
 	public void YesNoBoxIgnoresSoftKey2AndAnswersByTouch() {
 		GameDriver game = Start();
-		Menu(game, 1, 2);
-		game.Key(KeyCode.Return);	// 知人の紹介
-		Read(game);
-		for (int i = 0; i < 3 * G.TimeDayWidth && G.ModeForm == 0; i++) game.Frames(1);
-		Read(game);
+		AwaitApplicants(game);
 		game.Key(KeyCode.F2);		// 応募者の画面から：雇用を終了します
 		Assert.Equal(15, G.ModeForm);
 		Assert.Equal(152, G.ModeCaption);
@@ -220,11 +221,7 @@ public class OfficeMenuStaffTests {
 	[Fact]
 	public void ApplicantsComeAfterTheWeekAndTheOneShownIsHired() {
 		GameDriver game = Start();
-		Menu(game, 1, 2);
-		game.Key(KeyCode.Return);	// 知人の紹介
-		Read(game);
-		for (int i = 0; i < 3 * G.TimeDayWidth && G.ModeForm == 0; i++) game.Frames(1);
-		Read(game);
+		AwaitApplicants(game);
 		Assert.Equal(19, G.ModeForm);
 		Assert.Equal(2, G.FormPageNow);
 		game.Key(KeyCode.RightArrow);
