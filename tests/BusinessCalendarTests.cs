@@ -102,6 +102,19 @@ public class BusinessCalendarTests {
 		Assert.Equal(0, GameForm.KikakuSigotoNow);
 	}
 
+	// 受注の申し出は残りの週がある間は残り、週ごとに1つ減る
+	[Fact]
+	public void ContractOffersStayUntilTheirWeeksRunOut() {
+		GameDriver game = Start();
+		int[] offered = Enumerable.Range(0, GameForm.ZyuchuEnabled.Length)
+			.Where(i => GameForm.ZyuchuEnabled[i] == 1 && GameForm.ZyuchuNokoriDay[i] > 0).ToArray();
+		int[] left = offered.Select(i => GameForm.ZyuchuNokoriDay[i]).ToArray();
+		Assert.NotEmpty(offered);
+		Play(game, () => GameForm.TimeDay == 1, 110);
+		Assert.All(offered, i => Assert.Equal(1, GameForm.ZyuchuEnabled[i]));
+		Assert.Equal(left.Select(n => n - 1), offered.Select(i => GameForm.ZyuchuNokoriDay[i]));
+	}
+
 	// 行動 → 宣伝広告: 行を2度タッチして宣伝し、費用を払ってファンの変化 (49) を見て一覧に戻る
 	[Fact]
 	public void AnAdvertIsPaidForAndWinsFans() {

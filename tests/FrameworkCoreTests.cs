@@ -43,6 +43,7 @@ public class FrameworkCoreTests {
 	public void GraphLerpEasesOut() {
 		Assert.Equal(new[] { 0, 181, 345, 490 }, new[] { 0, 1, 2, 3 }.Select(f => Graph.Lerp(0, 1000, 10, f)));
 		Assert.Equal(30, Graph.Lerp(100, 0, 4, 2));
+		Assert.Equal(new[] { 150, 150, 150 }, new[] { Graph.Lerp(0, 150, 5, 5), Graph.Lerp(0, 150, 5, 9), Graph.Lerp(0, 150, 1, 1) });
 	}
 
 	[Fact]

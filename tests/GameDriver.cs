@@ -17,7 +17,7 @@ public class GameDriver {
 		StandIn.ScreenWidth = 240;
 		StandIn.ScreenHeight = 240;
 		StandIn.DataPath = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
-		for (string dir = AppContext.BaseDirectory; dir != null; dir = Path.GetDirectoryName(dir)) {
+		for (string dir = SourceFolder(); dir != null; dir = Path.GetDirectoryName(dir)) {
 			if (Directory.Exists(Path.Combine(dir, "001_form", "Resources"))) {
 				StandIn.ResourcesPath = Path.Combine(dir, "001_form", "Resources");
 				break;
@@ -27,6 +27,11 @@ public class GameDriver {
 		FormManager formMan = FormManager.GetInstance();
 		while (formMan.GetFormsNum() > 0) formMan.Pop();
 		Call("Start");
+	}
+
+	// このファイルのフォルダ (ビルドの出力先がどこでも、リソースはここから探す)
+	static string SourceFolder([System.Runtime.CompilerServices.CallerFilePath] string file = "") {
+		return Path.GetDirectoryName(file);
 	}
 
 	// 新しいゲームを始めて会社名を入れる (秘書の紹介が始まるところ)

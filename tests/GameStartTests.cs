@@ -61,6 +61,36 @@ public class GameStartTests {
 		Assert.Same(MyFormBase.frmGame_, main.AppData.GetInstance().frmGame_);
 	}
 
+	// 事務所は毎フレーム、設定のゲームスピードをフレームレートとしてエンジンに渡し、画面を点けたままにする
+	[Fact]
+	public void TheOfficeRunsAtTheChosenSpeedWithTheScreenKeptOn() {
+		GameDriver game = GameDriver.NewCompany("ブリリン社");
+		for (int i = 0; i < 40 && game.Top is SubForm; i++) game.Key(KeyCode.Return);
+		Assert.Equal(20, Application.targetFrameRate);
+		Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
+		game.Key(KeyCode.F2);
+		game.Frames(3);
+		game.Tap(40, 138);			// ｼｽﾃﾑ → 設定変更 → ゲームスピード 高速
+		game.Key(KeyCode.DownArrow); game.Key(KeyCode.Return); game.Key(KeyCode.RightArrow);
+		Assert.Equal(20, Application.targetFrameRate);
+		for (int i = 0; i < 5 && game.Top is SubForm; i++) game.Key(KeyCode.F2);
+		Assert.Equal(30, Application.targetFrameRate);
+		game.Key(KeyCode.F2);		// メニューを開いている間は普通
+		Assert.Equal(20, Application.targetFrameRate);
+	}
+
+	// エンジンが1フレームに何度も呼ぶ OnGUI のうち、描くのは再描画のときだけ
+	[Fact]
+	public void OnlyTheRepaintEventDraws() {
+		GameDriver game = GameDriver.NewCompany("ブリリン社");
+		Event.current.type = EventType.Layout;
+		game.Frames(1);
+		Event.current.type = EventType.Repaint;
+		Assert.Empty(StandIn.FrameLog);
+		game.Frames(1);
+		Assert.NotEmpty(StandIn.FrameLog);
+	}
+
 	[Fact]
 	public void KeysAndTapsReachTheGameThroughItsFormStack() {
 		GameDriver game = new GameDriver();

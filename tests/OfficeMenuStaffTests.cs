@@ -292,6 +292,10 @@ public class OfficeMenuStaffTests {
 		Assert.Equal(G.LevelUpData[0], G.SyainEduPara[s][0]);
 		Assert.True(G.SyainEduPara[s][0] > 0);
 		Assert.Equal(stamina - G.EduPlus[0][4], G.HumanTairyoku[G.SyainHuman[s]]);
+		// 小さい字の見出しの後も、次のフレームの事務所は普通の大きさの字で描かれる
+		for (int i = 0; i < 10 && G.ModeForm != 0; i++) game.Key(KeyCode.F2);
+		game.Frames(1);
+		Assert.Contains(StandIn.FrameLog, d => d.Text != null && d.Text.EndsWith("万円") && d.Position.height == 12);
 	}
 
 	// J28

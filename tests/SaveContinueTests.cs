@@ -99,6 +99,26 @@ public class SaveContinueTests {
 		Assert.Equal(1, GameForm.TimeDay);
 	}
 
+	// シェアの前のセーブは今のゲームを中断データの欄に書く (毎週のオートセーブと同じ)
+	[Fact]
+	public void AShareSavesTheGameAsItIsIntoTheAutoRow() {
+		GameDriver game = Start();
+		game.Key(KeyCode.F2);
+		game.Frames(3);
+		game.Tap(40, 160);				// メニューの「撮影」→ はい
+		game.Key(KeyCode.LeftArrow); game.Key(KeyCode.Return);
+		Assert.Single(StandIn.Screenshots);
+		int money = GameForm.Shikin, hour = GameForm.TimeHour;
+
+		game = Restart();
+		Assert.True(Drawn("中断データから再開") && Drawn("1年 1月 1週") && Drawn(money.ToString("N0") + "万円"));
+		StandIn.PressKey(KeyCode.Return);
+		game.Frames(1);
+		Assert.Equal(money, GameForm.Shikin);
+		Assert.Equal(hour, GameForm.TimeHour);
+		Assert.Equal("テスト社", GameForm.KaishaName);
+	}
+
 	[Fact]
 	public void SettingsAreKeptAcrossARestart() {
 		GameDriver game = Start();

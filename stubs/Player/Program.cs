@@ -9,7 +9,8 @@
 //   tap X Y       touch the screen at (X, Y) pixels from the top left for one frame, release the next (2 frames)
 //   type TEXT     finish the open on-screen keyboard with TEXT (1 frame)
 //   wait N        run N frames
-//   print         the (non-empty) strings the last frame drew, with their screen positions, and the soft-key captions
+//   print         the (non-empty) strings the last frame drew, with their screen positions, the soft-key captions
+//                 and the frame rate the game asks for
 //   print textures   the same plus the textures drawn
 // Opened URLs and screenshots are printed as they happen; the player stops when the game quits or the script ends.
 using System;
@@ -135,6 +136,6 @@ static class Program {
 			}
 		}
 		bririlin.unity.ui.Canvas canvas = bririlin.unity.ui.Canvas.GetInstance();
-		Console.WriteLine("soft1: " + canvas.GetSoftLabel(0) + " / soft2: " + canvas.GetSoftLabel(1));
+		Console.WriteLine("soft1: " + canvas.GetSoftLabel(0) + " / soft2: " + canvas.GetSoftLabel(1) + " / fps: " + Application.targetFrameRate);
 	}
 }

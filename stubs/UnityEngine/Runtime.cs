@@ -18,6 +18,12 @@ namespace UnityEngine {
 	public static class Screen {
 		public static int width { get { return StandIn.ScreenWidth; } }
 		public static int height { get { return StandIn.ScreenHeight; } }
+		public static int sleepTimeout = SleepTimeout.SystemSetting;
+	}
+
+	public static class SleepTimeout {
+		public const int NeverSleep = -1;
+		public const int SystemSetting = -2;
 	}
 
 	public static class Application {
@@ -26,6 +32,7 @@ namespace UnityEngine {
 		}
 		public static void OpenURL(string url) { StandIn.OpenedUrls.Add(url); }
 		public static void Quit() { StandIn.QuitRequested = true; }
+		public static int targetFrameRate = -1;
 	}
 
 	public static class Resources {

@@ -295,6 +295,9 @@ namespace form
                     if (GameForm.ZyuchuNokoriDay[i] > 0)
                     {
                         GameForm.ZyuchuNokoriDay[i]--;
+                    }
+                    else
+                    {
                         GameForm.ZyuchuEnabled[i] = 0;
                     }
                 }

@@ -2515,7 +2515,8 @@ namespace form{
 			UpdateKey();
 			MainProcess();
 			if (ModeMenu != 0 || ModeForm != 0) {
-				// メニューとウィンドウはサブフォームが動かす（閉じると自分で抜ける）
+				// メニューとウィンドウはサブフォームが動かす（閉じると自分で抜ける）。その間は普通の速さ (MainProcess)
+				sleepWait_ = 20;
 				SubForm form = new SubForm(SubForm.TYPE_FORMS);
 				form.oldKey_ = oldKey_;
 				Push(form);

@@ -194,8 +194,8 @@ namespace form
 						apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 100, 98+16*(1+i)-14+0, 
 						54+15*i, 95, 14, 14);
 						Font fo = new Font();
-						int sizeO = fo.GetSize();
 						fo.SetSize(10, true);
+						int sizeO = fo.GetSize();
 						g.SetFont(fo);
 						g.SetColor(164, 255, 226);
 						g.DrawString(LT(category[i]), 98+19, 98+16*(1+i)-14+3);

@@ -403,7 +403,7 @@ public partial class SubForm : MyFormBase {
 
 		if (canvas_.CheckKeyState(0x100000)) {
 			if(GameForm.YesNoX_==1){
-				apdat_.SaveGame(true);
+				apdat_.frmGame_.AutoSave();
 				value2_ = 1;
 				twitted = 0;
 				GameForm.YesNoX_=0;
@@ -524,7 +524,7 @@ public partial class SubForm : MyFormBase {
 				dialog_ = null;
 				if (result == 0) {
 					apdat_.PopAllSubForms();
-					apdat_.SaveGame(true);
+					apdat_.frmGame_.AutoSave();
 					apdat_.frmGame_.CaptureMode(value1_);
 					value2_ = 1;
 					return true;

@@ -9,7 +9,6 @@ using form;
 	 */
 	public class GameMain : UnityEngine.MonoBehaviour {
 		private GameApplication app_;
-		private Graphics g_;		//描画に使う1つの Graphics
 
 		void Start() {
 			app_ = new GameApplication();
@@ -18,7 +17,6 @@ using form;
 			surface.GameView view = new surface.GameView();
 			FormManager formMan = FormManager.GetInstance();
 			AppData apdat = new AppData();
-			g_ = new Graphics(view.GetX(), view.GetY(), view.GetScaleRatio() / 100f);
 			MyFormBase.frmGame_ = new GameForm();
 			apdat.frmGame_ = MyFormBase.frmGame_;
 			formMan.Push(MyFormBase.frmGame_);
@@ -29,11 +27,16 @@ using form;
 			Canvas.GetInstance().UpdateKeyState();
 			surface.GameView.GetInstance().ProcessTouch();
 			FormManager.GetInstance().Update();
+			UnityEngine.Application.targetFrameRate = GameForm.sleepWait_;	//ゲーム速度 (普通 20 / 高速 30 フレーム毎秒)
 		}
 
+		/** エンジンは1フレームに何度も呼ぶ (レイアウト、入力のたび): 描くのは再描画のときだけ、毎回新しい描画状態で */
 		void OnGUI() {
-			surface.GameView.GetInstance().BeginDraw();
-			FormManager.GetInstance().Draw(g_);
+			if (UnityEngine.Event.current.type != UnityEngine.EventType.Repaint) return;
+			surface.GameView view = surface.GameView.GetInstance();
+			view.BeginDraw();
+			Graphics g = new Graphics(view.GetX(), view.GetY(), view.GetScaleRatio() / 100f);
+			FormManager.GetInstance().Draw(g);
 		}
 	}
 }

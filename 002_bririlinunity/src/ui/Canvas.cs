@@ -168,9 +168,9 @@ using UnityEngine;
 
 		/// <summary>
 		/// バックライトを点けたままにする
-		/// <remarks>エンジン側の画面スリープ設定に任せる</remarks>
 		/// </summary>
 		public static void BackLight( bool on ) {
+			Screen.sleepTimeout = on ? SleepTimeout.NeverSleep : SleepTimeout.SystemSetting;
 		}
 
 		/// <summary>
