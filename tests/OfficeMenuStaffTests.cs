@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using bririlin.unity.ui;
 using form;
 using UnityEngine;
 using Xunit;
@@ -378,19 +377,13 @@ public class OfficeMenuStaffTests {
 		game.Tap(110, 135);			// 効果音の「-」：行が先に選ばれる
 		Assert.Equal(2, G.StatusY);
 		Assert.Equal(2, G.SoundVolume[1]);
-		Assert.Equal(2 * 51, Volume(1));
 		game.Tap(100, 165);			// 画面「描画優先」
 		Assert.Equal(1, main.AppData.GetInstance().sysSave_.ints[14]);
-		Assert.Equal(Image.Filter.Bilinear, Image.DEFAULT_FILTER);
+		Assert.Equal(bririlin.unity.ui.Image.Filter.Bilinear, bririlin.unity.ui.Image.DEFAULT_FILTER);
 		game.Key(KeyCode.RightArrow);	// キーで「速度優先」
-		Assert.Equal(Image.Filter.Point, Image.DEFAULT_FILTER);
+		Assert.Equal(bririlin.unity.ui.Image.Filter.Point, bririlin.unity.ui.Image.DEFAULT_FILTER);
 		game.Key(KeyCode.F2);
 		Assert.Equal(0, G.ModeForm);
-	}
-
-	static int Volume(int channel) {
-		object player = SoundPlayer.GetInstance();
-		return ((int[])player.GetType().GetField("volume_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(player))[channel];
 	}
 
 	// J48

@@ -137,5 +137,6 @@ static class Program {
 		}
 		bririlin.unity.ui.Canvas canvas = bririlin.unity.ui.Canvas.GetInstance();
 		Console.WriteLine("soft1: " + canvas.GetSoftLabel(0) + " / soft2: " + canvas.GetSoftLabel(1) + " / fps: " + Application.targetFrameRate);
+		Console.WriteLine(string.Join(" / ", StandIn.AudioSources.FindAll(s => s.isPlaying).ConvertAll(s => (s.loop ? "bgm: " : "se: ") + s.clip.name + (s.mute ? " muted" : " vol " + s.volume))));
 	}
 }

@@ -36,7 +36,7 @@ namespace UnityEngine {
 	}
 
 	public static class Resources {
-		// a PNG becomes a Texture2D of the file's size, a .bytes or .txt file a TextAsset
+		// a PNG becomes a Texture2D of the file's size, a WAV an AudioClip, a .bytes or .txt file a TextAsset
 		public static Object Load(string path) {
 			string file = Path.Combine(StandIn.ResourcesPath, path);
 			if (File.Exists(file + ".png")) {
@@ -45,6 +45,7 @@ namespace UnityEngine {
 				tex.name = Path.GetFileName(path);
 				return tex;
 			}
+			if (File.Exists(file + ".wav")) return new AudioClip { name = Path.GetFileName(path) };
 			foreach (string ext in new string[] { ".bytes", ".txt" }) {
 				if (File.Exists(file + ext)) {
 					TextAsset asset = new TextAsset();

@@ -4,7 +4,7 @@
 using System.Collections.Generic;
 
 namespace UnityEngine {
-	public static class StandIn {
+	public static partial class StandIn {
 		public class FrameDraw {
 			public string Text;			// GUI.Label
 			public Texture Texture;		// Graphics.DrawTexture
@@ -70,6 +70,7 @@ namespace UnityEngine {
 			keyboard_ = null;
 			FrameLog.Clear(); OpenedUrls.Clear(); Screenshots.Clear();
 			QuitRequested = false;
+			foreach (AudioSource source in AudioSources) source.Stop();
 		}
 	}
 }

@@ -86,16 +86,19 @@ using form;
 		#endregion 保存
 
 		#region 音
-		// 音声データが無いので鳴らす音は無い。ジングルの間 BGM を消音するところだけ行う
+		// 音はサウンド番号のクリップ (Resources の sound/番号)。BGM 0～6 はチャンネル 0、効果音 7～17 はチャンネル 1
 
 		public void PlayBgm(int bgm) {
+			SoundPlayer.GetInstance().Play(0, UnityEngine.Resources.Load<UnityEngine.AudioClip>("sound/" + bgm));
 		}
 
 		public void PlaySe(int se) {
+			SoundPlayer.GetInstance().Play(1, UnityEngine.Resources.Load<UnityEngine.AudioClip>("sound/" + se));
 		}
 
-		/** ジングル (8 = 喜び, 9 = 悲しみ) の間 BGM を消音する。戻すのはゲーム画面 (Ch_extraSeTime) */
+		/** ジングルを鳴らし、8 (喜び) と 9 (悲しみ) の間は BGM を消音する。戻すのはゲーム画面 (Ch_extraSeTime) */
 		public void PlayJingle(int se) {
+			PlaySe(se);
 			if (se == 8) {
 				GameForm.se_happy_start = 1;
 				GameForm.se_happy_time = java.lang.JSystem.CurrentTimeMillis();
