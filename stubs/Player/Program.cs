@@ -7,6 +7,7 @@
 //   key NAME      press a key for one frame, release it the next (2 frames). NAME: LEFT UP RIGHT DOWN SELECT SOFT1 SOFT2,
 //                 0-9, or a UnityEngine.KeyCode name
 //   tap X Y       touch the screen at (X, Y) pixels from the top left for one frame, release the next (2 frames)
+//   touch X Y N   touch the screen at (X, Y) and hold the finger there for N frames, release the next (N + 1 frames)
 //   type TEXT     finish the open on-screen keyboard with TEXT (1 frame)
 //   wait N        run N frames
 //   print         the (non-empty) strings the last frame drew, with their screen positions, the soft-key captions
@@ -66,6 +67,11 @@ static class Program {
 					string[] xy = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 					StandIn.Tap(float.Parse(xy[0]), float.Parse(xy[1]));
 					Frames(2);
+					break;
+				case "touch":
+					string[] xyn = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+					StandIn.Touch(float.Parse(xyn[0]), float.Parse(xyn[1]), int.Parse(xyn[2]));
+					Frames(int.Parse(xyn[2]) + 1);
 					break;
 				case "type":
 					if (!StandIn.Type(arg)) Console.WriteLine("(no keyboard is open)");

@@ -29,7 +29,7 @@ namespace UnityEngine {
 		static readonly HashSet<KeyCode> held_ = new HashSet<KeyCode>();
 		static readonly HashSet<KeyCode> pressed_ = new HashSet<KeyCode>();
 		internal static bool mouse_, lastMouse_;
-		static bool tap_;
+		static int touch_;		// frames the mouse stays down
 		internal static float mouseX_, mouseY_;
 		internal static TouchScreenKeyboard keyboard_;
 
@@ -39,7 +39,9 @@ namespace UnityEngine {
 		// down during the next frame only
 		public static void PressKey(KeyCode key) { pressed_.Add(key); }
 		// mouse down at (x, y) from the screen's top left during the next frame, up the frame after
-		public static void Tap(float x, float y) { tap_ = true; mouseX_ = x; mouseY_ = y; }
+		public static void Tap(float x, float y) { Touch(x, y, 1); }
+		// mouse held down at (x, y) during the next N frames, up the frame after
+		public static void Touch(float x, float y, int frames) { touch_ = frames; mouseX_ = x; mouseY_ = y; }
 
 		// finishes the open on-screen keyboard with the text; false when none is open
 		public static bool Type(string text) {
@@ -58,15 +60,16 @@ namespace UnityEngine {
 			keys_.UnionWith(pressed_);
 			pressed_.Clear();
 			lastMouse_ = mouse_;
-			mouse_ = tap_;
-			tap_ = false;
+			mouse_ = touch_ > 0;
+			if (touch_ > 0) touch_--;
 			FrameLog.Clear();
 		}
 
 		// back to a new player's state (tests)
 		public static void Reset() {
 			held_.Clear(); pressed_.Clear(); keys_.Clear(); lastKeys_.Clear();
-			mouse_ = lastMouse_ = tap_ = false;
+			mouse_ = lastMouse_ = false;
+			touch_ = 0;
 			keyboard_ = null;
 			FrameLog.Clear(); OpenedUrls.Clear(); Screenshots.Clear();
 			QuitRequested = false;

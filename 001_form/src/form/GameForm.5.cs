@@ -102,6 +102,8 @@ public partial class GameForm : MyFormBase
 			page = 3;
 			LabelR = main.AppData.softLabels_[page];
 		} else if( ModeForm == 9) {		//企画中
+			page = 12;
+			LabelL = main.AppData.softLabels_[page];
 			page = 3;
 			LabelR = main.AppData.softLabels_[page];
 		} else if( ModeForm == 19 && FormPageNow == 2) {		//発注

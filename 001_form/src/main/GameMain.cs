@@ -24,6 +24,7 @@ using form;
 
 		void Update() {
 			app_.ProcessUiQueue();
+			surface.GamePad.GetInstance().Update();
 			Canvas.GetInstance().UpdateKeyState();
 			surface.GameView.GetInstance().ProcessTouch();
 			FormManager.GetInstance().Update();
@@ -37,6 +38,7 @@ using form;
 			view.BeginDraw();
 			Graphics g = new Graphics(view.GetX(), view.GetY(), view.GetScaleRatio() / 100f);
 			FormManager.GetInstance().Draw(g);
+			view.DrawSoftKeys(g);
 		}
 	}
 }

@@ -19,9 +19,13 @@ using bririlin.unity.ui;
 	 *   既に選ばれている行を触ったときだけ決定キーを押す (1回目は選ぶだけ)。
 	 * - キーは Canvas.PressKey でこのフレームだけ押され、次のフレームで離される。値はキーを押してから渡すので、
  *   値を受けたフォームはキーを取り消せる (シェアのアイコン)。
+	 * - フォームの上のボタン (パッドとソフトキー、DrawSoftKeys) は最後に登録され、当たると下の領域は使わない。
 	 */
 	public class GameView {
 		public const int SELECT_KEY = 20;		//値なしの領域が押すキー (決定)
+		private const int SOFTKEY_W = 56;		//ソフトキーのボタンの大きさ
+		private const int SOFTKEY_H = 14;
+		private const int SOFTKEY_RIGHT = 18;	//ソフトキー2の右に空ける幅 (事務所の情報バーの矢印)
 		private const int GAME_SIZE = 240;		//論理画面の大きさ
 		private const int FLAG_NO_KEY = 1;		//キーを押さない
 		private const int FLAG_SELECT_FIRST = 8 | 16;	//選んでから決定
@@ -35,6 +39,7 @@ using bririlin.unity.ui;
 		private List<FormBase> owners_ = new List<FormBase>();				//領域を登録したフォーム
 		private FormBase drawForm_;				//描画中のフォーム
 		private TouchComponent firstTouch_;		//押されている指が最初に触った領域
+		private int controls_;					//フォームの上のボタンの最初の領域の番号
 
 		/** 最後に触った位置 (中央の 240×240 の座標) */
 		public int lastTouchX;
@@ -69,6 +74,7 @@ using bririlin.unity.ui;
 		public void BeginDraw() {
 			touches_.Clear();
 			owners_.Clear();
+			controls_ = int.MaxValue;
 			FormManager formMan = FormManager.GetInstance();
 			drawForm_ = formMan.GetFormsNum() > 0 ? formMan.GetForm(0) : null;
 		}
@@ -108,9 +114,47 @@ using bririlin.unity.ui;
 			touches_.Add(touch);
 			owners_.Add(drawForm_);
 		}
+
+		/**
+		 * 全フォームの描画の後に: パッドとソフトキーのボタンをフォームの上に描き、最上位のフォームの領域として登録する。
+		 * ソフトキーは表示のあるものだけ、1 を左下、2 を右下 (情報バーの矢印の左) に。触るとそのソフトキーを押す
+		 */
+		public void DrawSoftKeys(Graphics g) {
+			g.SetOrigin(0, 0);
+			g.ClearClip();
+			g.SetRenderMode(Graphics.RENDER_OPERATOR_NORMAL, Graphics.RENDER_RATIO_MAX, 0);
+			g.PushFont(Font.DEFAULT_SIZE);
+			SetDrawForm(FormManager.GetInstance().GetTopForm());
+			controls_ = touches_.Count;
+			GamePad.GetInstance().Draw(g);
+			for (int i = 0; i < 2; i++) {
+				string label = Canvas.GetInstance().GetSoftLabel(i);
+				if (!string.IsNullOrEmpty(label)) {
+					DrawButton(g, label, i == 0 ? 0 : gameWidth_ - SOFTKEY_RIGHT - SOFTKEY_W, gameHeight_ - SOFTKEY_H, SOFTKEY_W, SOFTKEY_H, 21 + i);	//SOFT1 / SOFT2
+				}
+			}
+		}
+
+		/** フォームの上のボタン: 塗った箱と表示。触るとキー key */
+		public static void DrawButton(Graphics g, string label, int x, int y, int w, int h, int key) {
+			g.SetColor(Graphics.GetColorOfRGB(40, 40, 40));
+			g.FillRect(x, y, w, h);
+			g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+			g.DrawString(label, x + w / 2, y + (h - Font.DEFAULT_SIZE) / 2, Graphics.HCENTER);
+			AddTouch(g, 0, x, y, w, h, key);
+		}
 		#endregion 登録
 
 		#region タッチ
+		/** 指の位置 (ビューのゲーム画素) */
+		public int GetTouchX() {
+			return ((int)UnityEngine.Input.mousePosition.x - x_) * 100 / scaleRatio_;
+		}
+
+		public int GetTouchY() {
+			return (UnityEngine.Screen.height - (int)UnityEngine.Input.mousePosition.y - y_) * 100 / scaleRatio_;
+		}
+
 		/** キー操作で呼ばれる: タッチ位置の表示 (マーカー) はこの移植では描かないので、消すものはない */
 		public static void ClearMarker() {
 		}
@@ -135,9 +179,7 @@ using bririlin.unity.ui;
 				return;
 			}
 			if (!UnityEngine.Input.GetMouseButtonDown(0)) return;
-			UnityEngine.Vector3 pos = UnityEngine.Input.mousePosition;
-			int x = ((int)pos.x - x_) * 100 / scaleRatio_;
-			int y = (UnityEngine.Screen.height - (int)pos.y - y_) * 100 / scaleRatio_;
+			int x = GetTouchX(), y = GetTouchY();
 			lastTouchX = x - (gameWidth_ - GAME_SIZE) / 2;
 			lastTouchY = y - (gameHeight_ - GAME_SIZE) / 2;
 
@@ -148,6 +190,7 @@ using bririlin.unity.ui;
 				if (owners_[i] != form || t.option != null && (t.option.drag != null || t.option.data != null)) continue;
 				int[] m = t.option != null ? t.option.margin : new int[4];
 				if (x >= t.x - m[0] && x < t.x + t.width + m[1] && y >= t.y - m[2] && y < t.y + t.height + m[3]) {
+					if (i >= controls_) hits.Clear();
 					hits.Add(t);
 				}
 			}

@@ -37,6 +37,7 @@ using UnityEngine;
 		private int keyPulse_;					//このフレームで押されたキー
 		private int keyRepeat_;					//このフレームでリピートしたキー
 		private int[] keyFrames_ = new int[ 32 ];	//押され続けているフレーム数
+		private int touchKeys_;					//画面のボタンで押されているキー
 		private string[] softLabels_ = { "", "" };	//ソフトキー1、2の表示
 		internal kfw.panel.MainPanel panel_;		//入力中のパネル
 		#endregion 変数
@@ -59,7 +60,7 @@ using UnityEngine;
 			if ( this.panel_ != null ) {
 				this.panel_.Poll();
 			}
-			int state = 0;
+			int state = this.touchKeys_;
 			for ( int i = 0; i < KEYCODES.Length; i++ ) {
 				if ( Input.GetKey( KEYCODES[ i ] ) ) {
 					state |= KEYBITS[ i ];
@@ -95,6 +96,14 @@ using UnityEngine;
 					this.keyFrames_[ n ] = 1;
 				}
 			}
+		}
+
+		/// <summary>
+		/// 画面のボタン（パッド）で押されているキーを設定する（UpdateKeyState の前に呼ぶ）
+		/// <remarks>エンジンのキーと同じく、押され続けている間はリピートする</remarks>
+		/// </summary>
+		public void SetTouchKeyState( int mask ) {
+			this.touchKeys_ = mask;
 		}
 
 		/// <summary>
@@ -145,7 +154,7 @@ using UnityEngine;
 
 		/// <summary>
 		/// ソフトキーの表示を更新する
-		/// <remarks>表示する側が毎フレーム GetSoftLabel を読むので、ここで描き直すものはない</remarks>
+		/// <remarks>ソフトキーのボタン（GameView）が毎フレーム GetSoftLabel を読んで描くので、ここで描き直すものはない</remarks>
 		/// </summary>
 		public void UpdateSoftLabel() {
 		}
