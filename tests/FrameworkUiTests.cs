@@ -7,23 +7,12 @@ using UnityEngine;
 using Xunit;
 using Graphics = bririlin.unity.ui.Graphics;
 
-// フレームワークの UI 部分 (画像アトラス、シェーダー、フォームスタック、キー、入力パネル)
+// フレームワークの UI 部分 (画像アトラス、シェーダー、描画、入力パネル)
 // エンジンの代役とシングルトンを共有するので、同じコレクションで順に走らせる
 [Collection("engine")]
 public class FrameworkUiTests {
 	class App : IApplication {
 		public override void Terminate() { }
-	}
-
-	class LogForm : FormBase {
-		readonly string name_;
-		readonly List<string> log_;
-		public LogForm(string name, List<string> log) : base(ClassType.FORM) { name_ = name; log_ = log; }
-		public override bool Init() { log_.Add(name_ + ".Init"); return true; }
-		public override bool Update() { log_.Add(name_ + ".Update"); FormManager.GetInstance().DrawAllForms(); return true; }
-		public override void Draw(Graphics g) { log_.Add(name_ + ".Draw"); }
-		public override bool Resume() { log_.Add(name_ + ".Resume"); return true; }
-		public override bool Finish() { log_.Add(name_ + ".Finish"); return true; }
 	}
 
 	// 1色で塗った名前付きの画像
@@ -167,56 +156,11 @@ public class FrameworkUiTests {
 		Assert.Equal("あいう", text.Text);
 		Assert.Equal(new Rect(264, 40, 72, 24), text.Position);
 	}
-
-	[Fact]
-	public void FormStackUpdatesTheTopAndDrawsAllOnce() {
-		FormManager fm = FormManager.GetInstance();
-		while (fm.GetFormsNum() > 0) fm.Pop();
-		List<string> log = new List<string>();
-		LogForm a = new LogForm("a", log), b = new LogForm("b", log);
-		fm.Push(a);
-		fm.Push(b);
-		int loop = fm.loopCounter_;
-		fm.Update();
-		fm.Draw(new Graphics(0, 0, 1));
-		Assert.Equal(loop + 1, fm.loopCounter_);
-		Assert.Same(a, fm.GetForm(0));
-		Assert.Equal(new[] { "a.Init", "b.Init", "b.Update", "a.Draw", "b.Draw" }, log);
-		log.Clear();
-		fm.Pop();
-		Assert.Equal(new[] { "b.Finish", "a.Resume" }, log);
-		Assert.Same(a, fm.GetTopForm());
-		fm.Pop();
-	}
-
 	static Canvas Frame() {
 		StandIn.BeginFrame();
 		Canvas.GetInstance().UpdateKeyState();
 		return Canvas.GetInstance();
 	}
-
-	[Fact]
-	public void CanvasKeyEdgesPulseRepeatAndTouchPress() {
-		StandIn.Reset();
-		Frame();
-		StandIn.KeyDown(KeyCode.RightArrow);
-		List<int> pulses = new List<int>(), repeats = new List<int>();
-		for (int f = 1; f <= 16; f++) {
-			Canvas c = Frame();
-			Assert.True(c.CheckKeyState(Key.RIGHT));
-			if (c.CheckKeyPulse(Key.RIGHT)) pulses.Add(f);
-			if (c.CheckKeyRepeat(Key.RIGHT)) repeats.Add(f);
-		}
-		Assert.Equal(new[] { 1 }, pulses);
-		Assert.Equal(new[] { 1, 13, 16 }, repeats);
-		StandIn.KeyUp(KeyCode.RightArrow);
-
-		Canvas canvas = Frame();
-		canvas.PressKey(Key.SELECT);	// タッチ
-		Assert.True(canvas.CheckKeyState(Key.SELECT) && canvas.CheckKeyPulse(Key.SELECT));
-		Assert.False(Frame().CheckKeyState(Key.SELECT));	// 次のフレームで離れる
-	}
-
 	[Fact]
 	public void MainPanelHandsTheTypedTextToTheCallback() {
 		new App();

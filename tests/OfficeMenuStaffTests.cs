@@ -374,6 +374,8 @@ public class OfficeMenuStaffTests {
 		Assert.Equal(9, G.ModeForm);
 		game.Tap(200, 70);			// 「高速」
 		Assert.Equal(1, G.GameSpeed);
+		game.Tap(150, 100);			// BGM の目盛り (ドラッグだけに応じる)：タップは行を選ぶだけ
+		Assert.Equal((1, 3), (G.StatusY, G.SoundVolume[0]));
 		game.Tap(110, 135);			// 効果音の「-」：行が先に選ばれる
 		Assert.Equal(2, G.StatusY);
 		Assert.Equal(2, G.SoundVolume[1]);

@@ -23,39 +23,11 @@ public class OfficeTests {
 		}
 	}
 
+	// 最初の募集で来た社員が数日で席に着き、最初に受けた仕事を納期までに納める。週が進み、毎週の中断データが書かれる
 	[Fact]
-	public void WeeksPassWhileStaffWorkAndTheWeekIsAutoSaved() {
-		GameDriver game = Start();
-		// 社員 → 雇用する → 知人の紹介、見つかった人を雇う
-		game.Key(KeyCode.F2); game.Key(KeyCode.DownArrow); game.Key(KeyCode.Return);
-		game.Key(KeyCode.DownArrow); game.Key(KeyCode.DownArrow); game.Key(KeyCode.Return); game.Key(KeyCode.Return);
-		Answer(game, null);
-		Assert.True(GameForm.Shikin < 1000);
-		// 開発 → 受注開発 → 一つ目を受ける
-		game.Key(KeyCode.F2); game.Key(KeyCode.UpArrow); game.Key(KeyCode.Return);
-		game.Key(KeyCode.DownArrow); game.Key(KeyCode.Return); game.Key(KeyCode.Return);
-		Answer(game, null);
-		Assert.Equal(5, GameForm.KikakuMode);
-
-		List<string> talks = new List<string>();
-		while (GameForm.TimeDay < 12) {
-			game.Frames(1);
-			Answer(game, talks);
-		}
-		Assert.True(GameForm.KaishaData > 10 || GameForm.KikakuPara.Sum() > 0);	// 開発のポイント
-		Assert.Contains(talks, t => t.StartsWith("年度末"));						// 3月4週の年俸の話
-		Assert.True(File.Exists(Path.Combine(StandIn.DataPath, "auto.sav")));
-		Assert.Equal(1, GameForm.KirokuLoadAuto);
-		Assert.Equal(GameForm.TimeDay - 1, GameForm.KirokuLoadAutoDay);
-		Assert.Contains(StandIn.FrameLog, d => d.Text == "1年 3月 4週" || d.Text == "1年 4月 1週");
-	}
-
-	// 最初の募集で来た社員が数日で席に着き、最初に受けた仕事を納期までに納める
-	[Fact]
-	public void TheFirstHiresDeliverTheFirstContractBeforeItsDeadline() {
+	public void WeeksPassWhileTheFirstHiresDeliverTheFirstContract() {
 		MyFormBase.Rnd = new java.util.Random(7);
-		GameDriver game = GameDriver.NewCompany("テスト社");
-		Answer(game, null);
+		GameDriver game = Start();
 		// 社員 → 雇用する → 知人の紹介、週の70%に来た人を雇う
 		game.Key(KeyCode.F2); game.Key(KeyCode.DownArrow); game.Key(KeyCode.Return);
 		game.Key(KeyCode.DownArrow); game.Key(KeyCode.DownArrow); game.Key(KeyCode.Return); game.Key(KeyCode.Return);
@@ -70,10 +42,21 @@ public class OfficeTests {
 		int job = GameForm.KikakuZyuchu;
 		long money = GameForm.Shikin + GameForm.ZyuchuHousyu[job];
 		Assert.Equal(5, GameForm.KikakuMode);
+		List<string> talks = new List<string>();
 		while (GameForm.KikakuSigotoNow > 0) {
 			game.Frames(1);
-			Answer(game, null);
+			Answer(game, talks);
 		}
 		Assert.Equal(money, GameForm.Shikin);		// 報酬が入った (納期を過ぎると取り消し)
+
+		while (GameForm.TimeDay < 12) {
+			game.Frames(1);
+			Answer(game, talks);
+		}
+		Assert.Contains(talks, t => t.StartsWith("年度末"));						// 3月4週の年俸の話
+		Assert.True(File.Exists(Path.Combine(StandIn.DataPath, "auto.sav")));
+		Assert.Equal(1, GameForm.KirokuLoadAuto);
+		Assert.Equal(GameForm.TimeDay - 1, GameForm.KirokuLoadAutoDay);
+		Assert.Contains(StandIn.FrameLog, d => d.Text == "1年 3月 4週" || d.Text == "1年 4月 1週");
 	}
 }

@@ -85,20 +85,26 @@ public class RemainingJobsTests {
 		Assert.True(StandIn.QuitRequested);
 	}
 
+	// 体験版は4年4月1週で終わってストアを開く。20年の終わりの週からでも、エンディング (ModeForm 56) より先にこれが来る
 	[Fact]
 	public void TheTrialEndsInAprilOfYear4AtTheStore() {
-		GameDriver game = Start();
-		GameForm.TimeDay = 3 * 48 + 2 * 4 + 3;	// 4年3月4週
-		string last = null;
-		for (int i = 0; i < 3000 && !StandIn.QuitRequested; i++) {
-			game.Frames(1);
-			if (GameForm.ModeForm == 14) last = GameForm.KaiwaLine[0];
-			Answer(game, 1);
+		foreach (bool year20 in new[] { false, true }) {
+			GameDriver game = Start();
+			int week = year20 ? GameForm.GameEndYear * GameForm.DebugFaceMax - 1 : 3 * 48 + 2 * 4 + 3;	// 20年3月4週 / 4年3月4週
+			GameForm.TimeDay = week;
+			GameForm.TimeHour = GameForm.TimeDayWidth - 1;
+			string last = null;
+			for (int i = 0; i < 3000 && !StandIn.QuitRequested; i++) {
+				game.Frames(1);
+				Assert.NotEqual(56, GameForm.ModeForm);
+				if (GameForm.ModeForm == 14) last = GameForm.KaiwaLine[0];
+				Answer(game, 1);
+			}
+			Assert.True(StandIn.QuitRequested);
+			Assert.StartsWith("おつかれさまでした", last);
+			Assert.Equal(week + 1, GameForm.TimeDay);
+			Assert.Equal(new[] { "market://details?id=main" }, StandIn.OpenedUrls);
 		}
-		Assert.True(StandIn.QuitRequested);
-		Assert.StartsWith("おつかれさまでした", last);
-		Assert.Equal(3 * 48 + 3 * 4, GameForm.TimeDay);	// 4年4月1週で終わる
-		Assert.Equal(new[] { "market://details?id=main" }, StandIn.OpenedUrls);
 	}
 
 	[Fact]

@@ -155,22 +155,6 @@ public class SaveContinueTests {
 		Assert.NotEqual(100, GameForm.ModeForm);
 	}
 
-	// 20年の終わりの週が明けても、先に体験版の終わりが来てプログラムが終わる（エンディング ModeForm 56 には行かない）
-	[Fact]
-	public void TheTrialEndsBeforeTheYear20Ending() {
-		GameDriver game = Start();
-		GameForm.TimeDay = GameForm.GameEndYear * GameForm.DebugFaceMax - 1;
-		GameForm.TimeHour = GameForm.TimeDayWidth - 1;
-		List<string> talks = new List<string>();
-		for (int i = 0; i < 40 && !StandIn.QuitRequested; i++) {
-			if (GameForm.ModeForm != 0) game.Key(KeyCode.Return); else game.Frames(1);
-			Assert.NotEqual(56, GameForm.ModeForm);
-			if (GameForm.ModeForm == 14) talks.Add(GameForm.KaiwaLine[0]);
-		}
-		Assert.True(StandIn.QuitRequested);
-		Assert.Contains(talks, t => t.StartsWith("おつかれさまでした。"));
-	}
-
 	// 開発中のプロジェクト、発売中のゲーム、自社ハードのある会社を書き、新しいプログラムで読み戻して同じに書ける
 	[Fact]
 	public void ASlotWithAProjectGamesOnSaleAndOwnHardwareIsReadBackFieldForField() {
