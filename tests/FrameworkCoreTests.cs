@@ -1,13 +1,9 @@
 using System;
-using System.IO;
 using System.Linq;
 using java.io;
-using java.lang;
 using bririlin.unity.graph;
-using bririlin.unity.io;
 using bririlin.unity.m3d4.util3d;
 using bririlin.unity.ui;
-using bririlin.unity.util;
 using Xunit;
 
 // フレームワークの非 UI 部分 (計算、Java 互換ストリーム、文字列、レコードストア)

@@ -1,6 +1,4 @@
-using System.Collections.Generic;
 using System.Linq;
-using bririlin.unity.form;
 using bririlin.unity.graphics;
 using bririlin.unity.ui;
 using UnityEngine;

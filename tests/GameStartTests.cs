@@ -1,13 +1,7 @@
-using System;
-using System.Collections.Generic;
-using bririlin.unity.form;
-using bririlin.unity.surface;
 using bririlin.unity.ui;
 using form;
-using surface;
 using UnityEngine;
 using Xunit;
-using Graphics = bririlin.unity.ui.Graphics;
 
 // 開始からニューゲーム、フレームの進め方、キーとタッチの入力
 [Collection("engine")]
