@@ -317,6 +317,19 @@ public class BusinessCalendarTests {
 		Assert.Equal(1, GameForm.KaishaOffice);
 		Assert.Equal(7, GameForm.KaishaZisyaMax);
 		Assert.Equal(money - GameForm.OfficeHikkosiHiyou[0], GameForm.Shikin);
+
+		// 社員のいない会社も週を越し、大きい事務所ほど、よそのハードの週の出荷が多い
+		long week1 = WeeklyConsoleSales(game);
+		Office(2);
+		Assert.True(WeeklyConsoleSales(game) > week1);
+	}
+
+	// 次の週の始まりまで進めて、その間に増えたハードの出荷の合計
+	static long WeeklyConsoleSales(GameDriver game) {
+		int day = GameForm.TimeDay;
+		int[] before = (int[])GameForm.HardSyukka.Clone();
+		Play(game, () => GameForm.TimeDay > day, 200);
+		return Enumerable.Range(0, before.Length).Sum(i => (long)GameForm.HardSyukka[i] - before[i]);
 	}
 
 	// 週の60%に記事: メッセージ、記事 (35)、ファンの変化 (25, 49) の順に読む

@@ -57,5 +57,13 @@ public class OfficeTests {
 		Assert.Equal(1, GameForm.KirokuLoadAuto);
 		Assert.Equal(GameForm.TimeDay - 1, GameForm.KirokuLoadAutoDay);
 		Assert.Contains(StandIn.FrameLog, d => d.Text == "1年 3月 4週" || d.Text == "1年 4月 1週");
+
+		// 秘書の席 (0) からは、どの席へも、秘書の机へも、入口へも道がある
+		foreach (int goal in new[] { 1, 2, 3, 4, 10, 100 }) {
+			GameForm.HumanNowPoint[0] = 0;
+			GameForm.HumanGoalPoint[0] = goal;
+			for (int i = 0; i < 10 && GameForm.HumanNowPoint[0] != goal; i++) GameForm.frmGame_.NextPoint(0);
+			Assert.Equal(goal, GameForm.HumanNowPoint[0]);
+		}
 	}
 }

@@ -166,11 +166,14 @@ public class RemainingJobsTests {
 			NetSystem.CgiRankingURL("0", null, "10"));
 		int score = 0;
 		byte[] regist = null;
-		List<string> requests = Serve(new[] { "OK\n10,20,30\n", "0\nabc\n" }, () => {
+		int noScore = -1;
+		List<string> requests = Serve(new[] { "OK\n10,20,30\n", "0\nabc\n", "OK" }, () => {
 			score = NetSystem.UpdateScoreFromNetwork();
 			regist = NetSystem.CgiRegist("7", "abc");
+			noScore = NetSystem.UpdateScoreFromNetwork();	// 2行目のない応答
 		});
 		Assert.Equal(30, score);
+		Assert.Equal(0, noScore);
 		Assert.Equal("0\nabc\n", Encoding.UTF8.GetString(regist));
 		Assert.Equal("GET http://download.example/appli/2Eo9mAkM/get_score.php?uid=1&sid=PL91&cGlk=5&ver=3&m=0 HTTP/1.1", requests[0]);
 		Assert.Equal("GET http://download.example/appli/2Eo9mAkM/regist.php?uid=1&sid=PL91&cGlk=5&ver=3&cm=7&r=abc HTTP/1.1", requests[1]);

@@ -17,6 +17,11 @@ public class SoundTests {
 		Menu(game, 4, 1);			// ｼｽﾃﾑ → 設定変更
 		game.Tap(110, 102);			// BGM の「-」
 		Assert.Equal(2 * 51 / 255f, bgm.volume);
+		game.Key(KeyCode.UpArrow);	// ｹﾞｰﾑｽﾋﾟｰﾄﾞの行を選んだまま、目盛りを引いた値
+		game.Top.SetTouchValue((22 << 16) | 1, 1);
+		Assert.Equal(1 * 51 / 255f, StandIn.AudioSources.Find(s => !s.loop).volume);
+		game.Top.SetTouchValue((21 << 16) | 4, 4);
+		Assert.Equal(4 * 51 / 255f, bgm.volume);
 		game.Key(KeyCode.F2);
 
 		G.ItemHave[Array.IndexOf(G.ItemName, "栄養ドリンク")] = 1;
@@ -27,7 +32,7 @@ public class SoundTests {
 		G.se_happy_time -= 9000;	// 喜びのジングル (8.56 秒) が終わった
 		for (int i = 0; i < 10 && bgm.mute; i++) game.Key(KeyCode.Return);
 		Assert.False(bgm.mute);
-		Assert.Equal(2 * 51 / 255f, bgm.volume);
+		Assert.Equal(4 * 51 / 255f, bgm.volume);
 	}
 
 	static void Menu(GameDriver game, int row, int sub) {

@@ -480,7 +480,7 @@ namespace form
                     Print("TKumiPoint:" + kumiPoint + "%ｱｯﾌﾟ");
                 }
                 GameNinki[GameIndex] += kumiNinki;
-                GameNinki[GameIndex] = GameNinki[GameIndex] + ((DLGID_TESTLIMIT * kumiPoint) / DLGID_TESTLIMIT);
+                GameNinki[GameIndex] = (GameNinki[GameIndex] * (DLGID_TESTLIMIT + kumiPoint)) / DLGID_TESTLIMIT;
                 if (KikakuEventTime[7] == 1)
                 {
                     GameNinki[GameIndex] = (GameNinki[GameIndex] * 50) / DLGID_TESTLIMIT;

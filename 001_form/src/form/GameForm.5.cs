@@ -241,7 +241,7 @@ public partial class GameForm : MyFormBase
 				ParaArray[3] = SyainPara[TSyain][3] * 20 / 100;
 			}
 			if( SyainJobMuchP[TSyain] == 5 ) {
-				ParaArray[2] = SyainPara[TSyain][3] * 30 / 100;
+				ParaArray[3] = SyainPara[TSyain][3] * 30 / 100;
 			}
 			if( SyainJobMuchP[TSyain] == 6 ) {
 				ParaArray[0] = SyainPara[TSyain][0] * 20 / 100;

@@ -271,6 +271,10 @@ namespace form
                     {
                         HumanNowPoint[t] = 53;
                     }
+                    else
+                    {
+                        HumanNowPoint[t] = 52;
+                    }
                 }
                 else if (HumanNowPoint[t] == 66)
                 {

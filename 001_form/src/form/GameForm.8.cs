@@ -365,7 +365,7 @@ namespace form
 							}
 							else if (KaishaOffice == 2)
 							{
-								hanbaiValue = 1200;
+								hanbaiValue = 12000;
 							}
 							int ninkiTotal = 0;
 							int w_Point = 0;
@@ -765,12 +765,12 @@ namespace form
 									main.Anim.TEventGo_1[11 + i] = 1;
 								}
 							}
-							if (KaishaOffice >= 1)
+							if (KaishaOffice >= 1 && zisya_Max > 0)
 							{
 								main.Anim.TEventGo_1[6] = 1;
 								main.Anim.TEventData_1[6] = ZisyaSyain[main.Anim.TZisyaList_1[Rndm(zisya_Max)]];
 							}
-							if (KaishaOffice >= 2)
+							if (KaishaOffice >= 2 && zisya_Max > 0)
 							{
 								main.Anim.TEventGo_1[7] = 1;
 								main.Anim.TEventData_1[7] = ZisyaSyain[main.Anim.TZisyaList_1[Rndm(zisya_Max)]];

@@ -621,8 +621,8 @@ namespace form {
 					        (GameForm.ModeForm == 45 && GameForm.StatusY == 3)){
 						int u = 0;
 						u += GameForm.HardKaihatuhi[GameForm.KikakuHard];
-						u += GameForm.ZyanruHiyou[GameForm.KikakuZyanru]*(GameForm.HardHiyouKeisu[GameForm.KikakuHard]/100);
-						u += (GameForm.NaiyoHiyou[GameForm.KikakuNaiyo]+GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo]*5)*(GameForm.HardHiyouKeisu[GameForm.KikakuHard]/100);
+						u += GameForm.ZyanruHiyou[GameForm.KikakuZyanru]*GameForm.HardHiyouKeisu[GameForm.KikakuHard]/100;
+						u += (GameForm.NaiyoHiyou[GameForm.KikakuNaiyo]+GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo]*5)*GameForm.HardHiyouKeisu[GameForm.KikakuHard]/100;
 						u = u * (100+GameForm.HousinHiyou[GameForm.KikakuHousin])/100;
 						if(GameForm.ModeForm == 45 && GameForm.KikakuSeries == -1){
 							GameForm.frmGame_.AddKaiwa(LT("何の続編を作るか決めて下さい。"),GameForm.ModeForm);

@@ -59,7 +59,7 @@ public partial class SubForm : MyFormBase {
 						}
 					}
 					else {
-						if (i == num - 1) {
+						if (i == 5) {
 							apdat_.frmGame_.DrawString(g, LT("撮影"), h + 1 + 23 - 18 + 6 + 13 + 10 - 8, m - 25 + 42 + 3 + 25 * i);
 						}
 						else {
@@ -396,8 +396,8 @@ public partial class SubForm : MyFormBase {
 
 				int z = 0;
 				z += GameForm.HardKaihatuhi[GameForm.KikakuHard];
-				z += GameForm.ZyanruHiyou[GameForm.KikakuZyanru] * (GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100);
-				z += (GameForm.NaiyoHiyou[GameForm.KikakuNaiyo] + GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo] * 5) * (GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100);
+				z += GameForm.ZyanruHiyou[GameForm.KikakuZyanru] * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100;
+				z += (GameForm.NaiyoHiyou[GameForm.KikakuNaiyo] + GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo] * 5) * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100;
 				z = z * (100 + GameForm.HousinHiyou[GameForm.KikakuHousin]) / 100;
 
 				g.SetColor(Graphics.GetColorOfRGB(255, 248, 248));

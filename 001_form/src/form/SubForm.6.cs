@@ -366,10 +366,10 @@ namespace form
                                 apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("高"), 149, 106 + 16 * i, -1);
                             }
                             if (Language.Japanese()) {
-                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)(GameForm.ZyanruHiyou[n2] * (GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100))), 210, 106 + 16 * i, 1);
+                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)(GameForm.ZyanruHiyou[n2] * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * i, 1);
                             }
                             else {
-                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)(GameForm.ZyanruHiyou[n2] * (GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100))), 210, 106 + 16 * i, 1);
+                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)(GameForm.ZyanruHiyou[n2] * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * i, 1);
                             }
                         }
                         else if (GameForm.FormPageNow == 3) {
@@ -411,10 +411,10 @@ namespace form
                                 apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("高"), 149, 106 + 16 * i, -1);
                             }
                             if (Language.Japanese()) {
-                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)((GameForm.NaiyoHiyou[n2] + GameForm.NaiyoNinkiNow[n2] * 5) * (GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100))), 210, 106 + 16 * i, 1);
+                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)((GameForm.NaiyoHiyou[n2] + GameForm.NaiyoNinkiNow[n2] * 5) * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * i, 1);
                             }
                             else {
-                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)((GameForm.NaiyoHiyou[n2] + GameForm.NaiyoNinkiNow[n2] * 5) * (GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100))), 210, 106 + 16 * i, 1);
+                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)((GameForm.NaiyoHiyou[n2] + GameForm.NaiyoNinkiNow[n2] * 5) * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * i, 1);
                             }
                         }
                         else if (GameForm.FormPageNow == 4) {

@@ -463,7 +463,7 @@ namespace form
 							}
 							g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 							apdat_.frmGame_.DrawString(g, GameForm.HardSyukka[hard] * 100L / total + "%", 211, 106 + 16 * i, 1);
-							int haba = (int) (GameForm.HardSyukka[hard] * 38L) / max;
+							int haba = (int) (GameForm.HardSyukka[hard] * 38L / max);
 							if (haba < 3)
 							{
 								haba = 3;

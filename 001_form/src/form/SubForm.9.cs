@@ -14,8 +14,8 @@ namespace form
 				DrawWindow(g, 218, 170, 11, LT("続編企画書"));
 				int hiyou = 0;
 				hiyou += GameForm.HardKaihatuhi[GameForm.KikakuHard];
-				hiyou += GameForm.ZyanruHiyou[GameForm.KikakuZyanru] * (GameForm.HardHiyouKeisu[GameForm.KikakuHard]/100);
-				hiyou += (GameForm.NaiyoHiyou[GameForm.KikakuNaiyo] + GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo]*5) * (GameForm.HardHiyouKeisu[GameForm.KikakuHard]/100);
+				hiyou += GameForm.ZyanruHiyou[GameForm.KikakuZyanru] * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100;
+				hiyou += (GameForm.NaiyoHiyou[GameForm.KikakuNaiyo] + GameForm.NaiyoNinkiNow[GameForm.KikakuNaiyo]*5) * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100;
 				hiyou = hiyou * (100+GameForm.HousinHiyou[GameForm.KikakuHousin])/100;
 				g.SetColor(Graphics.GetColorOfRGB(255, 248, 248));
 				apdat_.frmGame_.FillRect(g, 20, 82+4, 200, 50);

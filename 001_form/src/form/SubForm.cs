@@ -756,8 +756,8 @@ public partial class SubForm : MyFormBase {
 			case 0x150000:
 				if (GameForm.SoundVolume[0] != value) {
 					GameForm.SoundVolume[0] = value;
-					SoundPlayer.GetInstance().SetVolume(0, GameForm.SoundVolume[GameForm.StatusY-1] * 51);
-					SoundPlayer.GetInstance().SetMute(0, GameForm.SoundVolume[GameForm.StatusY - 1] == 0);
+					SoundPlayer.GetInstance().SetVolume(0, GameForm.SoundVolume[0] * 51);
+					SoundPlayer.GetInstance().SetMute(0, GameForm.SoundVolume[0] == 0);
 					SoundPlayer.GetInstance().ReflectVolumeAndMute();
 				}
 				break;
@@ -765,8 +765,8 @@ public partial class SubForm : MyFormBase {
 			case 0x160000:
 				if (GameForm.SoundVolume[1] != value) {
 					GameForm.SoundVolume[1] = value;
-					SoundPlayer.GetInstance().SetVolume(1, GameForm.SoundVolume[GameForm.StatusY-1] * 51);
-					SoundPlayer.GetInstance().SetMute(1, GameForm.SoundVolume[GameForm.StatusY - 1] == 0);
+					SoundPlayer.GetInstance().SetVolume(1, GameForm.SoundVolume[1] * 51);
+					SoundPlayer.GetInstance().SetMute(1, GameForm.SoundVolume[1] == 0);
 					SoundPlayer.GetInstance().ReflectVolumeAndMute();
 					apdat_.frmGame_.SoundPlay(1, 3);
 				}

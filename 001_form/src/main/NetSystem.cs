@@ -237,7 +237,8 @@ namespace main
 		{
 			int score = 0;
 			byte[] recieveData = CgiGetScore("0");
-			String[] strArray = Split(Split(JString.New(recieveData), "\n")[1], ",");
+			String[] lines = Split(JString.New(recieveData), "\n");
+			String[] strArray = Split(lines.Length > 1 ? lines[1] : string.Empty, ",");
 			for (int i = 0; i < strArray.Length; i++)
 			{
 				if (StringEx.Length(strArray[i]) == 0)

@@ -7,7 +7,6 @@ namespace main
 	public class WebBox
 	{
 		public WebBox () {
-			WebBoxPlugin.Create();
 		}
 
 		public static WebBox Create()
