@@ -92,6 +92,9 @@ public class FrameworkCoreTests {
 		float[] m = new float[16];
 		t.Get(m);
 		Near(new float[] { 1, 0, 0, 0, 0, -1, 0, 0, 0, 0, -1, 5, 0, 0, 0, 1 }, m);
+		t.LookAt(new Vector3D(0, 0, 5), new Vector3D(0, 0, 0), new Vector3D(0, 1, 1));	// 上が視線に斜め
+		t.Get(m);
+		Near(new float[] { 1, 0, 0, 0, 0, -1, 0, 0, 0, 0, -1, 5, 0, 0, 0, 1 }, m);
 	}
 
 	[Fact]

@@ -70,6 +70,7 @@ public class FrameworkUiTests {
 		Assert.Equal(new[] { 4096, 220, 320, 4, 4 }, Info(atlas));
 		Img("H", 100, 10, 0.7f).ImageToAtlas(0);	// 入らない画像は登録だけされる
 		Assert.Equal(new[] { 4096, 220, 320, 5, 4 }, Info(atlas));
+		Assert.DoesNotContain("\nH,", atlas.GetHint());	// 置き場所のない画像はヒントに出ない
 	}
 
 	[Fact]
@@ -102,6 +103,11 @@ public class FrameworkUiTests {
 		Assert.Equal("21,0", Pos(second, "HB"));
 		Assert.Equal(0.2f, Pixel(second, 21, 0));	// 後の画像に上書きされない
 		Assert.Equal("32,0", Pos(second, "HC"));
+		Img("HE", 10, 20, 0.4f).ImageToAtlas(4);
+		ImageAtlasManager.GetInstance().Compaction(4);	// 詰め直してもヒントの場所は空けたまま
+		Assert.Equal(0.1f, Pixel(second, 0, 0));
+		string[] he = Pos(second, "HE").Split(',');
+		Assert.Equal(0.4f, Pixel(second, int.Parse(he[0]), int.Parse(he[1])));
 	}
 
 	[Fact]
@@ -111,6 +117,8 @@ public class FrameworkUiTests {
 		b.Init(g, Img("op", 2, 2, 1f));
 		Assert.Equal("Bririlin/GUI/Unc/Texture-Opaque", b.GetName());
 		Assert.Contains("combine texture }", b.GetCode());
+		b.Init(g, Img("op", 2, 2, 1f), new[] { Color.white, new Color(1, 1, 1, 0.5f) });	// 頂点のアルファで薄める
+		Assert.DoesNotContain("/Unc/", b.GetName());
 
 		g.SetRenderMode(Graphics.RENDER_OPERATOR_ADD, 220, 35);	// 半透明の塗り
 		b.Init(g, null, 220 / 255f);

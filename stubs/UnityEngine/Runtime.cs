@@ -57,6 +57,8 @@ namespace UnityEngine {
 			return null;
 		}
 		public static T Load<T>(string path) where T : Object { return Load(path) as T; }
+		// Load keeps no cache, so there is nothing to unload
+		public static void UnloadAsset(Object assetToUnload) { }
 	}
 
 	public static class PlayerPrefs {

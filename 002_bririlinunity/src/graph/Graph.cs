@@ -64,7 +64,7 @@ namespace bririlin.unity.graph {
 		 */
 		public static int Lerp(int v1, int v2, int length, int frame) {
 			if (frame >= length) {
-				frame = length;
+				return v2;
 			}
 
 			long V1 = v1 * 100000000L;

@@ -98,7 +98,7 @@ namespace bririlin.unity.graphics {
 				);
 			if (untiColor && colors != null) {
 				foreach (Color color in colors) {
-					if (color.r < 1.0f || color.g < 1.0f || color.b < 1.0f) {
+					if (color.r < 1.0f || color.g < 1.0f || color.b < 1.0f || color.a < 1.0f) {
 						untiColor = false;
 						break;
 					}
@@ -597,7 +597,7 @@ namespace bririlin.unity.graphics {
 						Node.New(and_clip).Top(),
 						Node.New(and_usclp).Add(and_blend).Add(
 							Node.New(NAMEBIT_ADD, NAMEBIT_SUB).Add(and_trd).Add(and_alpha).Add(and_opaql).Top(),
-							Node.New(NAMEBIT_OPAQUE, 0).Add(and_alpha).Add(and_alpha).Add(and_opaql).Top()
+							Node.New(NAMEBIT_OPAQUE, 0).Add(and_alpha).Add(and_opaql).Top()
 						).Top()
 					).Top(),
 			};

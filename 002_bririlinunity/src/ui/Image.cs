@@ -50,6 +50,7 @@ using UnityEngine;
 		private int height_;							//高さ
 		private int alphaType_ = -1;					//アルファの種類（-1 は未判定）
 		private bool disposed_;							//破棄済みか
+		private bool loaded_;							//自前のテクスチャがリソースから読んだものか
 		#endregion 変数
 
 		/// <summary>
@@ -76,6 +77,7 @@ using UnityEngine;
 			}
 			Image image = new Image( texture );
 			image.filter_ = Filter.Default;
+			image.loaded_ = true;
 			return image;
 		}
 
@@ -211,9 +213,14 @@ using UnityEngine;
 		/// </summary>
 		public void Release() {
 			if ( this.image_ != null ) {
-				Object.Destroy( this.image_ );
+				if ( this.loaded_ ) {
+					Resources.UnloadAsset( this.image_ );	//読んだ資源は Destroy できない
+				} else {
+					Object.Destroy( this.image_ );
+				}
 			}
 			this.image_ = null;
+			this.loaded_ = false;
 		}
 
 		/// <summary>

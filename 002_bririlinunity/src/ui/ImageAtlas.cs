@@ -237,6 +237,12 @@ using UnityEngine;
 					for ( int i = 0; i < this.heightMap_.Length; i++ ) {
 						this.heightMap_[ i ].Set( i, 0 );
 					}
+					//ヒント情報のある場所の上から詰める
+					if ( this.hintRegions_.Count > 0 ) {
+						for ( int i = 0; i < this.heightMap_.Length && i < this.hintHeightMap_.Length; i++ ) {
+							this.heightMap_[ i ].Set( this.hintHeightMap_[ i ].X, this.hintHeightMap_[ i ].Y );
+						}
+					}
 					this.spaces_.Clear();
 					for ( int y = 0; y < this.bspMap_.Length; y++ ) {
 						for ( int x = 0; x < this.bspMap_[ y ].Length; x++ ) {
@@ -314,6 +320,9 @@ using UnityEngine;
 		/// <param name="image">アトラスから削除する画像</param>
 		internal void RemoveAtlas( Image image ) {
 			AtlasRegion region = image.atlasRegion_;
+			if ( region == null ) {
+				return;
+			}
 			if ( region.IsValid() ) {	//配置されていたら
 				AtlasRegion usedRegion = new AtlasRegion( null );
 				usedRegion.X = region.X;
@@ -654,8 +663,9 @@ using UnityEngine;
 			foreach ( HeightPoint hp in this.heightMap_ ) {
 				lines.Add( hp.X + "," + hp.Y );
 			}
-			lines.Add( "" + this.regions_.Values.Count );
-			foreach ( AtlasRegion region in this.regions_.Values ) {
+			AtlasRegion[] placed = this.regions_.Values.Where( r => r.IsValid() ).ToArray();	//配置されたものだけ
+			lines.Add( "" + placed.Length );
+			foreach ( AtlasRegion region in placed ) {
 				lines.Add( region.Image.GetName() + "," + region.X + "," + region.Y + "," + region.Width + "," + region.Height );
 			}
 			StringBuilder lin = new StringBuilder();

@@ -174,9 +174,9 @@ namespace bririlin.unity.m3d4.util3d
                 look.GetY() - position.GetY(),
                 look.GetZ() - position.GetZ());
             F.Normalize();
-            up.Normalize();
             Vector3D s = new Vector3D();
             s.Cross(F, up);
+            s.Normalize();
             Vector3D u = new Vector3D();
             u.Cross(s, F);
             // set up matrix row by row
