@@ -53,9 +53,7 @@ namespace main
 
 		public static String GetSpInOutUrl(object midp_)
 		{
-			String uRL;
-			uRL = "http://spout.example/SB/game/2Eo9mAkM/spout/gm" + PID + "/";
-			return uRL;
+			return "http://spout.example/SB/game/2Eo9mAkM/spout/gm" + PID + "/";
 		}
 
 		public static String GetSiteURL(object midp_)
@@ -99,8 +97,8 @@ namespace main
 
 		public static byte[] CgiRegist(String cm, String r)
 		{
-			String uRL = CgiRegistURL(cm, r);
-			return Http.Connect(uRL, null, true);
+			String url = CgiRegistURL(cm, r);
+			return Http.Connect(url, null, true);
 		}
 
 		public static String CgiRegistURL(String cm, String r)
@@ -112,8 +110,8 @@ namespace main
 
 		public static byte[] CgiGetScore(String m)
 		{
-			String uRL = CgiGetScoreURL(m);
-			return Http.Connect(uRL, null, false);
+			String url = CgiGetScoreURL(m);
+			return Http.Connect(url, null, false);
 		}
 
 		public static String CgiGetScoreURL(String m)
@@ -132,8 +130,8 @@ namespace main
 
 		public static byte[] CgiRanking(String m, String r, String p)
 		{
-			String uRL = CgiRankingURL(m, r, p);
-			return Http.Connect(uRL, null, false);
+			String url = CgiRankingURL(m, r, p);
+			return Http.Connect(url, null, false);
 		}
 
 		public static String CgiRankingURL(String m, String r, String p)
@@ -146,12 +144,12 @@ namespace main
 
 		public static String GetHttpErrorText()
 		{
-			String aString = "通信を許可し電波状況\nを確認して下さい";
+			String text = "通信を許可し電波状況\nを確認して下さい";
 			if (Http.GetErrorText() != null)
 			{
-				aString = Http.GetErrorText();
+				text = Http.GetErrorText();
 			}
-			return aString;
+			return text;
 		}
 
 		public static String MakeQuery(String query, String param)

@@ -38,8 +38,6 @@ namespace system.tapjoy.ui
 		protected Tapjoy(string key, string offerwallName, bool log=true)
 		{
 			instance_ = this;
-			
-			instance_ = this;
 			key_ = key;
 			offerwallName_ = offerwallName;
 			movieName_ = null;
@@ -51,8 +49,6 @@ namespace system.tapjoy.ui
 		
 		protected Tapjoy(string key, string offerwallName, string movieName, bool log=true )
 		{
-			instance_ = this;
-			
 			instance_ = this;
 			key_ = key;
 			offerwallName_ = offerwallName;
