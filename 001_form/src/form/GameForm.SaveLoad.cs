@@ -67,28 +67,28 @@ namespace form {
                         stream2.WriteInt(SyainJobType[n]);
                         stream2.WriteInt(SyainHuman[n]);
                         stream2.WriteInt(SyainMyDesk[n]);
-                        for (int num6 = 0; num6 < SyainJobLevel[n].Length; num6++) {
-                            stream2.WriteInt(SyainJobLevel[n][num6]);
+                        for (int j = 0; j < SyainJobLevel[n].Length; j++) {
+                            stream2.WriteInt(SyainJobLevel[n][j]);
                         }
                         stream2.WriteInt(SyainGoalHome[n]);
-                        for (int num7 = 0; num7 < SyainPara[n].Length; num7++) {
-                            stream2.WriteInt(SyainPara[n][num7]);
-                            stream2.WriteInt(SyainEduPara[n][num7]);
+                        for (int j = 0; j < SyainPara[n].Length; j++) {
+                            stream2.WriteInt(SyainPara[n][j]);
+                            stream2.WriteInt(SyainEduPara[n][j]);
                         }
                     }
                 }
-                for (int num8 = 0; num8 < ZisyaSyain.Length; num8++) {
-                    stream2.WriteInt(ZisyaSyain[num8]);
-                    stream2.WriteInt(ZisyaYoyakuHonou[num8]);
+                for (int i = 0; i < ZisyaSyain.Length; i++) {
+                    stream2.WriteInt(ZisyaSyain[i]);
+                    stream2.WriteInt(ZisyaYoyakuHonou[i]);
                 }
-                for (int num9 = 0; num9 < 2; num9++) {
-                    stream2.WriteInt(VisitorHuman[num9]);
-                    stream2.WriteInt(VisitorMode[num9]);
-                    stream2.WriteInt(VisitorTime[num9]);
+                for (int i = 0; i < 2; i++) {
+                    stream2.WriteInt(VisitorHuman[i]);
+                    stream2.WriteInt(VisitorMode[i]);
+                    stream2.WriteInt(VisitorTime[i]);
                 }
                 stream2.WriteInt(GameKakoZinko);
-                for (int num10 = 0; num10 < 10; num10++) {
-                    stream2.WriteInt(GameZinko[num10 % 5][num10 / 5]);
+                for (int i = 0; i < 10; i++) {
+                    stream2.WriteInt(GameZinko[i % 5][i / 5]);
                 }
                 stream2.WriteUTF(KaishaName);
                 stream2.WriteInt(KaishaZisyaMax);
@@ -101,20 +101,20 @@ namespace form {
                 stream2.WriteInt(KaishaData);
                 stream2.WriteInt(KaishaHardMax);
                 stream2.WriteLong(KaishaUriage);
-                for (int num11 = 0; num11 < KaishaHoukouData.Length; num11++) {
-                    stream2.WriteInt(KaishaHoukouData[num11]);
+                for (int i = 0; i < KaishaHoukouData.Length; i++) {
+                    stream2.WriteInt(KaishaHoukouData[i]);
                 }
                 stream2.WriteInt(KaishaHatubai);
                 stream2.WriteInt(KaishaDendou);
                 stream2.WriteUTF(KaishaBestGameName);
                 stream2.WriteInt(KaishaBestGameHonsu);
-                for (int num12 = 0; num12 < KaishaBestHonsu.Length; num12++) {
-                    stream2.WriteUTF(KaishaBestName[num12]);
-                    stream2.WriteInt(KaishaBestHonsu[num12]);
-                    stream2.WriteInt(KaishaBestProject[num12]);
+                for (int i = 0; i < KaishaBestHonsu.Length; i++) {
+                    stream2.WriteUTF(KaishaBestName[i]);
+                    stream2.WriteInt(KaishaBestHonsu[i]);
+                    stream2.WriteInt(KaishaBestProject[i]);
                 }
-                for (int num13 = 0; num13 < KaishaParaBest.Length; num13++) {
-                    stream2.WriteInt(KaishaParaBest[num13]);
+                for (int i = 0; i < KaishaParaBest.Length; i++) {
+                    stream2.WriteInt(KaishaParaBest[i]);
                 }
                 stream2.WriteInt(KikakuHiyou);
                 stream2.WriteInt(KikakuHard);
@@ -133,56 +133,56 @@ namespace form {
                 stream2.WriteInt(KikakuNobitaZyuchu);
                 stream2.WriteInt(KikakuHousin);
                 stream2.WriteInt(KikakuStopTime);
-                for (int num14 = 0; num14 < KikakuNewHardPara.Length; num14++) {
-                    stream2.WriteInt(KikakuNewHardPara[num14]);
+                for (int i = 0; i < KikakuNewHardPara.Length; i++) {
+                    stream2.WriteInt(KikakuNewHardPara[i]);
                 }
-                for (int num15 = 0; num15 < KikakuEventTime.Length; num15++) {
-                    stream2.WriteInt(KikakuEventTime[num15]);
+                for (int i = 0; i < KikakuEventTime.Length; i++) {
+                    stream2.WriteInt(KikakuEventTime[i]);
                 }
-                for (int num16 = 0; num16 < KikakuZenkaiTime.Length; num16++) {
-                    stream2.WriteInt(KikakuZenkaiTime[num16]);
+                for (int i = 0; i < KikakuZenkaiTime.Length; i++) {
+                    stream2.WriteInt(KikakuZenkaiTime[i]);
                 }
-                for (int num17 = 0; num17 < KikakuPara.Length; num17++) {
-                    stream2.WriteInt(KikakuPara[num17]);
+                for (int i = 0; i < KikakuPara.Length; i++) {
+                    stream2.WriteInt(KikakuPara[i]);
                 }
-                for (int num18 = 0; num18 < KikakuDevSyain.Length; num18++) {
-                    stream2.WriteInt(KikakuDevSyain[num18][0]);
-                    stream2.WriteInt(KikakuDevSyain[num18][1]);
-                    stream2.WriteInt(KikakuDevSyain[num18][2]);
+                for (int i = 0; i < KikakuDevSyain.Length; i++) {
+                    stream2.WriteInt(KikakuDevSyain[i][0]);
+                    stream2.WriteInt(KikakuDevSyain[i][1]);
+                    stream2.WriteInt(KikakuDevSyain[i][2]);
                 }
                 stream2.WriteInt(KikakuRenzokuZyanru);
                 stream2.WriteInt(KikakuRenzokuNaiyo);
-                for (int num19 = 0; num19 < KikakuItemTimeP.Length; num19++) {
-                    stream2.WriteInt(KikakuItemTimeP[num19]);
+                for (int i = 0; i < KikakuItemTimeP.Length; i++) {
+                    stream2.WriteInt(KikakuItemTimeP[i]);
                 }
                 stream2.WriteInt(AnkenMax);
-                for (int num20 = 0; num20 < AnkenMax; num20++) {
-                    stream2.WriteInt(AnkenKaisu[num20]);
+                for (int i = 0; i < AnkenMax; i++) {
+                    stream2.WriteInt(AnkenKaisu[i]);
                 }
                 stream2.WriteInt(ItemMax);
-                for (int num21 = 0; num21 < ItemMax; num21++) {
-                    stream2.WriteInt(ItemHave[num21]);
+                for (int i = 0; i < ItemMax; i++) {
+                    stream2.WriteInt(ItemHave[i]);
                 }
                 stream2.WriteInt(ZyuchuMax);
-                for (int num22 = 0; num22 < ZyuchuEnabled.Length; num22++) {
-                    stream2.WriteInt(ZyuchuEnabled[num22]);
-                    if (ZyuchuEnabled[num22] != 0) {
-                        stream2.WriteInt(ZyuchuAnken[num22]);
-                        stream2.WriteInt(ZyuchuHousyu[num22]);
-                        stream2.WriteInt(ZyuchuSimekiri[num22]);
-                        stream2.WriteInt(ZyuchuSimeNobi[num22]);
-                        stream2.WriteInt(ZyuchuNokoriDay[num22]);
-                        for (int num23 = 0; num23 < ZyuchuPara[num22].Length; num23++) {
-                            stream2.WriteInt(ZyuchuPara[num22][num23]);
+                for (int i = 0; i < ZyuchuEnabled.Length; i++) {
+                    stream2.WriteInt(ZyuchuEnabled[i]);
+                    if (ZyuchuEnabled[i] != 0) {
+                        stream2.WriteInt(ZyuchuAnken[i]);
+                        stream2.WriteInt(ZyuchuHousyu[i]);
+                        stream2.WriteInt(ZyuchuSimekiri[i]);
+                        stream2.WriteInt(ZyuchuSimeNobi[i]);
+                        stream2.WriteInt(ZyuchuNokoriDay[i]);
+                        for (int j = 0; j < ZyuchuPara[i].Length; j++) {
+                            stream2.WriteInt(ZyuchuPara[i][j]);
                         }
                     }
                 }
-                for (int num24 = 0; num24 < 5; num24++) {
-                    for (int num25 = 0; num25 < 5; num25++) {
-                        stream2.WriteUTF(TaisyoZyusyoName[num24][num25]);
-                        stream2.WriteInt(TaisyoZyusyoYear[num24][num25]);
+                for (int i = 0; i < 5; i++) {
+                    for (int j = 0; j < 5; j++) {
+                        stream2.WriteUTF(TaisyoZyusyoName[i][j]);
+                        stream2.WriteInt(TaisyoZyusyoYear[i][j]);
                     }
-                    stream2.WriteInt(TaisyoZyusyoMax[num24]);
+                    stream2.WriteInt(TaisyoZyusyoMax[i]);
                 }
                 stream2.WriteInt(MyHardEnabled);
                 stream2.WriteInt(MyHardHanbai);
@@ -193,156 +193,156 @@ namespace form {
                 stream2.WriteInt(MyHardKingaku);
                 stream2.WriteInt(MyHardMaxSyukka);
                 stream2.WriteInt(GameMax);
-                for (int num26 = 0; num26 < GameEnabled.Length; num26++) {
-                    stream2.WriteInt(GameEnabled[num26]);
-                    if (GameEnabled[num26] != 0) {
-                        stream2.WriteUTF(GameTitle[num26]);
-                        stream2.WriteInt(GameSyukka[num26]);
-                        stream2.WriteInt(GameSeisaku[num26]);
-                        stream2.WriteInt(GameUriage[num26]);
-                        stream2.WriteInt(GameHanbai[num26]);
-                        stream2.WriteInt(GameCrossTen[num26]);
-                        stream2.WriteInt(GameNinki[num26]);
-                        stream2.WriteInt(GameHard[num26]);
-                        stream2.WriteInt(GameZyanru[num26]);
-                        stream2.WriteInt(GameNaiyo[num26]);
-                        stream2.WriteUTF(GameHardName[num26]);
-                        stream2.WriteInt(GameHardGraph[num26]);
-                        stream2.WriteInt(GameDay[num26]);
-                        stream2.WriteInt(GameTopChart[num26]);
-                        stream2.WriteInt(GameSeriesTime[num26]);
-                        stream2.WriteUTF(GameSeriesMoto[num26]);
-                        stream2.WriteInt(GameSeriesGame[num26]);
-                        stream2.WriteInt(GameSeriesEnd[num26]);
-                        stream2.WriteInt(GameProject[num26]);
-                        for (int num27 = 0; num27 < GamePara[num26].Length; num27++) {
-                            stream2.WriteInt(GamePara[num26][num27]);
+                for (int i = 0; i < GameEnabled.Length; i++) {
+                    stream2.WriteInt(GameEnabled[i]);
+                    if (GameEnabled[i] != 0) {
+                        stream2.WriteUTF(GameTitle[i]);
+                        stream2.WriteInt(GameSyukka[i]);
+                        stream2.WriteInt(GameSeisaku[i]);
+                        stream2.WriteInt(GameUriage[i]);
+                        stream2.WriteInt(GameHanbai[i]);
+                        stream2.WriteInt(GameCrossTen[i]);
+                        stream2.WriteInt(GameNinki[i]);
+                        stream2.WriteInt(GameHard[i]);
+                        stream2.WriteInt(GameZyanru[i]);
+                        stream2.WriteInt(GameNaiyo[i]);
+                        stream2.WriteUTF(GameHardName[i]);
+                        stream2.WriteInt(GameHardGraph[i]);
+                        stream2.WriteInt(GameDay[i]);
+                        stream2.WriteInt(GameTopChart[i]);
+                        stream2.WriteInt(GameSeriesTime[i]);
+                        stream2.WriteUTF(GameSeriesMoto[i]);
+                        stream2.WriteInt(GameSeriesGame[i]);
+                        stream2.WriteInt(GameSeriesEnd[i]);
+                        stream2.WriteInt(GameProject[i]);
+                        for (int j = 0; j < GamePara[i].Length; j++) {
+                            stream2.WriteInt(GamePara[i][j]);
                         }
                     }
                 }
-                for (int num28 = 0; num28 < HanbaiGame.Length; num28++) {
-                    stream2.WriteInt(HanbaiGame[num28]);
-                    if (HanbaiGame[num28] >= 0) {
-                        stream2.WriteInt(HanbaiTime[num28]);
-                        stream2.WriteInt(HanbaiBonus[num28]);
-                        stream2.WriteInt(HanbaiLong[num28]);
-                        stream2.WriteInt(HanbaiMaxLong[num28]);
-                        stream2.WriteInt(HanbaiNinkiLong[num28]);
-                        for (int num29 = 0; num29 < HanbaiWeekly[num28].Length; num29++) {
-                            stream2.WriteInt(HanbaiWeekly[num28][num29]);
-                            stream2.WriteInt(HanbaiChart[num28][num29]);
-                            stream2.WriteInt(HanbaiEvent[num28][num29]);
+                for (int i = 0; i < HanbaiGame.Length; i++) {
+                    stream2.WriteInt(HanbaiGame[i]);
+                    if (HanbaiGame[i] >= 0) {
+                        stream2.WriteInt(HanbaiTime[i]);
+                        stream2.WriteInt(HanbaiBonus[i]);
+                        stream2.WriteInt(HanbaiLong[i]);
+                        stream2.WriteInt(HanbaiMaxLong[i]);
+                        stream2.WriteInt(HanbaiNinkiLong[i]);
+                        for (int j = 0; j < HanbaiWeekly[i].Length; j++) {
+                            stream2.WriteInt(HanbaiWeekly[i][j]);
+                            stream2.WriteInt(HanbaiChart[i][j]);
+                            stream2.WriteInt(HanbaiEvent[i][j]);
                         }
                     }
                 }
-                for (int num30 = 0; num30 < ZyanruMax; num30++) {
-                    for (int num31 = 0; num31 < NaiyoMax; num31++) {
-                        stream2.WriteByte(KumiKakoZyanruNaiyo[num30][num31]);
+                for (int i = 0; i < ZyanruMax; i++) {
+                    for (int j = 0; j < NaiyoMax; j++) {
+                        stream2.WriteByte(KumiKakoZyanruNaiyo[i][j]);
                     }
                 }
-                for (int num32 = 0; num32 < ZyanruEnabled.Length; num32++) {
-                    stream2.WriteInt(ZyanruEnabled[num32]);
-                    stream2.WriteInt(ZyanruLevel[num32]);
-                    stream2.WriteInt(ZyanruHaveHoukou[num32]);
-                    stream2.WriteInt(ZyanruNinkiNow[num32]);
+                for (int i = 0; i < ZyanruEnabled.Length; i++) {
+                    stream2.WriteInt(ZyanruEnabled[i]);
+                    stream2.WriteInt(ZyanruLevel[i]);
+                    stream2.WriteInt(ZyanruHaveHoukou[i]);
+                    stream2.WriteInt(ZyanruNinkiNow[i]);
                 }
-                for (int num33 = 0; num33 < NaiyoEnabled.Length; num33++) {
-                    stream2.WriteInt(NaiyoEnabled[num33]);
-                    stream2.WriteInt(NaiyoLevel[num33]);
-                    stream2.WriteInt(NaiyoHaveHoukou[num33]);
-                    stream2.WriteInt(NaiyoNinkiNow[num33]);
+                for (int i = 0; i < NaiyoEnabled.Length; i++) {
+                    stream2.WriteInt(NaiyoEnabled[i]);
+                    stream2.WriteInt(NaiyoLevel[i]);
+                    stream2.WriteInt(NaiyoHaveHoukou[i]);
+                    stream2.WriteInt(NaiyoNinkiNow[i]);
                 }
-                for (int num34 = 0; num34 < ZyanruListNinki.Length; num34++) {
-                    stream2.WriteInt(ZyanruListNinki[num34]);
-                    stream2.WriteInt(NaiyoListNinki[num34]);
+                for (int i = 0; i < ZyanruListNinki.Length; i++) {
+                    stream2.WriteInt(ZyanruListNinki[i]);
+                    stream2.WriteInt(NaiyoListNinki[i]);
                 }
-                for (int num35 = 0; num35 < HardEnabled.Length; num35++) {
-                    stream2.WriteInt(HardEnabled[num35]);
-                    stream2.WriteInt(HardLicenseHave[num35]);
-                    stream2.WriteInt(HardSyukka[num35]);
-                    stream2.WriteInt(HardNinki[num35]);
-                    stream2.WriteInt(HardUpNinki[num35]);
-                    stream2.WriteInt(HardDevelop[num35]);
-                    stream2.WriteInt(HardDay[num35]);
+                for (int i = 0; i < HardEnabled.Length; i++) {
+                    stream2.WriteInt(HardEnabled[i]);
+                    stream2.WriteInt(HardLicenseHave[i]);
+                    stream2.WriteInt(HardSyukka[i]);
+                    stream2.WriteInt(HardNinki[i]);
+                    stream2.WriteInt(HardUpNinki[i]);
+                    stream2.WriteInt(HardDevelop[i]);
+                    stream2.WriteInt(HardDay[i]);
                 }
                 stream2.WriteUTF(HardName[HardPointIndex[MyHardPoint]]);
                 stream2.WriteInt(HardGraph[HardPointIndex[MyHardPoint]]);
                 stream2.WriteInt(HumanMax);
                 stream2.WriteInt(HumanKaburanai);
-                for (int num36 = 0; num36 < HumanEnabled.Length; num36++) {
-                    stream2.WriteInt(HumanEnabled[num36]);
-                    if (HumanEnabled[num36] != 0) {
-                        stream2.WriteInt(HumanDegree[num36]);
-                        stream2.WriteInt(HumanObjec[num36]);
-                        stream2.WriteInt(HumanZisya[num36]);
-                        stream2.WriteInt(HumanSyain[num36]);
-                        stream2.WriteInt(HumanSyurui[num36]);
-                        stream2.WriteInt(HumanVisitor[num36]);
-                        stream2.WriteInt(HumanFukiTime[num36]);
-                        stream2.WriteInt(HumanFukiIndex[num36]);
-                        stream2.WriteInt(HumanMode[num36]);
-                        stream2.WriteInt(HumanTime[num36]);
-                        stream2.WriteInt(HumanStop[num36]);
-                        stream2.WriteInt(HumanWalkLong[num36]);
-                        stream2.WriteInt(HumanSitChair[num36]);
-                        stream2.WriteInt(HumanReaction[num36]);
-                        stream2.WriteInt(HumanWait[num36]);
-                        stream2.WriteInt(HumanNowPoint[num36]);
-                        stream2.WriteInt(HumanGoalPoint[num36]);
-                        stream2.WriteInt(HumanTairyoku[num36]);
-                        stream2.WriteInt(HumanGoHome[num36]);
-                        stream2.WriteInt(HumanMeetMode[num36]);
-                        stream2.WriteInt(HumanRequestMax[num36]);
-                        stream2.WriteInt(HumanMeetSyain[num36]);
-                        stream2.WriteInt(HumanBallTime[num36]);
-                        stream2.WriteInt(HumanBallMode[num36]);
-                        stream2.WriteInt(HumanBallIndex[num36]);
-                        stream2.WriteInt(HumanBallNumber[num36]);
-                        stream2.WriteInt(HumanDevProcess[num36]);
-                        stream2.WriteInt(HumanX[num36]);
-                        stream2.WriteInt(HumanY[num36]);
-                        stream2.WriteInt(HumanPX[num36]);
-                        stream2.WriteInt(HumanPY[num36]);
-                        stream2.WriteInt(HumanFaceG[num36]);
-                        stream2.WriteInt(HumanBodyG[num36]);
-                        stream2.WriteInt(HumanAnime[num36]);
-                        stream2.WriteInt(HumanState[num36]);
-                        for (int num37 = 0; num37 < HumanAverageX[num36].Length; num37++) {
-                            stream2.WriteInt(HumanAverageX[num36][num37]);
-                            stream2.WriteInt(HumanAverageY[num36][num37]);
+                for (int i = 0; i < HumanEnabled.Length; i++) {
+                    stream2.WriteInt(HumanEnabled[i]);
+                    if (HumanEnabled[i] != 0) {
+                        stream2.WriteInt(HumanDegree[i]);
+                        stream2.WriteInt(HumanObjec[i]);
+                        stream2.WriteInt(HumanZisya[i]);
+                        stream2.WriteInt(HumanSyain[i]);
+                        stream2.WriteInt(HumanSyurui[i]);
+                        stream2.WriteInt(HumanVisitor[i]);
+                        stream2.WriteInt(HumanFukiTime[i]);
+                        stream2.WriteInt(HumanFukiIndex[i]);
+                        stream2.WriteInt(HumanMode[i]);
+                        stream2.WriteInt(HumanTime[i]);
+                        stream2.WriteInt(HumanStop[i]);
+                        stream2.WriteInt(HumanWalkLong[i]);
+                        stream2.WriteInt(HumanSitChair[i]);
+                        stream2.WriteInt(HumanReaction[i]);
+                        stream2.WriteInt(HumanWait[i]);
+                        stream2.WriteInt(HumanNowPoint[i]);
+                        stream2.WriteInt(HumanGoalPoint[i]);
+                        stream2.WriteInt(HumanTairyoku[i]);
+                        stream2.WriteInt(HumanGoHome[i]);
+                        stream2.WriteInt(HumanMeetMode[i]);
+                        stream2.WriteInt(HumanRequestMax[i]);
+                        stream2.WriteInt(HumanMeetSyain[i]);
+                        stream2.WriteInt(HumanBallTime[i]);
+                        stream2.WriteInt(HumanBallMode[i]);
+                        stream2.WriteInt(HumanBallIndex[i]);
+                        stream2.WriteInt(HumanBallNumber[i]);
+                        stream2.WriteInt(HumanDevProcess[i]);
+                        stream2.WriteInt(HumanX[i]);
+                        stream2.WriteInt(HumanY[i]);
+                        stream2.WriteInt(HumanPX[i]);
+                        stream2.WriteInt(HumanPY[i]);
+                        stream2.WriteInt(HumanFaceG[i]);
+                        stream2.WriteInt(HumanBodyG[i]);
+                        stream2.WriteInt(HumanAnime[i]);
+                        stream2.WriteInt(HumanState[i]);
+                        for (int j = 0; j < HumanAverageX[i].Length; j++) {
+                            stream2.WriteInt(HumanAverageX[i][j]);
+                            stream2.WriteInt(HumanAverageY[i][j]);
                         }
                     }
                 }
-                for (int num38 = 0; num38 < HelpTalk.Length; num38++) {
-                    stream2.WriteShort(HelpTalk[num38]);
+                for (int i = 0; i < HelpTalk.Length; i++) {
+                    stream2.WriteShort(HelpTalk[i]);
                 }
-                for (int num39 = 0; num39 < NewsTalk.Length; num39++) {
-                    stream2.WriteShort(NewsTalk[num39]);
+                for (int i = 0; i < NewsTalk.Length; i++) {
+                    stream2.WriteShort(NewsTalk[i]);
                 }
-                for (int num40 = 0; num40 < EventCall.Length; num40++) {
-                    stream2.WriteInt(EventCall[num40]);
+                for (int i = 0; i < EventCall.Length; i++) {
+                    stream2.WriteInt(EventCall[i]);
                 }
                 stream2.WriteInt(EventMax);
-                for (int num41 = 0; num41 < EventMode.Length; num41++) {
-                    stream2.WriteInt(EventMode[num41]);
-                    stream2.WriteInt(EventTemp[num41]);
-                    stream2.WriteInt(EventTemp2[num41]);
+                for (int i = 0; i < EventMode.Length; i++) {
+                    stream2.WriteInt(EventMode[i]);
+                    stream2.WriteInt(EventTemp[i]);
+                    stream2.WriteInt(EventTemp2[i]);
                 }
                 stream2.WriteInt(Shikin);
-                for (int num42 = 0; num42 < SyusiList.Length; num42++) {
-                    for (int num43 = 0; num43 < SyusiList[0].Length; num43++) {
-                        for (int num44 = 0; num44 < SyusiList[0][0].Length; num44++) {
-                            stream2.WriteInt(SyusiList[num42][num43][num44]);
+                for (int i = 0; i < SyusiList.Length; i++) {
+                    for (int j = 0; j < SyusiList[0].Length; j++) {
+                        for (int k = 0; k < SyusiList[0][0].Length; k++) {
+                            stream2.WriteInt(SyusiList[i][j][k]);
                         }
                     }
                 }
-                for (int num45 = 0; num45 < SyukkaList.Length; num45++) {
-                    stream2.WriteInt(SyukkaList[num45]);
+                for (int i = 0; i < SyukkaList.Length; i++) {
+                    stream2.WriteInt(SyukkaList[i]);
                 }
-                for (int num46 = 0; num46 < 2; num46++) {
-                    stream2.WriteUTF(SyainName[HumanSyain[VisitorHuman[num46]]]);
-                    stream2.WriteByte(SyainFaceG[HumanSyain[VisitorHuman[num46]]]);
-                    stream2.WriteByte(SyainBodyG[HumanSyain[VisitorHuman[num46]]]);
+                for (int i = 0; i < 2; i++) {
+                    stream2.WriteUTF(SyainName[HumanSyain[VisitorHuman[i]]]);
+                    stream2.WriteByte(SyainFaceG[HumanSyain[VisitorHuman[i]]]);
+                    stream2.WriteByte(SyainBodyG[HumanSyain[VisitorHuman[i]]]);
                 }
                 ((OutputStream)outputstream).Flush();
                 outputstream.Close();

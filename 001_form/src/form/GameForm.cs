@@ -3062,28 +3062,28 @@ namespace form{
 						SyainJobType[n] = stream2.ReadInt();
 						SyainHuman[n] = stream2.ReadInt();
 						SyainMyDesk[n] = stream2.ReadInt();
-						for (int num6 = 0; num6 < SyainJobLevel[n].Length; num6++) {
-							SyainJobLevel[n][num6] = stream2.ReadInt();
+						for (int j = 0; j < SyainJobLevel[n].Length; j++) {
+							SyainJobLevel[n][j] = stream2.ReadInt();
 						}
 						SyainGoalHome[n] = stream2.ReadInt();
-						for (int num7 = 0; num7 < SyainPara[n].Length; num7++) {
-							SyainPara[n][num7] = stream2.ReadInt();
-							SyainEduPara[n][num7] = stream2.ReadInt();
+						for (int j = 0; j < SyainPara[n].Length; j++) {
+							SyainPara[n][j] = stream2.ReadInt();
+							SyainEduPara[n][j] = stream2.ReadInt();
 						}
 					}
 				}
-				for (int num8 = 0; num8 < ZisyaSyain.Length; num8++) {
-					ZisyaSyain[num8] = stream2.ReadInt();
-					ZisyaYoyakuHonou[num8] = stream2.ReadInt();
+				for (int i = 0; i < ZisyaSyain.Length; i++) {
+					ZisyaSyain[i] = stream2.ReadInt();
+					ZisyaYoyakuHonou[i] = stream2.ReadInt();
 				}
-				for (int num9 = 0; num9 < 2; num9++) {
-					VisitorHuman[num9] = stream2.ReadInt();
-					VisitorMode[num9] = stream2.ReadInt();
-					VisitorTime[num9] = stream2.ReadInt();
+				for (int i = 0; i < 2; i++) {
+					VisitorHuman[i] = stream2.ReadInt();
+					VisitorMode[i] = stream2.ReadInt();
+					VisitorTime[i] = stream2.ReadInt();
 				}
 				GameKakoZinko = stream2.ReadInt();
-				for (int num10 = 0; num10 < 10; num10++) {
-					GameZinko[num10 % 5][num10 / 5] = stream2.ReadInt();
+				for (int i = 0; i < 10; i++) {
+					GameZinko[i % 5][i / 5] = stream2.ReadInt();
 				}
 				KaishaName = stream2.ReadUTF();
 				KaishaZisyaMax = stream2.ReadInt();
@@ -3096,20 +3096,20 @@ namespace form{
 				KaishaData = stream2.ReadInt();
 				KaishaHardMax = stream2.ReadInt();
 				KaishaUriage = stream2.ReadLong();
-				for (int num11 = 0; num11 < KaishaHoukouData.Length; num11++) {
-					KaishaHoukouData[num11] = stream2.ReadInt();
+				for (int i = 0; i < KaishaHoukouData.Length; i++) {
+					KaishaHoukouData[i] = stream2.ReadInt();
 				}
 				KaishaHatubai = stream2.ReadInt();
 				KaishaDendou = stream2.ReadInt();
 				KaishaBestGameName = stream2.ReadUTF();
 				KaishaBestGameHonsu = stream2.ReadInt();
-				for (int num12 = 0; num12 < KaishaBestHonsu.Length; num12++) {
-					KaishaBestName[num12] = stream2.ReadUTF();
-					KaishaBestHonsu[num12] = stream2.ReadInt();
-					KaishaBestProject[num12] = stream2.ReadInt();
+				for (int i = 0; i < KaishaBestHonsu.Length; i++) {
+					KaishaBestName[i] = stream2.ReadUTF();
+					KaishaBestHonsu[i] = stream2.ReadInt();
+					KaishaBestProject[i] = stream2.ReadInt();
 				}
-				for (int num13 = 0; num13 < KaishaParaBest.Length; num13++) {
-					KaishaParaBest[num13] = stream2.ReadInt();
+				for (int i = 0; i < KaishaParaBest.Length; i++) {
+					KaishaParaBest[i] = stream2.ReadInt();
 				}
 				KikakuHiyou = stream2.ReadInt();
 				KikakuHard = stream2.ReadInt();
@@ -3128,56 +3128,56 @@ namespace form{
 				KikakuNobitaZyuchu = stream2.ReadInt();
 				KikakuHousin = stream2.ReadInt();
 				KikakuStopTime = stream2.ReadInt();
-				for (int num14 = 0; num14 < KikakuNewHardPara.Length; num14++) {
-					KikakuNewHardPara[num14] = stream2.ReadInt();
+				for (int i = 0; i < KikakuNewHardPara.Length; i++) {
+					KikakuNewHardPara[i] = stream2.ReadInt();
 				}
-				for (int num15 = 0; num15 < KikakuEventTime.Length; num15++) {
-					KikakuEventTime[num15] = stream2.ReadInt();
+				for (int i = 0; i < KikakuEventTime.Length; i++) {
+					KikakuEventTime[i] = stream2.ReadInt();
 				}
-				for (int num16 = 0; num16 < KikakuZenkaiTime.Length; num16++) {
-					KikakuZenkaiTime[num16] = stream2.ReadInt();
+				for (int i = 0; i < KikakuZenkaiTime.Length; i++) {
+					KikakuZenkaiTime[i] = stream2.ReadInt();
 				}
-				for (int num17 = 0; num17 < KikakuPara.Length; num17++) {
-					KikakuPara[num17] = stream2.ReadInt();
+				for (int i = 0; i < KikakuPara.Length; i++) {
+					KikakuPara[i] = stream2.ReadInt();
 				}
-				for (int num18 = 0; num18 < KikakuDevSyain.Length; num18++) {
-					KikakuDevSyain[num18][0] = stream2.ReadInt();
-					KikakuDevSyain[num18][1] = stream2.ReadInt();
-					KikakuDevSyain[num18][2] = stream2.ReadInt();
+				for (int i = 0; i < KikakuDevSyain.Length; i++) {
+					KikakuDevSyain[i][0] = stream2.ReadInt();
+					KikakuDevSyain[i][1] = stream2.ReadInt();
+					KikakuDevSyain[i][2] = stream2.ReadInt();
 				}
 				KikakuRenzokuZyanru = stream2.ReadInt();
 				KikakuRenzokuNaiyo = stream2.ReadInt();
-				for (int num19 = 0; num19 < KikakuItemTimeP.Length; num19++) {
-					KikakuItemTimeP[num19] = stream2.ReadInt();
+				for (int i = 0; i < KikakuItemTimeP.Length; i++) {
+					KikakuItemTimeP[i] = stream2.ReadInt();
 				}
 				AnkenMax = stream2.ReadInt();
-				for (int num20 = 0; num20 < AnkenMax; num20++) {
-					AnkenKaisu[num20] = stream2.ReadInt();
+				for (int i = 0; i < AnkenMax; i++) {
+					AnkenKaisu[i] = stream2.ReadInt();
 				}
 				ItemMax = stream2.ReadInt();
-				for (int num21 = 0; num21 < ItemMax; num21++) {
-					ItemHave[num21] = stream2.ReadInt();
+				for (int i = 0; i < ItemMax; i++) {
+					ItemHave[i] = stream2.ReadInt();
 				}
 				ZyuchuMax = stream2.ReadInt();
-				for (int num22 = 0; num22 < ZyuchuEnabled.Length; num22++) {
-					ZyuchuEnabled[num22] = stream2.ReadInt();
-					if (ZyuchuEnabled[num22] != 0) {
-						ZyuchuAnken[num22] = stream2.ReadInt();
-						ZyuchuHousyu[num22] = stream2.ReadInt();
-						ZyuchuSimekiri[num22] = stream2.ReadInt();
-						ZyuchuSimeNobi[num22] = stream2.ReadInt();
-						ZyuchuNokoriDay[num22] = stream2.ReadInt();
-						for (int num23 = 0; num23 < ZyuchuPara[num22].Length; num23++) {
-							ZyuchuPara[num22][num23] = stream2.ReadInt();
+				for (int i = 0; i < ZyuchuEnabled.Length; i++) {
+					ZyuchuEnabled[i] = stream2.ReadInt();
+					if (ZyuchuEnabled[i] != 0) {
+						ZyuchuAnken[i] = stream2.ReadInt();
+						ZyuchuHousyu[i] = stream2.ReadInt();
+						ZyuchuSimekiri[i] = stream2.ReadInt();
+						ZyuchuSimeNobi[i] = stream2.ReadInt();
+						ZyuchuNokoriDay[i] = stream2.ReadInt();
+						for (int j = 0; j < ZyuchuPara[i].Length; j++) {
+							ZyuchuPara[i][j] = stream2.ReadInt();
 						}
 					}
 				}
-				for (int num24 = 0; num24 < 5; num24++) {
-					for (int num25 = 0; num25 < 5; num25++) {
-						TaisyoZyusyoName[num24][num25] = stream2.ReadUTF();
-						TaisyoZyusyoYear[num24][num25] = stream2.ReadInt();
+				for (int i = 0; i < 5; i++) {
+					for (int j = 0; j < 5; j++) {
+						TaisyoZyusyoName[i][j] = stream2.ReadUTF();
+						TaisyoZyusyoYear[i][j] = stream2.ReadInt();
 					}
-					TaisyoZyusyoMax[num24] = stream2.ReadInt();
+					TaisyoZyusyoMax[i] = stream2.ReadInt();
 				}
 				MyHardEnabled = stream2.ReadInt();
 				MyHardHanbai = stream2.ReadInt();
@@ -3188,156 +3188,156 @@ namespace form{
 				MyHardKingaku = stream2.ReadInt();
 				MyHardMaxSyukka = stream2.ReadInt();
 				GameMax = stream2.ReadInt();
-				for (int num26 = 0; num26 < GameEnabled.Length; num26++) {
-					GameEnabled[num26] = stream2.ReadInt();
-					if (GameEnabled[num26] != 0) {
-						GameTitle[num26] = stream2.ReadUTF();
-						GameSyukka[num26] = stream2.ReadInt();
-						GameSeisaku[num26] = stream2.ReadInt();
-						GameUriage[num26] = stream2.ReadInt();
-						GameHanbai[num26] = stream2.ReadInt();
-						GameCrossTen[num26] = stream2.ReadInt();
-						GameNinki[num26] = stream2.ReadInt();
-						GameHard[num26] = stream2.ReadInt();
-						GameZyanru[num26] = stream2.ReadInt();
-						GameNaiyo[num26] = stream2.ReadInt();
-						GameHardName[num26] = stream2.ReadUTF();
-						GameHardGraph[num26] = stream2.ReadInt();
-						GameDay[num26] = stream2.ReadInt();
-						GameTopChart[num26] = stream2.ReadInt();
-						GameSeriesTime[num26] = stream2.ReadInt();
-						GameSeriesMoto[num26] = stream2.ReadUTF();
-						GameSeriesGame[num26] = stream2.ReadInt();
-						GameSeriesEnd[num26] = stream2.ReadInt();
-						GameProject[num26] = stream2.ReadInt();
-						for (int num27 = 0; num27 < GamePara[num26].Length; num27++) {
-							GamePara[num26][num27] = stream2.ReadInt();
+				for (int i = 0; i < GameEnabled.Length; i++) {
+					GameEnabled[i] = stream2.ReadInt();
+					if (GameEnabled[i] != 0) {
+						GameTitle[i] = stream2.ReadUTF();
+						GameSyukka[i] = stream2.ReadInt();
+						GameSeisaku[i] = stream2.ReadInt();
+						GameUriage[i] = stream2.ReadInt();
+						GameHanbai[i] = stream2.ReadInt();
+						GameCrossTen[i] = stream2.ReadInt();
+						GameNinki[i] = stream2.ReadInt();
+						GameHard[i] = stream2.ReadInt();
+						GameZyanru[i] = stream2.ReadInt();
+						GameNaiyo[i] = stream2.ReadInt();
+						GameHardName[i] = stream2.ReadUTF();
+						GameHardGraph[i] = stream2.ReadInt();
+						GameDay[i] = stream2.ReadInt();
+						GameTopChart[i] = stream2.ReadInt();
+						GameSeriesTime[i] = stream2.ReadInt();
+						GameSeriesMoto[i] = stream2.ReadUTF();
+						GameSeriesGame[i] = stream2.ReadInt();
+						GameSeriesEnd[i] = stream2.ReadInt();
+						GameProject[i] = stream2.ReadInt();
+						for (int j = 0; j < GamePara[i].Length; j++) {
+							GamePara[i][j] = stream2.ReadInt();
 						}
 					}
 				}
-				for (int num28 = 0; num28 < HanbaiGame.Length; num28++) {
-					HanbaiGame[num28] = stream2.ReadInt();
-					if (HanbaiGame[num28] >= 0) {
-						HanbaiTime[num28] = stream2.ReadInt();
-						HanbaiBonus[num28] = stream2.ReadInt();
-						HanbaiLong[num28] = stream2.ReadInt();
-						HanbaiMaxLong[num28] = stream2.ReadInt();
-						HanbaiNinkiLong[num28] = stream2.ReadInt();
-						for (int num29 = 0; num29 < HanbaiWeekly[num28].Length; num29++) {
-							HanbaiWeekly[num28][num29] = stream2.ReadInt();
-							HanbaiChart[num28][num29] = stream2.ReadInt();
-							HanbaiEvent[num28][num29] = stream2.ReadInt();
+				for (int i = 0; i < HanbaiGame.Length; i++) {
+					HanbaiGame[i] = stream2.ReadInt();
+					if (HanbaiGame[i] >= 0) {
+						HanbaiTime[i] = stream2.ReadInt();
+						HanbaiBonus[i] = stream2.ReadInt();
+						HanbaiLong[i] = stream2.ReadInt();
+						HanbaiMaxLong[i] = stream2.ReadInt();
+						HanbaiNinkiLong[i] = stream2.ReadInt();
+						for (int j = 0; j < HanbaiWeekly[i].Length; j++) {
+							HanbaiWeekly[i][j] = stream2.ReadInt();
+							HanbaiChart[i][j] = stream2.ReadInt();
+							HanbaiEvent[i][j] = stream2.ReadInt();
 						}
 					}
 				}
-				for (int num30 = 0; num30 < ZyanruMax; num30++) {
-					for (int num31 = 0; num31 < NaiyoMax; num31++) {
-						KumiKakoZyanruNaiyo[num30][num31] = (sbyte)stream2.ReadByte();
+				for (int i = 0; i < ZyanruMax; i++) {
+					for (int j = 0; j < NaiyoMax; j++) {
+						KumiKakoZyanruNaiyo[i][j] = (sbyte)stream2.ReadByte();
 					}
 				}
-				for (int num32 = 0; num32 < ZyanruEnabled.Length; num32++) {
-					ZyanruEnabled[num32] = stream2.ReadInt();
-					ZyanruLevel[num32] = stream2.ReadInt();
-					ZyanruHaveHoukou[num32] = stream2.ReadInt();
-					ZyanruNinkiNow[num32] = stream2.ReadInt();
+				for (int i = 0; i < ZyanruEnabled.Length; i++) {
+					ZyanruEnabled[i] = stream2.ReadInt();
+					ZyanruLevel[i] = stream2.ReadInt();
+					ZyanruHaveHoukou[i] = stream2.ReadInt();
+					ZyanruNinkiNow[i] = stream2.ReadInt();
 				}
-				for (int num33 = 0; num33 < NaiyoEnabled.Length; num33++) {
-					NaiyoEnabled[num33] = stream2.ReadInt();
-					NaiyoLevel[num33] = stream2.ReadInt();
-					NaiyoHaveHoukou[num33] = stream2.ReadInt();
-					NaiyoNinkiNow[num33] = stream2.ReadInt();
+				for (int i = 0; i < NaiyoEnabled.Length; i++) {
+					NaiyoEnabled[i] = stream2.ReadInt();
+					NaiyoLevel[i] = stream2.ReadInt();
+					NaiyoHaveHoukou[i] = stream2.ReadInt();
+					NaiyoNinkiNow[i] = stream2.ReadInt();
 				}
-				for (int num34 = 0; num34 < ZyanruListNinki.Length; num34++) {
-					ZyanruListNinki[num34] = stream2.ReadInt();
-					NaiyoListNinki[num34] = stream2.ReadInt();
+				for (int i = 0; i < ZyanruListNinki.Length; i++) {
+					ZyanruListNinki[i] = stream2.ReadInt();
+					NaiyoListNinki[i] = stream2.ReadInt();
 				}
-				for (int num35 = 0; num35 < HardEnabled.Length; num35++) {
-					HardEnabled[num35] = stream2.ReadInt();
-					HardLicenseHave[num35] = stream2.ReadInt();
-					HardSyukka[num35] = stream2.ReadInt();
-					HardNinki[num35] = stream2.ReadInt();
-					HardUpNinki[num35] = stream2.ReadInt();
-					HardDevelop[num35] = stream2.ReadInt();
-					HardDay[num35] = stream2.ReadInt();
+				for (int i = 0; i < HardEnabled.Length; i++) {
+					HardEnabled[i] = stream2.ReadInt();
+					HardLicenseHave[i] = stream2.ReadInt();
+					HardSyukka[i] = stream2.ReadInt();
+					HardNinki[i] = stream2.ReadInt();
+					HardUpNinki[i] = stream2.ReadInt();
+					HardDevelop[i] = stream2.ReadInt();
+					HardDay[i] = stream2.ReadInt();
 				}
 				HardName[HardPointIndex[MyHardPoint]] = stream2.ReadUTF();
 				HardGraph[HardPointIndex[MyHardPoint]] = stream2.ReadInt();
 				HumanMax = stream2.ReadInt();
 				HumanKaburanai = stream2.ReadInt();
-				for (int num36 = 0; num36 < HumanEnabled.Length; num36++) {
-					HumanEnabled[num36] = stream2.ReadInt();
-					if (HumanEnabled[num36] != 0) {
-						HumanDegree[num36] = stream2.ReadInt();
-						HumanObjec[num36] = stream2.ReadInt();
-						HumanZisya[num36] = stream2.ReadInt();
-						HumanSyain[num36] = stream2.ReadInt();
-						HumanSyurui[num36] = stream2.ReadInt();
-						HumanVisitor[num36] = stream2.ReadInt();
-						HumanFukiTime[num36] = stream2.ReadInt();
-						HumanFukiIndex[num36] = stream2.ReadInt();
-						HumanMode[num36] = stream2.ReadInt();
-						HumanTime[num36] = stream2.ReadInt();
-						HumanStop[num36] = stream2.ReadInt();
-						HumanWalkLong[num36] = stream2.ReadInt();
-						HumanSitChair[num36] = stream2.ReadInt();
-						HumanReaction[num36] = stream2.ReadInt();
-						HumanWait[num36] = stream2.ReadInt();
-						HumanNowPoint[num36] = stream2.ReadInt();
-						HumanGoalPoint[num36] = stream2.ReadInt();
-						HumanTairyoku[num36] = stream2.ReadInt();
-						HumanGoHome[num36] = stream2.ReadInt();
-						HumanMeetMode[num36] = stream2.ReadInt();
-						HumanRequestMax[num36] = stream2.ReadInt();
-						HumanMeetSyain[num36] = stream2.ReadInt();
-						HumanBallTime[num36] = stream2.ReadInt();
-						HumanBallMode[num36] = stream2.ReadInt();
-						HumanBallIndex[num36] = stream2.ReadInt();
-						HumanBallNumber[num36] = stream2.ReadInt();
-						HumanDevProcess[num36] = stream2.ReadInt();
-						HumanX[num36] = stream2.ReadInt();
-						HumanY[num36] = stream2.ReadInt();
-						HumanPX[num36] = stream2.ReadInt();
-						HumanPY[num36] = stream2.ReadInt();
-						HumanFaceG[num36] = stream2.ReadInt();
-						HumanBodyG[num36] = stream2.ReadInt();
-						HumanAnime[num36] = stream2.ReadInt();
-						HumanState[num36] = stream2.ReadInt();
-						for (int num37 = 0; num37 < HumanAverageX[num36].Length; num37++) {
-							HumanAverageX[num36][num37] = stream2.ReadInt();
-							HumanAverageY[num36][num37] = stream2.ReadInt();
+				for (int i = 0; i < HumanEnabled.Length; i++) {
+					HumanEnabled[i] = stream2.ReadInt();
+					if (HumanEnabled[i] != 0) {
+						HumanDegree[i] = stream2.ReadInt();
+						HumanObjec[i] = stream2.ReadInt();
+						HumanZisya[i] = stream2.ReadInt();
+						HumanSyain[i] = stream2.ReadInt();
+						HumanSyurui[i] = stream2.ReadInt();
+						HumanVisitor[i] = stream2.ReadInt();
+						HumanFukiTime[i] = stream2.ReadInt();
+						HumanFukiIndex[i] = stream2.ReadInt();
+						HumanMode[i] = stream2.ReadInt();
+						HumanTime[i] = stream2.ReadInt();
+						HumanStop[i] = stream2.ReadInt();
+						HumanWalkLong[i] = stream2.ReadInt();
+						HumanSitChair[i] = stream2.ReadInt();
+						HumanReaction[i] = stream2.ReadInt();
+						HumanWait[i] = stream2.ReadInt();
+						HumanNowPoint[i] = stream2.ReadInt();
+						HumanGoalPoint[i] = stream2.ReadInt();
+						HumanTairyoku[i] = stream2.ReadInt();
+						HumanGoHome[i] = stream2.ReadInt();
+						HumanMeetMode[i] = stream2.ReadInt();
+						HumanRequestMax[i] = stream2.ReadInt();
+						HumanMeetSyain[i] = stream2.ReadInt();
+						HumanBallTime[i] = stream2.ReadInt();
+						HumanBallMode[i] = stream2.ReadInt();
+						HumanBallIndex[i] = stream2.ReadInt();
+						HumanBallNumber[i] = stream2.ReadInt();
+						HumanDevProcess[i] = stream2.ReadInt();
+						HumanX[i] = stream2.ReadInt();
+						HumanY[i] = stream2.ReadInt();
+						HumanPX[i] = stream2.ReadInt();
+						HumanPY[i] = stream2.ReadInt();
+						HumanFaceG[i] = stream2.ReadInt();
+						HumanBodyG[i] = stream2.ReadInt();
+						HumanAnime[i] = stream2.ReadInt();
+						HumanState[i] = stream2.ReadInt();
+						for (int j = 0; j < HumanAverageX[i].Length; j++) {
+							HumanAverageX[i][j] = stream2.ReadInt();
+							HumanAverageY[i][j] = stream2.ReadInt();
 						}
 					}
 				}
-				for (int num38 = 0; num38 < HelpTalk.Length; num38++) {
-					HelpTalk[num38] = stream2.ReadShort();
+				for (int i = 0; i < HelpTalk.Length; i++) {
+					HelpTalk[i] = stream2.ReadShort();
 				}
-				for (int num39 = 0; num39 < NewsTalk.Length; num39++) {
-					NewsTalk[num39] = stream2.ReadShort();
+				for (int i = 0; i < NewsTalk.Length; i++) {
+					NewsTalk[i] = stream2.ReadShort();
 				}
-				for (int num40 = 0; num40 < EventCall.Length; num40++) {
-					EventCall[num40] = stream2.ReadInt();
+				for (int i = 0; i < EventCall.Length; i++) {
+					EventCall[i] = stream2.ReadInt();
 				}
 				EventMax = stream2.ReadInt();
-				for (int num41 = 0; num41 < EventMode.Length; num41++) {
-					EventMode[num41] = stream2.ReadInt();
-					EventTemp[num41] = stream2.ReadInt();
-					EventTemp2[num41] = stream2.ReadInt();
+				for (int i = 0; i < EventMode.Length; i++) {
+					EventMode[i] = stream2.ReadInt();
+					EventTemp[i] = stream2.ReadInt();
+					EventTemp2[i] = stream2.ReadInt();
 				}
 				Shikin = stream2.ReadInt();
-				for (int num42 = 0; num42 < SyusiList.Length; num42++) {
-					for (int num43 = 0; num43 < SyusiList[0].Length; num43++) {
-						for (int num44 = 0; num44 < SyusiList[0][0].Length; num44++) {
-							SyusiList[num42][num43][num44] = stream2.ReadInt();
+				for (int i = 0; i < SyusiList.Length; i++) {
+					for (int j = 0; j < SyusiList[0].Length; j++) {
+						for (int k = 0; k < SyusiList[0][0].Length; k++) {
+							SyusiList[i][j][k] = stream2.ReadInt();
 						}
 					}
 				}
-				for (int num45 = 0; num45 < SyukkaList.Length; num45++) {
-					SyukkaList[num45] = stream2.ReadInt();
+				for (int i = 0; i < SyukkaList.Length; i++) {
+					SyukkaList[i] = stream2.ReadInt();
 				}
-				for (int num46 = 0; num46 < 2; num46++) {
-					SyainName[HumanSyain[VisitorHuman[num46]]] = stream2.ReadUTF();
-					SyainFaceG[HumanSyain[VisitorHuman[num46]]] = (sbyte)stream2.ReadByte();
-					SyainBodyG[HumanSyain[VisitorHuman[num46]]] = (sbyte)stream2.ReadByte();
+				for (int i = 0; i < 2; i++) {
+					SyainName[HumanSyain[VisitorHuman[i]]] = stream2.ReadUTF();
+					SyainFaceG[HumanSyain[VisitorHuman[i]]] = (sbyte)stream2.ReadByte();
+					SyainBodyG[HumanSyain[VisitorHuman[i]]] = (sbyte)stream2.ReadByte();
 				}
 			} finally {
 				((InputStream)inputstream).Close();
