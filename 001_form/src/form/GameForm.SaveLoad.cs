@@ -7,344 +7,344 @@ namespace form {
         public void SaveGameData(int id) {
             byte[] dst = null;
             ByteArrayOutputStream outputstream = null;
-            DataOutputStream stream2 = null;
+            DataOutputStream stream = null;
             try {
                 outputstream = new ByteArrayOutputStream();
-                stream2 = new DataOutputStream((OutputStream)outputstream);
-                stream2.WriteInt(SaveVersion);
-                stream2.WriteInt(GameSpeed);
-                stream2.WriteInt(TimeDay);
-                stream2.WriteInt(TimeHour);
-                stream2.WriteInt(ObjecMax);
+                stream = new DataOutputStream(outputstream);
+                stream.WriteInt(SaveVersion);
+                stream.WriteInt(GameSpeed);
+                stream.WriteInt(TimeDay);
+                stream.WriteInt(TimeHour);
+                stream.WriteInt(ObjecMax);
                 for (int i = 0; i < ObjecMax; i++) {
-                    stream2.WriteInt(ObjecEnabled[i]);
+                    stream.WriteInt(ObjecEnabled[i]);
                     if (ObjecEnabled[i] != 0) {
-                        stream2.WriteInt(ObjecX[i]);
-                        stream2.WriteInt(ObjecY[i]);
-                        stream2.WriteInt(ObjecCX[i]);
-                        stream2.WriteInt(ObjecCY[i]);
-                        stream2.WriteInt(ObjecWX[i]);
-                        stream2.WriteInt(ObjecWY[i]);
-                        stream2.WriteInt(ObjecZX[i]);
-                        stream2.WriteInt(ObjecZY[i]);
-                        stream2.WriteInt(ObjecSY[i]);
-                        stream2.WriteInt(ObjecEnabled[i]);
-                        stream2.WriteInt(ObjecVisible[i]);
-                        stream2.WriteInt(ObjecUpDown[i]);
-                        stream2.WriteInt(ObjecSyurui[i]);
-                        stream2.WriteInt(ObjecAnime[i]);
-                        stream2.WriteInt(ObjecPoint[i]);
+                        stream.WriteInt(ObjecX[i]);
+                        stream.WriteInt(ObjecY[i]);
+                        stream.WriteInt(ObjecCX[i]);
+                        stream.WriteInt(ObjecCY[i]);
+                        stream.WriteInt(ObjecWX[i]);
+                        stream.WriteInt(ObjecWY[i]);
+                        stream.WriteInt(ObjecZX[i]);
+                        stream.WriteInt(ObjecZY[i]);
+                        stream.WriteInt(ObjecSY[i]);
+                        stream.WriteInt(ObjecEnabled[i]);
+                        stream.WriteInt(ObjecVisible[i]);
+                        stream.WriteInt(ObjecUpDown[i]);
+                        stream.WriteInt(ObjecSyurui[i]);
+                        stream.WriteInt(ObjecAnime[i]);
+                        stream.WriteInt(ObjecPoint[i]);
                     }
                 }
-                stream2.WriteInt(OfficeObjecMax);
+                stream.WriteInt(OfficeObjecMax);
                 for (int j = 0; j < OfficeObjecMax; j++) {
-                    stream2.WriteInt(OfficeObjecList[j]);
+                    stream.WriteInt(OfficeObjecList[j]);
                 }
-                stream2.WriteInt(HoukouPointMax);
+                stream.WriteInt(HoukouPointMax);
                 for (int k = 0; k < HoukouPoint.Length; k++) {
-                    stream2.WriteInt(HoukouPoint[k]);
+                    stream.WriteInt(HoukouPoint[k]);
                 }
                 for (int m = 0; m < DeskSyain.Length; m++) {
-                    stream2.WriteInt(DeskSyain[m]);
-                    stream2.WriteInt(DeskObjec[m]);
-                    stream2.WriteInt(ChairMainObjec[m]);
-                    stream2.WriteInt(ChairSubObjec[m]);
-                    stream2.WriteInt(PCObjec[m]);
+                    stream.WriteInt(DeskSyain[m]);
+                    stream.WriteInt(DeskObjec[m]);
+                    stream.WriteInt(ChairMainObjec[m]);
+                    stream.WriteInt(ChairSubObjec[m]);
+                    stream.WriteInt(PCObjec[m]);
                 }
-                stream2.WriteInt(GameDexHuman);
-                stream2.WriteInt(GameDexSaiko);
-                stream2.WriteInt(InfoIndex);
-                stream2.WriteInt(BosyuMax);
-                stream2.WriteInt(BosyuKetteiIndex);
-                stream2.WriteInt(BosyuKetteiDay);
-                stream2.WriteInt(SyainMax);
+                stream.WriteInt(GameDexHuman);
+                stream.WriteInt(GameDexSaiko);
+                stream.WriteInt(InfoIndex);
+                stream.WriteInt(BosyuMax);
+                stream.WriteInt(BosyuKetteiIndex);
+                stream.WriteInt(BosyuKetteiDay);
+                stream.WriteInt(SyainMax);
                 for (int n = 0; n < SyainMax; n++) {
                     if (SyainSyurui[n] <= 2) {
-                        stream2.WriteInt(SyainEnabled[n]);
-                        stream2.WriteInt(SyainZisya[n]);
-                        stream2.WriteInt(SyainKyuryo[n]);
-                        stream2.WriteInt(SyainSuperMax[n]);
-                        stream2.WriteInt(SyainJobType[n]);
-                        stream2.WriteInt(SyainHuman[n]);
-                        stream2.WriteInt(SyainMyDesk[n]);
+                        stream.WriteInt(SyainEnabled[n]);
+                        stream.WriteInt(SyainZisya[n]);
+                        stream.WriteInt(SyainKyuryo[n]);
+                        stream.WriteInt(SyainSuperMax[n]);
+                        stream.WriteInt(SyainJobType[n]);
+                        stream.WriteInt(SyainHuman[n]);
+                        stream.WriteInt(SyainMyDesk[n]);
                         for (int j = 0; j < SyainJobLevel[n].Length; j++) {
-                            stream2.WriteInt(SyainJobLevel[n][j]);
+                            stream.WriteInt(SyainJobLevel[n][j]);
                         }
-                        stream2.WriteInt(SyainGoalHome[n]);
+                        stream.WriteInt(SyainGoalHome[n]);
                         for (int j = 0; j < SyainPara[n].Length; j++) {
-                            stream2.WriteInt(SyainPara[n][j]);
-                            stream2.WriteInt(SyainEduPara[n][j]);
+                            stream.WriteInt(SyainPara[n][j]);
+                            stream.WriteInt(SyainEduPara[n][j]);
                         }
                     }
                 }
                 for (int i = 0; i < ZisyaSyain.Length; i++) {
-                    stream2.WriteInt(ZisyaSyain[i]);
-                    stream2.WriteInt(ZisyaYoyakuHonou[i]);
+                    stream.WriteInt(ZisyaSyain[i]);
+                    stream.WriteInt(ZisyaYoyakuHonou[i]);
                 }
                 for (int i = 0; i < 2; i++) {
-                    stream2.WriteInt(VisitorHuman[i]);
-                    stream2.WriteInt(VisitorMode[i]);
-                    stream2.WriteInt(VisitorTime[i]);
+                    stream.WriteInt(VisitorHuman[i]);
+                    stream.WriteInt(VisitorMode[i]);
+                    stream.WriteInt(VisitorTime[i]);
                 }
-                stream2.WriteInt(GameKakoZinko);
+                stream.WriteInt(GameKakoZinko);
                 for (int i = 0; i < 10; i++) {
-                    stream2.WriteInt(GameZinko[i % 5][i / 5]);
+                    stream.WriteInt(GameZinko[i % 5][i / 5]);
                 }
-                stream2.WriteUTF(KaishaName);
-                stream2.WriteInt(KaishaZisyaMax);
-                stream2.WriteInt(KaishaProjectMax);
-                stream2.WriteInt(KaishaNinki);
-                stream2.WriteInt(KaishaOffice);
-                stream2.WriteInt(KaishaPC);
-                stream2.WriteInt(KaishaDesk);
-                stream2.WriteInt(KaishaChair);
-                stream2.WriteInt(KaishaData);
-                stream2.WriteInt(KaishaHardMax);
-                stream2.WriteLong(KaishaUriage);
+                stream.WriteUTF(KaishaName);
+                stream.WriteInt(KaishaZisyaMax);
+                stream.WriteInt(KaishaProjectMax);
+                stream.WriteInt(KaishaNinki);
+                stream.WriteInt(KaishaOffice);
+                stream.WriteInt(KaishaPC);
+                stream.WriteInt(KaishaDesk);
+                stream.WriteInt(KaishaChair);
+                stream.WriteInt(KaishaData);
+                stream.WriteInt(KaishaHardMax);
+                stream.WriteLong(KaishaUriage);
                 for (int i = 0; i < KaishaHoukouData.Length; i++) {
-                    stream2.WriteInt(KaishaHoukouData[i]);
+                    stream.WriteInt(KaishaHoukouData[i]);
                 }
-                stream2.WriteInt(KaishaHatubai);
-                stream2.WriteInt(KaishaDendou);
-                stream2.WriteUTF(KaishaBestGameName);
-                stream2.WriteInt(KaishaBestGameHonsu);
+                stream.WriteInt(KaishaHatubai);
+                stream.WriteInt(KaishaDendou);
+                stream.WriteUTF(KaishaBestGameName);
+                stream.WriteInt(KaishaBestGameHonsu);
                 for (int i = 0; i < KaishaBestHonsu.Length; i++) {
-                    stream2.WriteUTF(KaishaBestName[i]);
-                    stream2.WriteInt(KaishaBestHonsu[i]);
-                    stream2.WriteInt(KaishaBestProject[i]);
+                    stream.WriteUTF(KaishaBestName[i]);
+                    stream.WriteInt(KaishaBestHonsu[i]);
+                    stream.WriteInt(KaishaBestProject[i]);
                 }
                 for (int i = 0; i < KaishaParaBest.Length; i++) {
-                    stream2.WriteInt(KaishaParaBest[i]);
+                    stream.WriteInt(KaishaParaBest[i]);
                 }
-                stream2.WriteInt(KikakuHiyou);
-                stream2.WriteInt(KikakuHard);
-                stream2.WriteInt(KikakuZyanru);
-                stream2.WriteInt(KikakuNaiyo);
-                stream2.WriteInt(KikakuCPU);
-                stream2.WriteInt(KikakuMedia);
-                stream2.WriteInt(KikakuKeitai);
-                stream2.WriteInt(KikakuSigotoNow);
-                stream2.WriteInt(KikakuSigotoMax);
-                stream2.WriteInt(KikakuProject);
-                stream2.WriteInt(KikakuStartDay);
-                stream2.WriteInt(KikakuMode);
-                stream2.WriteInt(KikakuSeries);
-                stream2.WriteInt(KikakuZyuchu);
-                stream2.WriteInt(KikakuNobitaZyuchu);
-                stream2.WriteInt(KikakuHousin);
-                stream2.WriteInt(KikakuStopTime);
+                stream.WriteInt(KikakuHiyou);
+                stream.WriteInt(KikakuHard);
+                stream.WriteInt(KikakuZyanru);
+                stream.WriteInt(KikakuNaiyo);
+                stream.WriteInt(KikakuCPU);
+                stream.WriteInt(KikakuMedia);
+                stream.WriteInt(KikakuKeitai);
+                stream.WriteInt(KikakuSigotoNow);
+                stream.WriteInt(KikakuSigotoMax);
+                stream.WriteInt(KikakuProject);
+                stream.WriteInt(KikakuStartDay);
+                stream.WriteInt(KikakuMode);
+                stream.WriteInt(KikakuSeries);
+                stream.WriteInt(KikakuZyuchu);
+                stream.WriteInt(KikakuNobitaZyuchu);
+                stream.WriteInt(KikakuHousin);
+                stream.WriteInt(KikakuStopTime);
                 for (int i = 0; i < KikakuNewHardPara.Length; i++) {
-                    stream2.WriteInt(KikakuNewHardPara[i]);
+                    stream.WriteInt(KikakuNewHardPara[i]);
                 }
                 for (int i = 0; i < KikakuEventTime.Length; i++) {
-                    stream2.WriteInt(KikakuEventTime[i]);
+                    stream.WriteInt(KikakuEventTime[i]);
                 }
                 for (int i = 0; i < KikakuZenkaiTime.Length; i++) {
-                    stream2.WriteInt(KikakuZenkaiTime[i]);
+                    stream.WriteInt(KikakuZenkaiTime[i]);
                 }
                 for (int i = 0; i < KikakuPara.Length; i++) {
-                    stream2.WriteInt(KikakuPara[i]);
+                    stream.WriteInt(KikakuPara[i]);
                 }
                 for (int i = 0; i < KikakuDevSyain.Length; i++) {
-                    stream2.WriteInt(KikakuDevSyain[i][0]);
-                    stream2.WriteInt(KikakuDevSyain[i][1]);
-                    stream2.WriteInt(KikakuDevSyain[i][2]);
+                    stream.WriteInt(KikakuDevSyain[i][0]);
+                    stream.WriteInt(KikakuDevSyain[i][1]);
+                    stream.WriteInt(KikakuDevSyain[i][2]);
                 }
-                stream2.WriteInt(KikakuRenzokuZyanru);
-                stream2.WriteInt(KikakuRenzokuNaiyo);
+                stream.WriteInt(KikakuRenzokuZyanru);
+                stream.WriteInt(KikakuRenzokuNaiyo);
                 for (int i = 0; i < KikakuItemTimeP.Length; i++) {
-                    stream2.WriteInt(KikakuItemTimeP[i]);
+                    stream.WriteInt(KikakuItemTimeP[i]);
                 }
-                stream2.WriteInt(AnkenMax);
+                stream.WriteInt(AnkenMax);
                 for (int i = 0; i < AnkenMax; i++) {
-                    stream2.WriteInt(AnkenKaisu[i]);
+                    stream.WriteInt(AnkenKaisu[i]);
                 }
-                stream2.WriteInt(ItemMax);
+                stream.WriteInt(ItemMax);
                 for (int i = 0; i < ItemMax; i++) {
-                    stream2.WriteInt(ItemHave[i]);
+                    stream.WriteInt(ItemHave[i]);
                 }
-                stream2.WriteInt(ZyuchuMax);
+                stream.WriteInt(ZyuchuMax);
                 for (int i = 0; i < ZyuchuEnabled.Length; i++) {
-                    stream2.WriteInt(ZyuchuEnabled[i]);
+                    stream.WriteInt(ZyuchuEnabled[i]);
                     if (ZyuchuEnabled[i] != 0) {
-                        stream2.WriteInt(ZyuchuAnken[i]);
-                        stream2.WriteInt(ZyuchuHousyu[i]);
-                        stream2.WriteInt(ZyuchuSimekiri[i]);
-                        stream2.WriteInt(ZyuchuSimeNobi[i]);
-                        stream2.WriteInt(ZyuchuNokoriDay[i]);
+                        stream.WriteInt(ZyuchuAnken[i]);
+                        stream.WriteInt(ZyuchuHousyu[i]);
+                        stream.WriteInt(ZyuchuSimekiri[i]);
+                        stream.WriteInt(ZyuchuSimeNobi[i]);
+                        stream.WriteInt(ZyuchuNokoriDay[i]);
                         for (int j = 0; j < ZyuchuPara[i].Length; j++) {
-                            stream2.WriteInt(ZyuchuPara[i][j]);
+                            stream.WriteInt(ZyuchuPara[i][j]);
                         }
                     }
                 }
                 for (int i = 0; i < 5; i++) {
                     for (int j = 0; j < 5; j++) {
-                        stream2.WriteUTF(TaisyoZyusyoName[i][j]);
-                        stream2.WriteInt(TaisyoZyusyoYear[i][j]);
+                        stream.WriteUTF(TaisyoZyusyoName[i][j]);
+                        stream.WriteInt(TaisyoZyusyoYear[i][j]);
                     }
-                    stream2.WriteInt(TaisyoZyusyoMax[i]);
+                    stream.WriteInt(TaisyoZyusyoMax[i]);
                 }
-                stream2.WriteInt(MyHardEnabled);
-                stream2.WriteInt(MyHardHanbai);
-                stream2.WriteInt(MyHardNinkiLong);
-                stream2.WriteInt(MyHardBonus);
-                stream2.WriteInt(MyHardNinki);
-                stream2.WriteInt(MyHardLong);
-                stream2.WriteInt(MyHardKingaku);
-                stream2.WriteInt(MyHardMaxSyukka);
-                stream2.WriteInt(GameMax);
+                stream.WriteInt(MyHardEnabled);
+                stream.WriteInt(MyHardHanbai);
+                stream.WriteInt(MyHardNinkiLong);
+                stream.WriteInt(MyHardBonus);
+                stream.WriteInt(MyHardNinki);
+                stream.WriteInt(MyHardLong);
+                stream.WriteInt(MyHardKingaku);
+                stream.WriteInt(MyHardMaxSyukka);
+                stream.WriteInt(GameMax);
                 for (int i = 0; i < GameEnabled.Length; i++) {
-                    stream2.WriteInt(GameEnabled[i]);
+                    stream.WriteInt(GameEnabled[i]);
                     if (GameEnabled[i] != 0) {
-                        stream2.WriteUTF(GameTitle[i]);
-                        stream2.WriteInt(GameSyukka[i]);
-                        stream2.WriteInt(GameSeisaku[i]);
-                        stream2.WriteInt(GameUriage[i]);
-                        stream2.WriteInt(GameHanbai[i]);
-                        stream2.WriteInt(GameCrossTen[i]);
-                        stream2.WriteInt(GameNinki[i]);
-                        stream2.WriteInt(GameHard[i]);
-                        stream2.WriteInt(GameZyanru[i]);
-                        stream2.WriteInt(GameNaiyo[i]);
-                        stream2.WriteUTF(GameHardName[i]);
-                        stream2.WriteInt(GameHardGraph[i]);
-                        stream2.WriteInt(GameDay[i]);
-                        stream2.WriteInt(GameTopChart[i]);
-                        stream2.WriteInt(GameSeriesTime[i]);
-                        stream2.WriteUTF(GameSeriesMoto[i]);
-                        stream2.WriteInt(GameSeriesGame[i]);
-                        stream2.WriteInt(GameSeriesEnd[i]);
-                        stream2.WriteInt(GameProject[i]);
+                        stream.WriteUTF(GameTitle[i]);
+                        stream.WriteInt(GameSyukka[i]);
+                        stream.WriteInt(GameSeisaku[i]);
+                        stream.WriteInt(GameUriage[i]);
+                        stream.WriteInt(GameHanbai[i]);
+                        stream.WriteInt(GameCrossTen[i]);
+                        stream.WriteInt(GameNinki[i]);
+                        stream.WriteInt(GameHard[i]);
+                        stream.WriteInt(GameZyanru[i]);
+                        stream.WriteInt(GameNaiyo[i]);
+                        stream.WriteUTF(GameHardName[i]);
+                        stream.WriteInt(GameHardGraph[i]);
+                        stream.WriteInt(GameDay[i]);
+                        stream.WriteInt(GameTopChart[i]);
+                        stream.WriteInt(GameSeriesTime[i]);
+                        stream.WriteUTF(GameSeriesMoto[i]);
+                        stream.WriteInt(GameSeriesGame[i]);
+                        stream.WriteInt(GameSeriesEnd[i]);
+                        stream.WriteInt(GameProject[i]);
                         for (int j = 0; j < GamePara[i].Length; j++) {
-                            stream2.WriteInt(GamePara[i][j]);
+                            stream.WriteInt(GamePara[i][j]);
                         }
                     }
                 }
                 for (int i = 0; i < HanbaiGame.Length; i++) {
-                    stream2.WriteInt(HanbaiGame[i]);
+                    stream.WriteInt(HanbaiGame[i]);
                     if (HanbaiGame[i] >= 0) {
-                        stream2.WriteInt(HanbaiTime[i]);
-                        stream2.WriteInt(HanbaiBonus[i]);
-                        stream2.WriteInt(HanbaiLong[i]);
-                        stream2.WriteInt(HanbaiMaxLong[i]);
-                        stream2.WriteInt(HanbaiNinkiLong[i]);
+                        stream.WriteInt(HanbaiTime[i]);
+                        stream.WriteInt(HanbaiBonus[i]);
+                        stream.WriteInt(HanbaiLong[i]);
+                        stream.WriteInt(HanbaiMaxLong[i]);
+                        stream.WriteInt(HanbaiNinkiLong[i]);
                         for (int j = 0; j < HanbaiWeekly[i].Length; j++) {
-                            stream2.WriteInt(HanbaiWeekly[i][j]);
-                            stream2.WriteInt(HanbaiChart[i][j]);
-                            stream2.WriteInt(HanbaiEvent[i][j]);
+                            stream.WriteInt(HanbaiWeekly[i][j]);
+                            stream.WriteInt(HanbaiChart[i][j]);
+                            stream.WriteInt(HanbaiEvent[i][j]);
                         }
                     }
                 }
                 for (int i = 0; i < ZyanruMax; i++) {
                     for (int j = 0; j < NaiyoMax; j++) {
-                        stream2.WriteByte(KumiKakoZyanruNaiyo[i][j]);
+                        stream.WriteByte(KumiKakoZyanruNaiyo[i][j]);
                     }
                 }
                 for (int i = 0; i < ZyanruEnabled.Length; i++) {
-                    stream2.WriteInt(ZyanruEnabled[i]);
-                    stream2.WriteInt(ZyanruLevel[i]);
-                    stream2.WriteInt(ZyanruHaveHoukou[i]);
-                    stream2.WriteInt(ZyanruNinkiNow[i]);
+                    stream.WriteInt(ZyanruEnabled[i]);
+                    stream.WriteInt(ZyanruLevel[i]);
+                    stream.WriteInt(ZyanruHaveHoukou[i]);
+                    stream.WriteInt(ZyanruNinkiNow[i]);
                 }
                 for (int i = 0; i < NaiyoEnabled.Length; i++) {
-                    stream2.WriteInt(NaiyoEnabled[i]);
-                    stream2.WriteInt(NaiyoLevel[i]);
-                    stream2.WriteInt(NaiyoHaveHoukou[i]);
-                    stream2.WriteInt(NaiyoNinkiNow[i]);
+                    stream.WriteInt(NaiyoEnabled[i]);
+                    stream.WriteInt(NaiyoLevel[i]);
+                    stream.WriteInt(NaiyoHaveHoukou[i]);
+                    stream.WriteInt(NaiyoNinkiNow[i]);
                 }
                 for (int i = 0; i < ZyanruListNinki.Length; i++) {
-                    stream2.WriteInt(ZyanruListNinki[i]);
-                    stream2.WriteInt(NaiyoListNinki[i]);
+                    stream.WriteInt(ZyanruListNinki[i]);
+                    stream.WriteInt(NaiyoListNinki[i]);
                 }
                 for (int i = 0; i < HardEnabled.Length; i++) {
-                    stream2.WriteInt(HardEnabled[i]);
-                    stream2.WriteInt(HardLicenseHave[i]);
-                    stream2.WriteInt(HardSyukka[i]);
-                    stream2.WriteInt(HardNinki[i]);
-                    stream2.WriteInt(HardUpNinki[i]);
-                    stream2.WriteInt(HardDevelop[i]);
-                    stream2.WriteInt(HardDay[i]);
+                    stream.WriteInt(HardEnabled[i]);
+                    stream.WriteInt(HardLicenseHave[i]);
+                    stream.WriteInt(HardSyukka[i]);
+                    stream.WriteInt(HardNinki[i]);
+                    stream.WriteInt(HardUpNinki[i]);
+                    stream.WriteInt(HardDevelop[i]);
+                    stream.WriteInt(HardDay[i]);
                 }
-                stream2.WriteUTF(HardName[HardPointIndex[MyHardPoint]]);
-                stream2.WriteInt(HardGraph[HardPointIndex[MyHardPoint]]);
-                stream2.WriteInt(HumanMax);
-                stream2.WriteInt(HumanKaburanai);
+                stream.WriteUTF(HardName[HardPointIndex[MyHardPoint]]);
+                stream.WriteInt(HardGraph[HardPointIndex[MyHardPoint]]);
+                stream.WriteInt(HumanMax);
+                stream.WriteInt(HumanKaburanai);
                 for (int i = 0; i < HumanEnabled.Length; i++) {
-                    stream2.WriteInt(HumanEnabled[i]);
+                    stream.WriteInt(HumanEnabled[i]);
                     if (HumanEnabled[i] != 0) {
-                        stream2.WriteInt(HumanDegree[i]);
-                        stream2.WriteInt(HumanObjec[i]);
-                        stream2.WriteInt(HumanZisya[i]);
-                        stream2.WriteInt(HumanSyain[i]);
-                        stream2.WriteInt(HumanSyurui[i]);
-                        stream2.WriteInt(HumanVisitor[i]);
-                        stream2.WriteInt(HumanFukiTime[i]);
-                        stream2.WriteInt(HumanFukiIndex[i]);
-                        stream2.WriteInt(HumanMode[i]);
-                        stream2.WriteInt(HumanTime[i]);
-                        stream2.WriteInt(HumanStop[i]);
-                        stream2.WriteInt(HumanWalkLong[i]);
-                        stream2.WriteInt(HumanSitChair[i]);
-                        stream2.WriteInt(HumanReaction[i]);
-                        stream2.WriteInt(HumanWait[i]);
-                        stream2.WriteInt(HumanNowPoint[i]);
-                        stream2.WriteInt(HumanGoalPoint[i]);
-                        stream2.WriteInt(HumanTairyoku[i]);
-                        stream2.WriteInt(HumanGoHome[i]);
-                        stream2.WriteInt(HumanMeetMode[i]);
-                        stream2.WriteInt(HumanRequestMax[i]);
-                        stream2.WriteInt(HumanMeetSyain[i]);
-                        stream2.WriteInt(HumanBallTime[i]);
-                        stream2.WriteInt(HumanBallMode[i]);
-                        stream2.WriteInt(HumanBallIndex[i]);
-                        stream2.WriteInt(HumanBallNumber[i]);
-                        stream2.WriteInt(HumanDevProcess[i]);
-                        stream2.WriteInt(HumanX[i]);
-                        stream2.WriteInt(HumanY[i]);
-                        stream2.WriteInt(HumanPX[i]);
-                        stream2.WriteInt(HumanPY[i]);
-                        stream2.WriteInt(HumanFaceG[i]);
-                        stream2.WriteInt(HumanBodyG[i]);
-                        stream2.WriteInt(HumanAnime[i]);
-                        stream2.WriteInt(HumanState[i]);
+                        stream.WriteInt(HumanDegree[i]);
+                        stream.WriteInt(HumanObjec[i]);
+                        stream.WriteInt(HumanZisya[i]);
+                        stream.WriteInt(HumanSyain[i]);
+                        stream.WriteInt(HumanSyurui[i]);
+                        stream.WriteInt(HumanVisitor[i]);
+                        stream.WriteInt(HumanFukiTime[i]);
+                        stream.WriteInt(HumanFukiIndex[i]);
+                        stream.WriteInt(HumanMode[i]);
+                        stream.WriteInt(HumanTime[i]);
+                        stream.WriteInt(HumanStop[i]);
+                        stream.WriteInt(HumanWalkLong[i]);
+                        stream.WriteInt(HumanSitChair[i]);
+                        stream.WriteInt(HumanReaction[i]);
+                        stream.WriteInt(HumanWait[i]);
+                        stream.WriteInt(HumanNowPoint[i]);
+                        stream.WriteInt(HumanGoalPoint[i]);
+                        stream.WriteInt(HumanTairyoku[i]);
+                        stream.WriteInt(HumanGoHome[i]);
+                        stream.WriteInt(HumanMeetMode[i]);
+                        stream.WriteInt(HumanRequestMax[i]);
+                        stream.WriteInt(HumanMeetSyain[i]);
+                        stream.WriteInt(HumanBallTime[i]);
+                        stream.WriteInt(HumanBallMode[i]);
+                        stream.WriteInt(HumanBallIndex[i]);
+                        stream.WriteInt(HumanBallNumber[i]);
+                        stream.WriteInt(HumanDevProcess[i]);
+                        stream.WriteInt(HumanX[i]);
+                        stream.WriteInt(HumanY[i]);
+                        stream.WriteInt(HumanPX[i]);
+                        stream.WriteInt(HumanPY[i]);
+                        stream.WriteInt(HumanFaceG[i]);
+                        stream.WriteInt(HumanBodyG[i]);
+                        stream.WriteInt(HumanAnime[i]);
+                        stream.WriteInt(HumanState[i]);
                         for (int j = 0; j < HumanAverageX[i].Length; j++) {
-                            stream2.WriteInt(HumanAverageX[i][j]);
-                            stream2.WriteInt(HumanAverageY[i][j]);
+                            stream.WriteInt(HumanAverageX[i][j]);
+                            stream.WriteInt(HumanAverageY[i][j]);
                         }
                     }
                 }
                 for (int i = 0; i < HelpTalk.Length; i++) {
-                    stream2.WriteShort(HelpTalk[i]);
+                    stream.WriteShort(HelpTalk[i]);
                 }
                 for (int i = 0; i < NewsTalk.Length; i++) {
-                    stream2.WriteShort(NewsTalk[i]);
+                    stream.WriteShort(NewsTalk[i]);
                 }
                 for (int i = 0; i < EventCall.Length; i++) {
-                    stream2.WriteInt(EventCall[i]);
+                    stream.WriteInt(EventCall[i]);
                 }
-                stream2.WriteInt(EventMax);
+                stream.WriteInt(EventMax);
                 for (int i = 0; i < EventMode.Length; i++) {
-                    stream2.WriteInt(EventMode[i]);
-                    stream2.WriteInt(EventTemp[i]);
-                    stream2.WriteInt(EventTemp2[i]);
+                    stream.WriteInt(EventMode[i]);
+                    stream.WriteInt(EventTemp[i]);
+                    stream.WriteInt(EventTemp2[i]);
                 }
-                stream2.WriteInt(Shikin);
+                stream.WriteInt(Shikin);
                 for (int i = 0; i < SyusiList.Length; i++) {
                     for (int j = 0; j < SyusiList[0].Length; j++) {
                         for (int k = 0; k < SyusiList[0][0].Length; k++) {
-                            stream2.WriteInt(SyusiList[i][j][k]);
+                            stream.WriteInt(SyusiList[i][j][k]);
                         }
                     }
                 }
                 for (int i = 0; i < SyukkaList.Length; i++) {
-                    stream2.WriteInt(SyukkaList[i]);
+                    stream.WriteInt(SyukkaList[i]);
                 }
                 for (int i = 0; i < 2; i++) {
-                    stream2.WriteUTF(SyainName[HumanSyain[VisitorHuman[i]]]);
-                    stream2.WriteByte(SyainFaceG[HumanSyain[VisitorHuman[i]]]);
-                    stream2.WriteByte(SyainBodyG[HumanSyain[VisitorHuman[i]]]);
+                    stream.WriteUTF(SyainName[HumanSyain[VisitorHuman[i]]]);
+                    stream.WriteByte(SyainFaceG[HumanSyain[VisitorHuman[i]]]);
+                    stream.WriteByte(SyainBodyG[HumanSyain[VisitorHuman[i]]]);
                 }
-                ((OutputStream)outputstream).Flush();
+                outputstream.Flush();
                 outputstream.Close();
                 dst = outputstream.ToByteArray();
                 apdat_.save_.bins[0] = dst;
@@ -354,9 +354,9 @@ namespace form {
                     outputstream.Close();
                     outputstream = null;
                 }
-                if (stream2 != null) {
-                    stream2.Close();
-                    stream2 = null;
+                if (stream != null) {
+                    stream.Close();
+                    stream = null;
                 }
             }
         }
@@ -373,13 +373,13 @@ namespace form {
 
         public void SystemDataInit() {
             RecordStore store = null;
-            int num = 0;
+            int empty = 0;
             store = RecordStore.OpenRecordStore(0);
             if (store.GetNumRecords() == 0) {
-                num = 1;
+                empty = 1;
             }
             store.CloseRecordStore();
-            if (num == 1) {
+            if (empty == 1) {
                 RecordStore.CreateRecordStore();
                 store = RecordStore.OpenRecordStore(0);
                 store.AddRecord(RS_SIZE_SYSTEM);
@@ -390,33 +390,33 @@ namespace form {
                 store.AddRecord(RS_SIZE_GAME);
                 byte[] dst = new byte[RS_SIZE_SYSTEM];
                 ByteArrayOutputStream outputstream = null;
-                DataOutputStream stream2 = null;
+                DataOutputStream stream = null;
                 try {
                     outputstream = new ByteArrayOutputStream();
-                    stream2 = new DataOutputStream((OutputStream)outputstream);
-                    stream2.WriteInt(0);
-                    stream2.WriteInt(0);
-                    stream2.WriteInt(0);
-                    stream2.WriteUTF(string.Empty);
-                    stream2.WriteInt(0);
-                    stream2.WriteLong((long)0L);
-                    stream2.WriteInt(0);
-                    stream2.WriteUTF(string.Empty);
-                    stream2.WriteInt(0);
-                    stream2.WriteLong((long)0L);
-                    stream2.WriteInt(0);
-                    stream2.WriteInt(0);
+                    stream = new DataOutputStream(outputstream);
+                    stream.WriteInt(0);
+                    stream.WriteInt(0);
+                    stream.WriteInt(0);
+                    stream.WriteUTF(string.Empty);
+                    stream.WriteInt(0);
+                    stream.WriteLong(0L);
+                    stream.WriteInt(0);
+                    stream.WriteUTF(string.Empty);
+                    stream.WriteInt(0);
+                    stream.WriteLong(0L);
+                    stream.WriteInt(0);
+                    stream.WriteInt(0);
                     byte[] sourceArray = outputstream.ToByteArray();
-                    java.lang.JSystem.Arraycopy((object)sourceArray, 0, (object)dst, 0, sourceArray.Length);
+                    java.lang.JSystem.Arraycopy(sourceArray, 0, dst, 0, sourceArray.Length);
                 } finally {
                     if (outputstream != null) {
                         outputstream.Close();
                     }
                     outputstream = null;
-                    if (stream2 != null) {
-                        stream2.Close();
+                    if (stream != null) {
+                        stream.Close();
                     }
-                    stream2 = null;
+                    stream = null;
                 }
                 int numRecords = store.GetNumRecords();
                 store.CloseRecordStore();
@@ -427,45 +427,45 @@ namespace form {
 
         public void LoadSystemData() {
             ByteArrayInputStream inputstream = null;
-            DataInputStream stream2 = null;
+            DataInputStream stream = null;
             try {
                 inputstream = new ByteArrayInputStream(apdat_.sysSave_.bins[0]);
-                stream2 = new DataInputStream((InputStream)inputstream);
-                SaveVersion = stream2.ReadInt();
-                ResourceVersion = stream2.ReadInt();
-                KirokuLoadGame = stream2.ReadInt();
-                KirokuLoadGameName = stream2.ReadUTF();
-                KirokuLoadGameDay = stream2.ReadInt();
-                KirokuLoadGameMoney = stream2.ReadLong();
-                KirokuLoadAuto = stream2.ReadInt();
-                KirokuLoadAutoName = stream2.ReadUTF();
-                KirokuLoadAutoDay = stream2.ReadInt();
-                KirokuLoadAutoMoney = stream2.ReadLong();
-                KidouKaisuu = stream2.ReadInt();
-                stream2.ReadInt();
-                SoundVolume[0] = stream2.ReadInt();
-                SoundVolume[1] = stream2.ReadInt();
-                KirokuName[0] = stream2.ReadUTF();
-                KirokuName[1] = stream2.ReadUTF();
+                stream = new DataInputStream(inputstream);
+                SaveVersion = stream.ReadInt();
+                ResourceVersion = stream.ReadInt();
+                KirokuLoadGame = stream.ReadInt();
+                KirokuLoadGameName = stream.ReadUTF();
+                KirokuLoadGameDay = stream.ReadInt();
+                KirokuLoadGameMoney = stream.ReadLong();
+                KirokuLoadAuto = stream.ReadInt();
+                KirokuLoadAutoName = stream.ReadUTF();
+                KirokuLoadAutoDay = stream.ReadInt();
+                KirokuLoadAutoMoney = stream.ReadLong();
+                KidouKaisuu = stream.ReadInt();
+                stream.ReadInt();
+                SoundVolume[0] = stream.ReadInt();
+                SoundVolume[1] = stream.ReadInt();
+                KirokuName[0] = stream.ReadUTF();
+                KirokuName[1] = stream.ReadUTF();
                 for (int i = 0; i < KirokuTouroku.Length; i++) {
-                    KirokuSuzi[i] = stream2.ReadInt();
-                    KirokuTouroku[i] = stream2.ReadInt();
+                    KirokuSuzi[i] = stream.ReadInt();
+                    KirokuTouroku[i] = stream.ReadInt();
                 }
-                KirokuHoukouPoint = stream2.ReadInt();
+                KirokuHoukouPoint = stream.ReadInt();
                 for (int j = 0; j < 4*6; j++) {
-                    KirokuZyanruLevel[j] = stream2.ReadInt();
+                    KirokuZyanruLevel[j] = stream.ReadInt();
                 }
                 for (int k = 0; k < 4*4*6; k++) {
-                    KirokuNaiyoLevel[k] = stream2.ReadInt();
+                    KirokuNaiyoLevel[k] = stream.ReadInt();
                 }
             } finally {
                 if (inputstream != null) {
-                    ((InputStream)inputstream).Close();
+                    inputstream.Close();
                     inputstream = null;
                 }
-                if (stream2 != null) {
-                    stream2.Close();
-                    stream2 = null;
+                if (stream != null) {
+                    stream.Close();
+                    stream = null;
                 }
             }
         }

@@ -2951,36 +2951,36 @@ namespace form{
 		// LoadSystemData が読む順に書く
 		public void SaveSystemData() {
 			ByteArrayOutputStream outputstream = new ByteArrayOutputStream();
-			DataOutputStream stream2 = new DataOutputStream((OutputStream)outputstream);
+			DataOutputStream stream = new DataOutputStream(outputstream);
 			try {
-				stream2.WriteInt(SaveVersion);
-				stream2.WriteInt(ResourceVersion);
-				stream2.WriteInt(KirokuLoadGame);
-				stream2.WriteUTF(KirokuLoadGameName);
-				stream2.WriteInt(KirokuLoadGameDay);
-				stream2.WriteLong(KirokuLoadGameMoney);
-				stream2.WriteInt(KirokuLoadAuto);
-				stream2.WriteUTF(KirokuLoadAutoName);
-				stream2.WriteInt(KirokuLoadAutoDay);
-				stream2.WriteLong(KirokuLoadAutoMoney);
-				stream2.WriteInt(KidouKaisuu);
-				stream2.WriteInt(0);
-				stream2.WriteInt(SoundVolume[0]);
-				stream2.WriteInt(SoundVolume[1]);
-				stream2.WriteUTF(KirokuName[0]);
-				stream2.WriteUTF(KirokuName[1]);
+				stream.WriteInt(SaveVersion);
+				stream.WriteInt(ResourceVersion);
+				stream.WriteInt(KirokuLoadGame);
+				stream.WriteUTF(KirokuLoadGameName);
+				stream.WriteInt(KirokuLoadGameDay);
+				stream.WriteLong(KirokuLoadGameMoney);
+				stream.WriteInt(KirokuLoadAuto);
+				stream.WriteUTF(KirokuLoadAutoName);
+				stream.WriteInt(KirokuLoadAutoDay);
+				stream.WriteLong(KirokuLoadAutoMoney);
+				stream.WriteInt(KidouKaisuu);
+				stream.WriteInt(0);
+				stream.WriteInt(SoundVolume[0]);
+				stream.WriteInt(SoundVolume[1]);
+				stream.WriteUTF(KirokuName[0]);
+				stream.WriteUTF(KirokuName[1]);
 				for (int i = 0; i < KirokuTouroku.Length; i++) {
-					stream2.WriteInt(KirokuSuzi[i]);
-					stream2.WriteInt(KirokuTouroku[i]);
+					stream.WriteInt(KirokuSuzi[i]);
+					stream.WriteInt(KirokuTouroku[i]);
 				}
-				stream2.WriteInt(KirokuHoukouPoint);
+				stream.WriteInt(KirokuHoukouPoint);
 				for (int j = 0; j < 4*6; j++) {
-					stream2.WriteInt(KirokuZyanruLevel[j]);
+					stream.WriteInt(KirokuZyanruLevel[j]);
 				}
 				for (int k = 0; k < 4*4*6; k++) {
-					stream2.WriteInt(KirokuNaiyoLevel[k]);
+					stream.WriteInt(KirokuNaiyoLevel[k]);
 				}
-				((OutputStream)outputstream).Flush();
+				outputstream.Flush();
 				apdat_.sysSave_.bins[0] = outputstream.ToByteArray();
 				// 設定のうちゲームスピードとパッドの種類（画面のフィルタは ints[14]）
 				apdat_.sysSave_.ints[12] = GameSpeed;
@@ -2988,7 +2988,7 @@ namespace form{
 				apdat_.SaveSystem();
 			} finally {
 				outputstream.Close();
-				stream2.Close();
+				stream.Close();
 			}
 		}
 
@@ -3000,348 +3000,348 @@ namespace form{
 			}
 			askName_ = false;
 			ByteArrayInputStream inputstream = new ByteArrayInputStream(apdat_.save_.bins[0]);
-			DataInputStream stream2 = new DataInputStream((InputStream)inputstream);
+			DataInputStream stream = new DataInputStream(inputstream);
 			try {
-				SaveVersion = stream2.ReadInt();
-				GameSpeed = stream2.ReadInt();
-				TimeDay = stream2.ReadInt();
-				TimeHour = stream2.ReadInt();
-				ObjecMax = stream2.ReadInt();
+				SaveVersion = stream.ReadInt();
+				GameSpeed = stream.ReadInt();
+				TimeDay = stream.ReadInt();
+				TimeHour = stream.ReadInt();
+				ObjecMax = stream.ReadInt();
 				for (int i = 0; i < ObjecEnabled.Length; i++) {
 					ObjecEnabled[i] = 0;
 				}
 				for (int i = 0; i < ObjecMax; i++) {
-					ObjecEnabled[i] = stream2.ReadInt();
+					ObjecEnabled[i] = stream.ReadInt();
 					if (ObjecEnabled[i] != 0) {
-						ObjecX[i] = stream2.ReadInt();
-						ObjecY[i] = stream2.ReadInt();
-						ObjecCX[i] = stream2.ReadInt();
-						ObjecCY[i] = stream2.ReadInt();
-						ObjecWX[i] = stream2.ReadInt();
-						ObjecWY[i] = stream2.ReadInt();
-						ObjecZX[i] = stream2.ReadInt();
-						ObjecZY[i] = stream2.ReadInt();
-						ObjecSY[i] = stream2.ReadInt();
-						ObjecEnabled[i] = stream2.ReadInt();
-						ObjecVisible[i] = stream2.ReadInt();
-						ObjecUpDown[i] = stream2.ReadInt();
-						ObjecSyurui[i] = stream2.ReadInt();
-						ObjecAnime[i] = stream2.ReadInt();
-						ObjecPoint[i] = stream2.ReadInt();
+						ObjecX[i] = stream.ReadInt();
+						ObjecY[i] = stream.ReadInt();
+						ObjecCX[i] = stream.ReadInt();
+						ObjecCY[i] = stream.ReadInt();
+						ObjecWX[i] = stream.ReadInt();
+						ObjecWY[i] = stream.ReadInt();
+						ObjecZX[i] = stream.ReadInt();
+						ObjecZY[i] = stream.ReadInt();
+						ObjecSY[i] = stream.ReadInt();
+						ObjecEnabled[i] = stream.ReadInt();
+						ObjecVisible[i] = stream.ReadInt();
+						ObjecUpDown[i] = stream.ReadInt();
+						ObjecSyurui[i] = stream.ReadInt();
+						ObjecAnime[i] = stream.ReadInt();
+						ObjecPoint[i] = stream.ReadInt();
 					}
 				}
 				ObjecRefresh = 1;
-				OfficeObjecMax = stream2.ReadInt();
+				OfficeObjecMax = stream.ReadInt();
 				for (int j = 0; j < OfficeObjecMax; j++) {
-					OfficeObjecList[j] = stream2.ReadInt();
+					OfficeObjecList[j] = stream.ReadInt();
 				}
-				HoukouPointMax = stream2.ReadInt();
+				HoukouPointMax = stream.ReadInt();
 				for (int k = 0; k < HoukouPoint.Length; k++) {
-					HoukouPoint[k] = stream2.ReadInt();
+					HoukouPoint[k] = stream.ReadInt();
 				}
 				for (int m = 0; m < DeskSyain.Length; m++) {
-					DeskSyain[m] = stream2.ReadInt();
-					DeskObjec[m] = stream2.ReadInt();
-					ChairMainObjec[m] = stream2.ReadInt();
-					ChairSubObjec[m] = stream2.ReadInt();
-					PCObjec[m] = stream2.ReadInt();
+					DeskSyain[m] = stream.ReadInt();
+					DeskObjec[m] = stream.ReadInt();
+					ChairMainObjec[m] = stream.ReadInt();
+					ChairSubObjec[m] = stream.ReadInt();
+					PCObjec[m] = stream.ReadInt();
 				}
-				GameDexHuman = stream2.ReadInt();
-				GameDexSaiko = stream2.ReadInt();
-				InfoIndex = stream2.ReadInt();
-				BosyuMax = stream2.ReadInt();
-				BosyuKetteiIndex = stream2.ReadInt();
-				BosyuKetteiDay = stream2.ReadInt();
-				SyainMax = stream2.ReadInt();
+				GameDexHuman = stream.ReadInt();
+				GameDexSaiko = stream.ReadInt();
+				InfoIndex = stream.ReadInt();
+				BosyuMax = stream.ReadInt();
+				BosyuKetteiIndex = stream.ReadInt();
+				BosyuKetteiDay = stream.ReadInt();
+				SyainMax = stream.ReadInt();
 				for (int n = 0; n < SyainMax; n++) {
 					if (SyainSyurui[n] <= 2) {
-						SyainEnabled[n] = stream2.ReadInt();
-						SyainZisya[n] = stream2.ReadInt();
-						SyainKyuryo[n] = stream2.ReadInt();
-						SyainSuperMax[n] = stream2.ReadInt();
-						SyainJobType[n] = stream2.ReadInt();
-						SyainHuman[n] = stream2.ReadInt();
-						SyainMyDesk[n] = stream2.ReadInt();
+						SyainEnabled[n] = stream.ReadInt();
+						SyainZisya[n] = stream.ReadInt();
+						SyainKyuryo[n] = stream.ReadInt();
+						SyainSuperMax[n] = stream.ReadInt();
+						SyainJobType[n] = stream.ReadInt();
+						SyainHuman[n] = stream.ReadInt();
+						SyainMyDesk[n] = stream.ReadInt();
 						for (int j = 0; j < SyainJobLevel[n].Length; j++) {
-							SyainJobLevel[n][j] = stream2.ReadInt();
+							SyainJobLevel[n][j] = stream.ReadInt();
 						}
-						SyainGoalHome[n] = stream2.ReadInt();
+						SyainGoalHome[n] = stream.ReadInt();
 						for (int j = 0; j < SyainPara[n].Length; j++) {
-							SyainPara[n][j] = stream2.ReadInt();
-							SyainEduPara[n][j] = stream2.ReadInt();
+							SyainPara[n][j] = stream.ReadInt();
+							SyainEduPara[n][j] = stream.ReadInt();
 						}
 					}
 				}
 				for (int i = 0; i < ZisyaSyain.Length; i++) {
-					ZisyaSyain[i] = stream2.ReadInt();
-					ZisyaYoyakuHonou[i] = stream2.ReadInt();
+					ZisyaSyain[i] = stream.ReadInt();
+					ZisyaYoyakuHonou[i] = stream.ReadInt();
 				}
 				for (int i = 0; i < 2; i++) {
-					VisitorHuman[i] = stream2.ReadInt();
-					VisitorMode[i] = stream2.ReadInt();
-					VisitorTime[i] = stream2.ReadInt();
+					VisitorHuman[i] = stream.ReadInt();
+					VisitorMode[i] = stream.ReadInt();
+					VisitorTime[i] = stream.ReadInt();
 				}
-				GameKakoZinko = stream2.ReadInt();
+				GameKakoZinko = stream.ReadInt();
 				for (int i = 0; i < 10; i++) {
-					GameZinko[i % 5][i / 5] = stream2.ReadInt();
+					GameZinko[i % 5][i / 5] = stream.ReadInt();
 				}
-				KaishaName = stream2.ReadUTF();
-				KaishaZisyaMax = stream2.ReadInt();
-				KaishaProjectMax = stream2.ReadInt();
-				KaishaNinki = stream2.ReadInt();
-				KaishaOffice = stream2.ReadInt();
-				KaishaPC = stream2.ReadInt();
-				KaishaDesk = stream2.ReadInt();
-				KaishaChair = stream2.ReadInt();
-				KaishaData = stream2.ReadInt();
-				KaishaHardMax = stream2.ReadInt();
-				KaishaUriage = stream2.ReadLong();
+				KaishaName = stream.ReadUTF();
+				KaishaZisyaMax = stream.ReadInt();
+				KaishaProjectMax = stream.ReadInt();
+				KaishaNinki = stream.ReadInt();
+				KaishaOffice = stream.ReadInt();
+				KaishaPC = stream.ReadInt();
+				KaishaDesk = stream.ReadInt();
+				KaishaChair = stream.ReadInt();
+				KaishaData = stream.ReadInt();
+				KaishaHardMax = stream.ReadInt();
+				KaishaUriage = stream.ReadLong();
 				for (int i = 0; i < KaishaHoukouData.Length; i++) {
-					KaishaHoukouData[i] = stream2.ReadInt();
+					KaishaHoukouData[i] = stream.ReadInt();
 				}
-				KaishaHatubai = stream2.ReadInt();
-				KaishaDendou = stream2.ReadInt();
-				KaishaBestGameName = stream2.ReadUTF();
-				KaishaBestGameHonsu = stream2.ReadInt();
+				KaishaHatubai = stream.ReadInt();
+				KaishaDendou = stream.ReadInt();
+				KaishaBestGameName = stream.ReadUTF();
+				KaishaBestGameHonsu = stream.ReadInt();
 				for (int i = 0; i < KaishaBestHonsu.Length; i++) {
-					KaishaBestName[i] = stream2.ReadUTF();
-					KaishaBestHonsu[i] = stream2.ReadInt();
-					KaishaBestProject[i] = stream2.ReadInt();
+					KaishaBestName[i] = stream.ReadUTF();
+					KaishaBestHonsu[i] = stream.ReadInt();
+					KaishaBestProject[i] = stream.ReadInt();
 				}
 				for (int i = 0; i < KaishaParaBest.Length; i++) {
-					KaishaParaBest[i] = stream2.ReadInt();
+					KaishaParaBest[i] = stream.ReadInt();
 				}
-				KikakuHiyou = stream2.ReadInt();
-				KikakuHard = stream2.ReadInt();
-				KikakuZyanru = stream2.ReadInt();
-				KikakuNaiyo = stream2.ReadInt();
-				KikakuCPU = stream2.ReadInt();
-				KikakuMedia = stream2.ReadInt();
-				KikakuKeitai = stream2.ReadInt();
-				KikakuSigotoNow = stream2.ReadInt();
-				KikakuSigotoMax = stream2.ReadInt();
-				KikakuProject = stream2.ReadInt();
-				KikakuStartDay = stream2.ReadInt();
-				KikakuMode = stream2.ReadInt();
-				KikakuSeries = stream2.ReadInt();
-				KikakuZyuchu = stream2.ReadInt();
-				KikakuNobitaZyuchu = stream2.ReadInt();
-				KikakuHousin = stream2.ReadInt();
-				KikakuStopTime = stream2.ReadInt();
+				KikakuHiyou = stream.ReadInt();
+				KikakuHard = stream.ReadInt();
+				KikakuZyanru = stream.ReadInt();
+				KikakuNaiyo = stream.ReadInt();
+				KikakuCPU = stream.ReadInt();
+				KikakuMedia = stream.ReadInt();
+				KikakuKeitai = stream.ReadInt();
+				KikakuSigotoNow = stream.ReadInt();
+				KikakuSigotoMax = stream.ReadInt();
+				KikakuProject = stream.ReadInt();
+				KikakuStartDay = stream.ReadInt();
+				KikakuMode = stream.ReadInt();
+				KikakuSeries = stream.ReadInt();
+				KikakuZyuchu = stream.ReadInt();
+				KikakuNobitaZyuchu = stream.ReadInt();
+				KikakuHousin = stream.ReadInt();
+				KikakuStopTime = stream.ReadInt();
 				for (int i = 0; i < KikakuNewHardPara.Length; i++) {
-					KikakuNewHardPara[i] = stream2.ReadInt();
+					KikakuNewHardPara[i] = stream.ReadInt();
 				}
 				for (int i = 0; i < KikakuEventTime.Length; i++) {
-					KikakuEventTime[i] = stream2.ReadInt();
+					KikakuEventTime[i] = stream.ReadInt();
 				}
 				for (int i = 0; i < KikakuZenkaiTime.Length; i++) {
-					KikakuZenkaiTime[i] = stream2.ReadInt();
+					KikakuZenkaiTime[i] = stream.ReadInt();
 				}
 				for (int i = 0; i < KikakuPara.Length; i++) {
-					KikakuPara[i] = stream2.ReadInt();
+					KikakuPara[i] = stream.ReadInt();
 				}
 				for (int i = 0; i < KikakuDevSyain.Length; i++) {
-					KikakuDevSyain[i][0] = stream2.ReadInt();
-					KikakuDevSyain[i][1] = stream2.ReadInt();
-					KikakuDevSyain[i][2] = stream2.ReadInt();
+					KikakuDevSyain[i][0] = stream.ReadInt();
+					KikakuDevSyain[i][1] = stream.ReadInt();
+					KikakuDevSyain[i][2] = stream.ReadInt();
 				}
-				KikakuRenzokuZyanru = stream2.ReadInt();
-				KikakuRenzokuNaiyo = stream2.ReadInt();
+				KikakuRenzokuZyanru = stream.ReadInt();
+				KikakuRenzokuNaiyo = stream.ReadInt();
 				for (int i = 0; i < KikakuItemTimeP.Length; i++) {
-					KikakuItemTimeP[i] = stream2.ReadInt();
+					KikakuItemTimeP[i] = stream.ReadInt();
 				}
-				AnkenMax = stream2.ReadInt();
+				AnkenMax = stream.ReadInt();
 				for (int i = 0; i < AnkenMax; i++) {
-					AnkenKaisu[i] = stream2.ReadInt();
+					AnkenKaisu[i] = stream.ReadInt();
 				}
-				ItemMax = stream2.ReadInt();
+				ItemMax = stream.ReadInt();
 				for (int i = 0; i < ItemMax; i++) {
-					ItemHave[i] = stream2.ReadInt();
+					ItemHave[i] = stream.ReadInt();
 				}
-				ZyuchuMax = stream2.ReadInt();
+				ZyuchuMax = stream.ReadInt();
 				for (int i = 0; i < ZyuchuEnabled.Length; i++) {
-					ZyuchuEnabled[i] = stream2.ReadInt();
+					ZyuchuEnabled[i] = stream.ReadInt();
 					if (ZyuchuEnabled[i] != 0) {
-						ZyuchuAnken[i] = stream2.ReadInt();
-						ZyuchuHousyu[i] = stream2.ReadInt();
-						ZyuchuSimekiri[i] = stream2.ReadInt();
-						ZyuchuSimeNobi[i] = stream2.ReadInt();
-						ZyuchuNokoriDay[i] = stream2.ReadInt();
+						ZyuchuAnken[i] = stream.ReadInt();
+						ZyuchuHousyu[i] = stream.ReadInt();
+						ZyuchuSimekiri[i] = stream.ReadInt();
+						ZyuchuSimeNobi[i] = stream.ReadInt();
+						ZyuchuNokoriDay[i] = stream.ReadInt();
 						for (int j = 0; j < ZyuchuPara[i].Length; j++) {
-							ZyuchuPara[i][j] = stream2.ReadInt();
+							ZyuchuPara[i][j] = stream.ReadInt();
 						}
 					}
 				}
 				for (int i = 0; i < 5; i++) {
 					for (int j = 0; j < 5; j++) {
-						TaisyoZyusyoName[i][j] = stream2.ReadUTF();
-						TaisyoZyusyoYear[i][j] = stream2.ReadInt();
+						TaisyoZyusyoName[i][j] = stream.ReadUTF();
+						TaisyoZyusyoYear[i][j] = stream.ReadInt();
 					}
-					TaisyoZyusyoMax[i] = stream2.ReadInt();
+					TaisyoZyusyoMax[i] = stream.ReadInt();
 				}
-				MyHardEnabled = stream2.ReadInt();
-				MyHardHanbai = stream2.ReadInt();
-				MyHardNinkiLong = stream2.ReadInt();
-				MyHardBonus = stream2.ReadInt();
-				MyHardNinki = stream2.ReadInt();
-				MyHardLong = stream2.ReadInt();
-				MyHardKingaku = stream2.ReadInt();
-				MyHardMaxSyukka = stream2.ReadInt();
-				GameMax = stream2.ReadInt();
+				MyHardEnabled = stream.ReadInt();
+				MyHardHanbai = stream.ReadInt();
+				MyHardNinkiLong = stream.ReadInt();
+				MyHardBonus = stream.ReadInt();
+				MyHardNinki = stream.ReadInt();
+				MyHardLong = stream.ReadInt();
+				MyHardKingaku = stream.ReadInt();
+				MyHardMaxSyukka = stream.ReadInt();
+				GameMax = stream.ReadInt();
 				for (int i = 0; i < GameEnabled.Length; i++) {
-					GameEnabled[i] = stream2.ReadInt();
+					GameEnabled[i] = stream.ReadInt();
 					if (GameEnabled[i] != 0) {
-						GameTitle[i] = stream2.ReadUTF();
-						GameSyukka[i] = stream2.ReadInt();
-						GameSeisaku[i] = stream2.ReadInt();
-						GameUriage[i] = stream2.ReadInt();
-						GameHanbai[i] = stream2.ReadInt();
-						GameCrossTen[i] = stream2.ReadInt();
-						GameNinki[i] = stream2.ReadInt();
-						GameHard[i] = stream2.ReadInt();
-						GameZyanru[i] = stream2.ReadInt();
-						GameNaiyo[i] = stream2.ReadInt();
-						GameHardName[i] = stream2.ReadUTF();
-						GameHardGraph[i] = stream2.ReadInt();
-						GameDay[i] = stream2.ReadInt();
-						GameTopChart[i] = stream2.ReadInt();
-						GameSeriesTime[i] = stream2.ReadInt();
-						GameSeriesMoto[i] = stream2.ReadUTF();
-						GameSeriesGame[i] = stream2.ReadInt();
-						GameSeriesEnd[i] = stream2.ReadInt();
-						GameProject[i] = stream2.ReadInt();
+						GameTitle[i] = stream.ReadUTF();
+						GameSyukka[i] = stream.ReadInt();
+						GameSeisaku[i] = stream.ReadInt();
+						GameUriage[i] = stream.ReadInt();
+						GameHanbai[i] = stream.ReadInt();
+						GameCrossTen[i] = stream.ReadInt();
+						GameNinki[i] = stream.ReadInt();
+						GameHard[i] = stream.ReadInt();
+						GameZyanru[i] = stream.ReadInt();
+						GameNaiyo[i] = stream.ReadInt();
+						GameHardName[i] = stream.ReadUTF();
+						GameHardGraph[i] = stream.ReadInt();
+						GameDay[i] = stream.ReadInt();
+						GameTopChart[i] = stream.ReadInt();
+						GameSeriesTime[i] = stream.ReadInt();
+						GameSeriesMoto[i] = stream.ReadUTF();
+						GameSeriesGame[i] = stream.ReadInt();
+						GameSeriesEnd[i] = stream.ReadInt();
+						GameProject[i] = stream.ReadInt();
 						for (int j = 0; j < GamePara[i].Length; j++) {
-							GamePara[i][j] = stream2.ReadInt();
+							GamePara[i][j] = stream.ReadInt();
 						}
 					}
 				}
 				for (int i = 0; i < HanbaiGame.Length; i++) {
-					HanbaiGame[i] = stream2.ReadInt();
+					HanbaiGame[i] = stream.ReadInt();
 					if (HanbaiGame[i] >= 0) {
-						HanbaiTime[i] = stream2.ReadInt();
-						HanbaiBonus[i] = stream2.ReadInt();
-						HanbaiLong[i] = stream2.ReadInt();
-						HanbaiMaxLong[i] = stream2.ReadInt();
-						HanbaiNinkiLong[i] = stream2.ReadInt();
+						HanbaiTime[i] = stream.ReadInt();
+						HanbaiBonus[i] = stream.ReadInt();
+						HanbaiLong[i] = stream.ReadInt();
+						HanbaiMaxLong[i] = stream.ReadInt();
+						HanbaiNinkiLong[i] = stream.ReadInt();
 						for (int j = 0; j < HanbaiWeekly[i].Length; j++) {
-							HanbaiWeekly[i][j] = stream2.ReadInt();
-							HanbaiChart[i][j] = stream2.ReadInt();
-							HanbaiEvent[i][j] = stream2.ReadInt();
+							HanbaiWeekly[i][j] = stream.ReadInt();
+							HanbaiChart[i][j] = stream.ReadInt();
+							HanbaiEvent[i][j] = stream.ReadInt();
 						}
 					}
 				}
 				for (int i = 0; i < ZyanruMax; i++) {
 					for (int j = 0; j < NaiyoMax; j++) {
-						KumiKakoZyanruNaiyo[i][j] = (sbyte)stream2.ReadByte();
+						KumiKakoZyanruNaiyo[i][j] = (sbyte)stream.ReadByte();
 					}
 				}
 				for (int i = 0; i < ZyanruEnabled.Length; i++) {
-					ZyanruEnabled[i] = stream2.ReadInt();
-					ZyanruLevel[i] = stream2.ReadInt();
-					ZyanruHaveHoukou[i] = stream2.ReadInt();
-					ZyanruNinkiNow[i] = stream2.ReadInt();
+					ZyanruEnabled[i] = stream.ReadInt();
+					ZyanruLevel[i] = stream.ReadInt();
+					ZyanruHaveHoukou[i] = stream.ReadInt();
+					ZyanruNinkiNow[i] = stream.ReadInt();
 				}
 				for (int i = 0; i < NaiyoEnabled.Length; i++) {
-					NaiyoEnabled[i] = stream2.ReadInt();
-					NaiyoLevel[i] = stream2.ReadInt();
-					NaiyoHaveHoukou[i] = stream2.ReadInt();
-					NaiyoNinkiNow[i] = stream2.ReadInt();
+					NaiyoEnabled[i] = stream.ReadInt();
+					NaiyoLevel[i] = stream.ReadInt();
+					NaiyoHaveHoukou[i] = stream.ReadInt();
+					NaiyoNinkiNow[i] = stream.ReadInt();
 				}
 				for (int i = 0; i < ZyanruListNinki.Length; i++) {
-					ZyanruListNinki[i] = stream2.ReadInt();
-					NaiyoListNinki[i] = stream2.ReadInt();
+					ZyanruListNinki[i] = stream.ReadInt();
+					NaiyoListNinki[i] = stream.ReadInt();
 				}
 				for (int i = 0; i < HardEnabled.Length; i++) {
-					HardEnabled[i] = stream2.ReadInt();
-					HardLicenseHave[i] = stream2.ReadInt();
-					HardSyukka[i] = stream2.ReadInt();
-					HardNinki[i] = stream2.ReadInt();
-					HardUpNinki[i] = stream2.ReadInt();
-					HardDevelop[i] = stream2.ReadInt();
-					HardDay[i] = stream2.ReadInt();
+					HardEnabled[i] = stream.ReadInt();
+					HardLicenseHave[i] = stream.ReadInt();
+					HardSyukka[i] = stream.ReadInt();
+					HardNinki[i] = stream.ReadInt();
+					HardUpNinki[i] = stream.ReadInt();
+					HardDevelop[i] = stream.ReadInt();
+					HardDay[i] = stream.ReadInt();
 				}
-				HardName[HardPointIndex[MyHardPoint]] = stream2.ReadUTF();
-				HardGraph[HardPointIndex[MyHardPoint]] = stream2.ReadInt();
-				HumanMax = stream2.ReadInt();
-				HumanKaburanai = stream2.ReadInt();
+				HardName[HardPointIndex[MyHardPoint]] = stream.ReadUTF();
+				HardGraph[HardPointIndex[MyHardPoint]] = stream.ReadInt();
+				HumanMax = stream.ReadInt();
+				HumanKaburanai = stream.ReadInt();
 				for (int i = 0; i < HumanEnabled.Length; i++) {
-					HumanEnabled[i] = stream2.ReadInt();
+					HumanEnabled[i] = stream.ReadInt();
 					if (HumanEnabled[i] != 0) {
-						HumanDegree[i] = stream2.ReadInt();
-						HumanObjec[i] = stream2.ReadInt();
-						HumanZisya[i] = stream2.ReadInt();
-						HumanSyain[i] = stream2.ReadInt();
-						HumanSyurui[i] = stream2.ReadInt();
-						HumanVisitor[i] = stream2.ReadInt();
-						HumanFukiTime[i] = stream2.ReadInt();
-						HumanFukiIndex[i] = stream2.ReadInt();
-						HumanMode[i] = stream2.ReadInt();
-						HumanTime[i] = stream2.ReadInt();
-						HumanStop[i] = stream2.ReadInt();
-						HumanWalkLong[i] = stream2.ReadInt();
-						HumanSitChair[i] = stream2.ReadInt();
-						HumanReaction[i] = stream2.ReadInt();
-						HumanWait[i] = stream2.ReadInt();
-						HumanNowPoint[i] = stream2.ReadInt();
-						HumanGoalPoint[i] = stream2.ReadInt();
-						HumanTairyoku[i] = stream2.ReadInt();
-						HumanGoHome[i] = stream2.ReadInt();
-						HumanMeetMode[i] = stream2.ReadInt();
-						HumanRequestMax[i] = stream2.ReadInt();
-						HumanMeetSyain[i] = stream2.ReadInt();
-						HumanBallTime[i] = stream2.ReadInt();
-						HumanBallMode[i] = stream2.ReadInt();
-						HumanBallIndex[i] = stream2.ReadInt();
-						HumanBallNumber[i] = stream2.ReadInt();
-						HumanDevProcess[i] = stream2.ReadInt();
-						HumanX[i] = stream2.ReadInt();
-						HumanY[i] = stream2.ReadInt();
-						HumanPX[i] = stream2.ReadInt();
-						HumanPY[i] = stream2.ReadInt();
-						HumanFaceG[i] = stream2.ReadInt();
-						HumanBodyG[i] = stream2.ReadInt();
-						HumanAnime[i] = stream2.ReadInt();
-						HumanState[i] = stream2.ReadInt();
+						HumanDegree[i] = stream.ReadInt();
+						HumanObjec[i] = stream.ReadInt();
+						HumanZisya[i] = stream.ReadInt();
+						HumanSyain[i] = stream.ReadInt();
+						HumanSyurui[i] = stream.ReadInt();
+						HumanVisitor[i] = stream.ReadInt();
+						HumanFukiTime[i] = stream.ReadInt();
+						HumanFukiIndex[i] = stream.ReadInt();
+						HumanMode[i] = stream.ReadInt();
+						HumanTime[i] = stream.ReadInt();
+						HumanStop[i] = stream.ReadInt();
+						HumanWalkLong[i] = stream.ReadInt();
+						HumanSitChair[i] = stream.ReadInt();
+						HumanReaction[i] = stream.ReadInt();
+						HumanWait[i] = stream.ReadInt();
+						HumanNowPoint[i] = stream.ReadInt();
+						HumanGoalPoint[i] = stream.ReadInt();
+						HumanTairyoku[i] = stream.ReadInt();
+						HumanGoHome[i] = stream.ReadInt();
+						HumanMeetMode[i] = stream.ReadInt();
+						HumanRequestMax[i] = stream.ReadInt();
+						HumanMeetSyain[i] = stream.ReadInt();
+						HumanBallTime[i] = stream.ReadInt();
+						HumanBallMode[i] = stream.ReadInt();
+						HumanBallIndex[i] = stream.ReadInt();
+						HumanBallNumber[i] = stream.ReadInt();
+						HumanDevProcess[i] = stream.ReadInt();
+						HumanX[i] = stream.ReadInt();
+						HumanY[i] = stream.ReadInt();
+						HumanPX[i] = stream.ReadInt();
+						HumanPY[i] = stream.ReadInt();
+						HumanFaceG[i] = stream.ReadInt();
+						HumanBodyG[i] = stream.ReadInt();
+						HumanAnime[i] = stream.ReadInt();
+						HumanState[i] = stream.ReadInt();
 						for (int j = 0; j < HumanAverageX[i].Length; j++) {
-							HumanAverageX[i][j] = stream2.ReadInt();
-							HumanAverageY[i][j] = stream2.ReadInt();
+							HumanAverageX[i][j] = stream.ReadInt();
+							HumanAverageY[i][j] = stream.ReadInt();
 						}
 					}
 				}
 				for (int i = 0; i < HelpTalk.Length; i++) {
-					HelpTalk[i] = stream2.ReadShort();
+					HelpTalk[i] = stream.ReadShort();
 				}
 				for (int i = 0; i < NewsTalk.Length; i++) {
-					NewsTalk[i] = stream2.ReadShort();
+					NewsTalk[i] = stream.ReadShort();
 				}
 				for (int i = 0; i < EventCall.Length; i++) {
-					EventCall[i] = stream2.ReadInt();
+					EventCall[i] = stream.ReadInt();
 				}
-				EventMax = stream2.ReadInt();
+				EventMax = stream.ReadInt();
 				for (int i = 0; i < EventMode.Length; i++) {
-					EventMode[i] = stream2.ReadInt();
-					EventTemp[i] = stream2.ReadInt();
-					EventTemp2[i] = stream2.ReadInt();
+					EventMode[i] = stream.ReadInt();
+					EventTemp[i] = stream.ReadInt();
+					EventTemp2[i] = stream.ReadInt();
 				}
-				Shikin = stream2.ReadInt();
+				Shikin = stream.ReadInt();
 				for (int i = 0; i < SyusiList.Length; i++) {
 					for (int j = 0; j < SyusiList[0].Length; j++) {
 						for (int k = 0; k < SyusiList[0][0].Length; k++) {
-							SyusiList[i][j][k] = stream2.ReadInt();
+							SyusiList[i][j][k] = stream.ReadInt();
 						}
 					}
 				}
 				for (int i = 0; i < SyukkaList.Length; i++) {
-					SyukkaList[i] = stream2.ReadInt();
+					SyukkaList[i] = stream.ReadInt();
 				}
 				for (int i = 0; i < 2; i++) {
-					SyainName[HumanSyain[VisitorHuman[i]]] = stream2.ReadUTF();
-					SyainFaceG[HumanSyain[VisitorHuman[i]]] = (sbyte)stream2.ReadByte();
-					SyainBodyG[HumanSyain[VisitorHuman[i]]] = (sbyte)stream2.ReadByte();
+					SyainName[HumanSyain[VisitorHuman[i]]] = stream.ReadUTF();
+					SyainFaceG[HumanSyain[VisitorHuman[i]]] = (sbyte)stream.ReadByte();
+					SyainBodyG[HumanSyain[VisitorHuman[i]]] = (sbyte)stream.ReadByte();
 				}
 			} finally {
-				((InputStream)inputstream).Close();
-				stream2.Close();
+				inputstream.Close();
+				stream.Close();
 			}
 			// セーブにないもの：事務所の通り道、画像、画面の状態
 			CallHikkosi(KaishaOffice, 2);
