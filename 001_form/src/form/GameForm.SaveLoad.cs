@@ -348,7 +348,7 @@ namespace form {
                 outputstream.Close();
                 dst = outputstream.ToByteArray();
                 apdat_.save_.bins[0] = dst;
-                apdat_.SaveGame(id == 2 ? true : false);
+                apdat_.SaveGame(id == 2);
             } finally {
                 if (outputstream != null) {
                     outputstream.Close();
@@ -418,7 +418,6 @@ namespace form {
                     }
                     stream = null;
                 }
-                int numRecords = store.GetNumRecords();
                 store.CloseRecordStore();
                 apdat_.sysSave_.bins[0] = dst;
                 apdat_.SaveSystem();
