@@ -126,10 +126,10 @@ using UnityEngine;
 			}
 			ImageAtlas a = new ImageAtlas();
 			a.imgAtlas_ = ( Image )IApplication.GetCurrentApp().RunOnUiThread( delegate() {
-				Texture2D afm = new Texture2D( width, height, ( TextureFormat )format, false );
-				afm.wrapMode = TextureWrapMode.Clamp;
-				afm.filterMode = ( FilterMode )filterMode;
-				return new Image( afm );
+				Texture2D texture = new Texture2D( width, height, ( TextureFormat )format, false );
+				texture.wrapMode = TextureWrapMode.Clamp;
+				texture.filterMode = ( FilterMode )filterMode;
+				return new Image( texture );
 			}, true );
 			a.imgAtlas_.Clear( Graphics.GetColorOfRGB( 0, 0, 0, 0 ) );
 			a.regions_ = new Dictionary< Image, AtlasRegion >();
@@ -668,14 +668,14 @@ using UnityEngine;
 			foreach ( AtlasRegion region in placed ) {
 				lines.Add( region.Image.GetName() + "," + region.X + "," + region.Y + "," + region.Width + "," + region.Height );
 			}
-			StringBuilder lin = new StringBuilder();
+			StringBuilder hint = new StringBuilder();
 			for ( int i = 0;i < lines.Count; i++ ) {
 				if ( i != 0 ) {
-					lin.Append("\n");
+					hint.Append("\n");
 				}
-				lin.Append( lines[ i ] );
+				hint.Append( lines[ i ] );
 			}
-			return lin.ToString();
+			return hint.ToString();
 		}
 
 		/// <summary>
@@ -688,16 +688,16 @@ using UnityEngine;
 			try {
 				string[] datas = data.Split( '\n' );
 				int pos = 0;
-				int num = int.Parse( datas[ pos++ ] );
-				this.hintHeightMap_ = new HeightPoint[ num ];
-				for ( int i = 0; i < num; i++ ) {
+				int count = int.Parse( datas[ pos++ ] );
+				this.hintHeightMap_ = new HeightPoint[ count ];
+				for ( int i = 0; i < count; i++ ) {
 					string[] value = datas[ pos++ ].Split( ',' );
 					if ( i < this.hintHeightMap_.Length ) {
 						this.hintHeightMap_[ i ] = new HeightPoint( int.Parse( value[ 0 ] ), int.Parse( value[ 1 ] ) );
 					}
 				}
-				num = int.Parse( datas[ pos++ ] );
-				for ( int i = 0; i < num; i++ ) {
+				count = int.Parse( datas[ pos++ ] );
+				for ( int i = 0; i < count; i++ ) {
 					string[] value = datas[ pos++ ].Split( ',' );
 					string key = value[ 0 ] + "," + value[ 3 ] + "," + value[ 4 ];
 					AtlasRegion region = new AtlasRegion( this );
@@ -724,7 +724,7 @@ using UnityEngine;
 		/// </summary>
 		/// <returns>pngデータ</returns>
 		public byte[] GetPng() {
-			return ( ( Texture2D )imgAtlas_.GetImage() ).EncodeToPNG();
+			return imgAtlas_.GetImage().EncodeToPNG();
 		}
 		#endregion Get/Set
 	}
