@@ -561,8 +561,7 @@ namespace bririlin.unity.graphics {
 		}
 
 		public override int GetHashCode() {
-			string myName = GetName();
-			return myName.GetHashCode();
+			return GetName().GetHashCode();
 		}
 
 		// シェーダ出力デバック
@@ -577,8 +576,8 @@ namespace bririlin.unity.graphics {
 			Node and_opaql = Node.New(0, NAMEBIT_OPATRANS1, NAMEBIT_OPATRANS2);
 			Node and_blend = Node.New(0, NAMEBIT_BLEND, NAMEBIT_UNTICOLOR);
 
-			Node n4b = new Node();
-			Node[] n4 = {
+			Node allKinds = new Node();
+			Node[] kinds = {
 				Node.New(NAMEBIT_CLEAR_COLOR, NAMEBIT_CLEAR_DEPTH, NAMEBIT_CLEAR_STENCIL).Add(
 					NAMEBIT_CLEAR_COLOR, NAMEBIT_CLEAR_DEPTH, NAMEBIT_CLEAR_STENCIL).Add(
 						NAMEBIT_CLEAR_COLOR, NAMEBIT_CLEAR_DEPTH, NAMEBIT_CLEAR_STENCIL).Top(),
@@ -602,8 +601,8 @@ namespace bririlin.unity.graphics {
 					).Top(),
 			};
 
-			n4b.Add(n4);
-			OutputShaders(n4b, 0);
+			allKinds.Add(kinds);
+			OutputShaders(allKinds, 0);
 		}
 
 		private class Node {
@@ -672,12 +671,12 @@ namespace bririlin.unity.graphics {
 			}
 		}
 
-		private static void OutputShaders(Node node, int flag) {
+		private static void OutputShaders(Node node, int bits) {
 			for (int i = 0; i < node.Flags.Length; i++) {
-				int fl = flag | node.Flags[i];
+				int nameId = bits | node.Flags[i];
 				if (node.Nodes.Count == 0) {
-					string name = GetName(fl);
-					string code = GetCode(fl);
+					string name = GetName(nameId);
+					string code = GetCode(nameId);
 					string path = "shader/" + name + ".shader";
 
 					// 数値とタブ補正
@@ -713,7 +712,7 @@ namespace bririlin.unity.graphics {
 					Storage.Write(1, false, path, Encoding.UTF8.GetBytes(output));
 				} else {
 					foreach (Node n in node.Nodes) {
-						OutputShaders(n, fl);
+						OutputShaders(n, nameId);
 					}
 				}
 			}
