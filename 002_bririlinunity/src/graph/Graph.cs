@@ -183,10 +183,9 @@ namespace bririlin.unity.graph {
 				return v1;
 			}
 
-			float ratio = (float)frame / length;
+			float ratio = frame / length;
 			float sin = FastMath.Sin(FastMath.PI * ratio * 180 / FastMath.PI);
-			float val0 = v0 + (v1 - v0) * (ratio + (float)edging / (FastMath.PI * 100f) * sin);
-			float val = val0;
+			float val = v0 + (v1 - v0) * (ratio + edging / (FastMath.PI * 100f) * sin);
 
 			if (v0 < v1) {
 				if (val < v0) {
