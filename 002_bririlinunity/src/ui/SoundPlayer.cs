@@ -13,9 +13,9 @@ namespace bririlin.unity.ui {
 		private bool[] mute_ = new bool[ 2 ];		//消音
 
 		private SoundPlayer() {
-			GameObject obj = new GameObject( "SoundPlayer" );
+			GameObject holder = new GameObject( "SoundPlayer" );
 			for ( int i = 0; i < source_.Length; i++ ) {
-				source_[ i ] = obj.AddComponent<AudioSource>();
+				source_[ i ] = holder.AddComponent<AudioSource>();
 			}
 			source_[ 0 ].loop = true;
 		}

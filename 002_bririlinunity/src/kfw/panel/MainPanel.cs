@@ -38,19 +38,19 @@ using UnityEngine;
 		/// <remarks>UI スレッド以外から呼ぶ（UI スレッドがフレームを進めてキーボードを確かめる）</remarks>
 		/// </summary>
 		public virtual string Show( Canvas canvas ) {
-			object lk = new object();
+			object waitLock = new object();
 			string result = null;
 			bool finished = false;
 			Show( canvas, delegate( string text ) {
-				lock ( lk ) {
+				lock ( waitLock ) {
 					result = text;
 					finished = true;
-					Monitor.PulseAll( lk );
+					Monitor.PulseAll( waitLock );
 				}
 			} );
-			lock ( lk ) {
+			lock ( waitLock ) {
 				while ( !finished ) {
-					Monitor.Wait( lk );
+					Monitor.Wait( waitLock );
 				}
 			}
 			return result;
