@@ -30,7 +30,7 @@ namespace bririlin.unity.graphics {
 		private const int NAMEBIT_INDEX0 = 0x2000;
 		private const int NAMEBIT_INDEX1 = 0x4000;
 		private const int NAMEBIT_INDEX2 = 0x8000;
-		private const int NAMEBIT_UNTICOLOR = 0x10000;
+		private const int NAMEBIT_UNICOLOR = 0x10000;
 		private const int NAMEBIT_CLEAR_COLOR = 0x20000;
 		private const int NAMEBIT_CLEAR_DEPTH = 0x40000;
 		private const int NAMEBIT_CLEAR_STENCIL = 0x80000;
@@ -47,7 +47,7 @@ namespace bririlin.unity.graphics {
 		public bool isGUI;// GUIモードか
 		public int alphaType;// アルファの種類
 		public int opaTransOrder;// 不透明と透過を描画する順序
-		public bool untiColor;// 単色テクスチャ指定か
+		public bool uniColor;// 単色テクスチャ指定か
 		public bool clearDepth;// 深度クリアか
 		public bool clearColor;// 色クリアか
 		public bool clearStencil;// ステンシルクリアか
@@ -88,7 +88,7 @@ namespace bririlin.unity.graphics {
 			maskMode = setClip && g.setFigureClip_ && g.isFigureClipMask_;
 
 			// テクスチャの単色判定
-			untiColor = (
+			uniColor = (
 				!setClip
 				&& img != null
 				&& alpha >= 0.99f
@@ -96,10 +96,10 @@ namespace bririlin.unity.graphics {
 				&& renderSrcAlpha >= Graphics.RENDER_RATIO_MAX
 				&& g.blendMode_ == Graphics.BLENDMODE_DEFAULT
 				);
-			if (untiColor && colors != null) {
+			if (uniColor && colors != null) {
 				foreach (Color color in colors) {
 					if (color.r < 1.0f || color.g < 1.0f || color.b < 1.0f || color.a < 1.0f) {
-						untiColor = false;
+						uniColor = false;
 						break;
 					}
 				}
@@ -240,7 +240,7 @@ namespace bririlin.unity.graphics {
 					clip = "Stencil { Ref 0 Comp NotEqual }";
 				}
 
-				if ((nameId & NAMEBIT_UNTICOLOR) == 0) {
+				if ((nameId & NAMEBIT_UNICOLOR) == 0) {
 					bind = @"
                     BindChannels {
                         Bind 'vertex', vertex
@@ -278,7 +278,7 @@ namespace bririlin.unity.graphics {
 				// テクスチャ
 				if ((nameId & NAMEBIT_TEXTURE) != 0) {
 					if ((nameId & NAMEBIT_BLEND) == 0) {
-						if ((nameId & NAMEBIT_UNTICOLOR) == 0) {
+						if ((nameId & NAMEBIT_UNICOLOR) == 0) {
 							tex = @"SetTexture [_MainTex] { combine texture * primary }";
 						} else {
 							tex = @"SetTexture [_MainTex] { combine texture }";
@@ -410,7 +410,7 @@ namespace bririlin.unity.graphics {
 					}
 				}
 
-				if ((id & NAMEBIT_UNTICOLOR) != 0) {
+				if ((id & NAMEBIT_UNICOLOR) != 0) {
 					name += "Unc/";
 				}
 
@@ -506,8 +506,8 @@ namespace bririlin.unity.graphics {
 				if (useBlendColor) {
 					nameBits |= NAMEBIT_BLEND;
 				}
-				if (untiColor) {
-					nameBits |= NAMEBIT_UNTICOLOR;
+				if (uniColor) {
+					nameBits |= NAMEBIT_UNICOLOR;
 				}
 				if (renderOperator == Graphics.RENDER_OPERATOR_ADD) {
 					nameBits |= NAMEBIT_ADD;
@@ -574,7 +574,7 @@ namespace bririlin.unity.graphics {
 			Node and_trd = Node.New(NAMEBIT_INDEX0, NAMEBIT_INDEX1, NAMEBIT_INDEX2);
 			Node and_alpha = Node.New(0, NAMEBIT_TRANSPARENT, NAMEBIT_ALPHATEST);
 			Node and_opaql = Node.New(0, NAMEBIT_OPATRANS1, NAMEBIT_OPATRANS2);
-			Node and_blend = Node.New(0, NAMEBIT_BLEND, NAMEBIT_UNTICOLOR);
+			Node and_blend = Node.New(0, NAMEBIT_BLEND, NAMEBIT_UNICOLOR);
 
 			Node allKinds = new Node();
 			Node[] kinds = {
