@@ -9,7 +9,6 @@ using bririlin.unity.ui;
 using bririlin.unity.util;
 using bririlin.unity.util.net;
 using form;
-using form2;
 
 namespace form
 {
