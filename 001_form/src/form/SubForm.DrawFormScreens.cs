@@ -9,7 +9,7 @@ using cfg;
 
 namespace form {
 public partial class SubForm : MyFormBase {
-	public void _draw2(bririlin.unity.ui.Graphics g) {
+	public void DrawFormScreens(bririlin.unity.ui.Graphics g) {
 		JRuntime rt = JRuntime.GetRuntime();
 
 		if (GameForm.PaintNow == 0) {
@@ -484,10 +484,10 @@ public partial class SubForm : MyFormBase {
 				GameView.AddTouch(g, 2, 88, 197, 64, 14, (14 << 16) + 4);
 			}
 
-			_draw3(g);
-			_draw4(g);
-			_draw5(g);
-			_draw6(g);
+			DrawScreens14To18(g);
+			DrawScreens19To29(g);
+			DrawScreens30To44(g);
+			DrawScreens45To101(g);
 
 			GameForm.ModeFormZenkai = GameForm.ModeForm;
 			GameForm.MainModeZenkai = GameForm.MainMode;

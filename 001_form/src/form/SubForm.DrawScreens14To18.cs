@@ -8,7 +8,7 @@ namespace form
 {
     public partial class SubForm : MyFormBase
     {
-        public void _draw3(Graphics graphics) {
+        public void DrawScreens14To18(Graphics graphics) {
             if (14 == GameForm.ModeForm) {
                 if (GameForm.KaiwaTime < StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4] + GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 1] + GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 2] + GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 3])) {
                     GameForm.KaiwaTime += 3;

@@ -15,7 +15,7 @@ namespace form
     public partial class SubForm : MyFormBase
     {
 		//	フォーム描画
-		public void _draw4(bririlin.unity.ui.Graphics g) {
+		public void DrawScreens19To29(bririlin.unity.ui.Graphics g) {
 			int c;
 			int d;
 			int e;

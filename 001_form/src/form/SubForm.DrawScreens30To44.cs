@@ -14,7 +14,7 @@ namespace form
 {
     public partial class SubForm : MyFormBase
 	{
-		public void _draw5(Graphics g)
+		public void DrawScreens30To44(Graphics g)
 		{
 			int i;
 			int j;

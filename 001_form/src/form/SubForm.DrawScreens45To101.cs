@@ -7,7 +7,7 @@ using java.lang;
 namespace form
 {
 	public partial class SubForm : MyFormBase {
-		public void _draw6(Graphics g){
+		public void DrawScreens45To101(Graphics g){
 			int i, z, count, len, max, sum, k, j, fukiX, fukiY;
 			string temp = string.Empty;
 			if(GameForm.ModeForm == 45){

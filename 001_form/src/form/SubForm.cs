@@ -351,7 +351,7 @@ public partial class SubForm : MyFormBase {
 			
 		} else if (type_ == TYPE_FORMS) {
 			
-			_draw2(g);
+			DrawFormScreens(g);
 		}
 
 		if(twitted == 1)
