@@ -26,34 +26,34 @@ namespace form
                     apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 182, 161, 189, 0, 27, 21);
                 }
                 apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 170, 155, 115, 0, 7, 6);
-                int[] array = new int[4];
+                int[] shownChars = new int[4];
                 if (GameForm.KaiwaTime <= StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4])) {
-                    array[0] = GameForm.KaiwaTime;
+                    shownChars[0] = GameForm.KaiwaTime;
                 }
                 else if (GameForm.KaiwaTime <= StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4]) + StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 1])) {
-                    array[0] = StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4]);
-                    array[1] = GameForm.KaiwaTime - StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4]);
+                    shownChars[0] = StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4]);
+                    shownChars[1] = GameForm.KaiwaTime - StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4]);
                 }
                 else if (GameForm.KaiwaTime <= StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4]) + StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 1]) + StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 2])) {
-                    array[0] = StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4]);
-                    array[1] = StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 1]);
-                    array[2] = GameForm.KaiwaTime - StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4]) - StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 1]);
+                    shownChars[0] = StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4]);
+                    shownChars[1] = StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 1]);
+                    shownChars[2] = GameForm.KaiwaTime - StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4]) - StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 1]);
                 }
                 else {
-                    array[0] = StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4]);
-                    array[1] = StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 1]);
-                    array[2] = StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 2]);
-                    array[3] = GameForm.KaiwaTime - StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4]) - StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 1]) - StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 2]);
+                    shownChars[0] = StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4]);
+                    shownChars[1] = StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 1]);
+                    shownChars[2] = StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 2]);
+                    shownChars[3] = GameForm.KaiwaTime - StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4]) - StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 1]) - StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 2]);
                 }
                 graphics.SetColor(Graphics.GetColorOfRGB(30, 70, 170));
                 if (Language.Japanese()) {
                     for (int i = 0; i <= 3; ++i) {
-                        apdat_.frmGame_.DrawString(graphics, StringEx.SubstringJ(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + i], 0, array[i]), 36, 102 + 16 * i);
+                        apdat_.frmGame_.DrawString(graphics, StringEx.SubstringJ(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + i], 0, shownChars[i]), 36, 102 + 16 * i);
                     }
                 }
                 else {
                     for (int j = 0; j <= 3; ++j) {
-                        apdat_.frmGame_.DrawStringS(graphics, StringEx.SubstringJ(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + j], 0, array[j]), 36, 102 + 16 * j);
+                        apdat_.frmGame_.DrawStringS(graphics, StringEx.SubstringJ(GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + j], 0, shownChars[j]), 36, 102 + 16 * j);
                     }
                 }
                 if (StringEx.Length(GameForm.KaiwaLine[GameForm.KaiwaPage * 4] + GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 1] + GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 2] + GameForm.KaiwaLine[GameForm.KaiwaPage * 4 + 3]) <= GameForm.KaiwaTime) {
@@ -228,13 +228,13 @@ namespace form
                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("費用"), 178, 82);
                     GameView.AddTouch(graphics, 23, 30 - GameForm.KeyAnimeT / 2 % 3, 50, 4, 8, 16, new TouchOption().Margin(35, 35, 30, 30));
                     GameView.AddTouch(graphics, 1, 206 + GameForm.KeyAnimeT / 2 % 3, 50, 4, 8, 18, new TouchOption().Margin(35, 35, 30, 30));
-                    string[] array = { "何もなし", "まあ良い", "傑作です", "微妙だな", "悪いです", "独創的だ" };
+                    string[] comboLabels = { "何もなし", "まあ良い", "傑作です", "微妙だな", "悪いです", "独創的だ" };
                     if (GameForm.DebugMode[0] >= 1) {
                         graphics.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
                         apdat_.frmGame_.FillRect(graphics, 8, 0, 60, 14);
                         graphics.SetColor(Graphics.GetColorOfRGB(255, 0, 0));
                         if (GameForm.FormX * 6 + GameForm.StatusY >= 0 && GameForm.FormX * 6 + GameForm.StatusY < GameForm.ListMax) {
-                            apdat_.frmGame_.DrawString(graphics, MyFormBase.LT(array[GameForm.KumiZyanruNaiyo[GameForm.ZyanruPoint[GameForm.List[GameForm.FormX * 6 + GameForm.StatusY]]][GameForm.NaiyoPoint[GameForm.KikakuNaiyo]]]), 8, 14);
+                            apdat_.frmGame_.DrawString(graphics, MyFormBase.LT(comboLabels[GameForm.KumiZyanruNaiyo[GameForm.ZyanruPoint[GameForm.List[GameForm.FormX * 6 + GameForm.StatusY]]][GameForm.NaiyoPoint[GameForm.KikakuNaiyo]]]), 8, 14);
                         }
                     }
                     if (GameForm.FormX * 6 + GameForm.StatusY >= 0 && GameForm.FormX * 6 + GameForm.StatusY < GameForm.ListMax) {
@@ -245,7 +245,7 @@ namespace form
                             apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("初挑戦"), 210, 210, 1);
                         }
                         else {
-                            apdat_.frmGame_.DrawString(graphics, MyFormBase.LT(array[GameForm.KumiZyanruNaiyo[GameForm.ZyanruPoint[GameForm.List[GameForm.FormX * 6 + GameForm.StatusY]]][GameForm.NaiyoPoint[GameForm.KikakuNaiyo]]]), 210, 210, 1);
+                            apdat_.frmGame_.DrawString(graphics, MyFormBase.LT(comboLabels[GameForm.KumiZyanruNaiyo[GameForm.ZyanruPoint[GameForm.List[GameForm.FormX * 6 + GameForm.StatusY]]][GameForm.NaiyoPoint[GameForm.KikakuNaiyo]]]), 210, 210, 1);
                         }
                     }
                 }
@@ -261,7 +261,7 @@ namespace form
                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("費用"), 178, 82);
                     GameView.AddTouch(graphics, 23, 30 - GameForm.KeyAnimeT / 2 % 3, 50, 4, 8, 16, new TouchOption().Margin(35, 35, 30, 30));
                     GameView.AddTouch(graphics, 1, 210 + GameForm.KeyAnimeT / 2 % 3, 50, 4, 8, 18, new TouchOption().Margin(35, 35, 30, 30));
-                    string[] array2 = { "何もなし", "まあ良い", "傑作です", "微妙だな", "悪いです", "独創的だ" };
+                    string[] comboLabels = { "何もなし", "まあ良い", "傑作です", "微妙だな", "悪いです", "独創的だ" };
                     if (GameForm.FormX * 6 + GameForm.StatusY >= 0 && GameForm.FormX * 6 + GameForm.StatusY < GameForm.ListMax) {
                         graphics.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
                         apdat_.frmGame_.DrawString(graphics, StringUtil.Replace(MyFormBase.LT("<0>と組合せ ="), GameForm.ZyanruName[GameForm.KikakuZyanru]), 24, 210);
@@ -270,7 +270,7 @@ namespace form
                             apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("初挑戦"), 210, 210, 1);
                         }
                         else {
-                            apdat_.frmGame_.DrawString(graphics, MyFormBase.LT(array2[GameForm.KumiZyanruNaiyo[GameForm.ZyanruPoint[GameForm.KikakuZyanru]][GameForm.NaiyoPoint[GameForm.List[GameForm.FormX * 6 + GameForm.StatusY]]]]), 210, 210, 1);
+                            apdat_.frmGame_.DrawString(graphics, MyFormBase.LT(comboLabels[GameForm.KumiZyanruNaiyo[GameForm.ZyanruPoint[GameForm.KikakuZyanru]][GameForm.NaiyoPoint[GameForm.List[GameForm.FormX * 6 + GameForm.StatusY]]]]), 210, 210, 1);
                         }
                     }
                 }
@@ -313,22 +313,22 @@ namespace form
                 }
                 graphics.SetColor(Graphics.GetColorOfRGB(159, 189, 255));
                 apdat_.frmGame_.FillRect(graphics, 27, 106 + 16 * GameForm.StatusY - 13, 186, 14);
-                int n;
+                int shift;
                 if (Language.Japanese()) {
-                    n = 0;
+                    shift = 0;
                 }
                 else {
-                    n = 6;
+                    shift = 6;
                 }
                 graphics.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
                 for (int i = 0; i < 6; ++i) {
                     GameView.AddTouch(graphics, 10, 27, 106 + 16 * i - 13, 184, 14, 917504 | i, (GameForm.FormX * 6 + i < GameForm.ListMax) ? TouchOption.Create(16) : null);
-                    int n2 = 0;
+                    int item = 0;
                     if (GameForm.FormX * 6 + i < GameForm.ListMax) {
-                        n2 = GameForm.List[GameForm.FormX * 6 + i];
+                        item = GameForm.List[GameForm.FormX * 6 + i];
                         graphics.SetColor(Graphics.GetColorOfRGB(70, 50, 90));
                         if (GameForm.FormPageNow == 2) {
-                            if (GameForm.ZyanruLevel[n2] < 10) {
+                            if (GameForm.ZyanruLevel[item] < 10) {
                                 graphics.SetColor(Graphics.GetColorOfRGB(255, 55, 55));
                                 if (Language.Japanese()) {
                                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("初"), 112, 106 + 16 * i);
@@ -339,11 +339,11 @@ namespace form
                             }
                             else {
                                 apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 104, 106 + 16 * i - 12 + 2, 73, 84, 16, 10);
-                                apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 122, 106 + 16 * i - 12 + 1, 0 + GameForm.ZyanruLevel[n2] / 10 * 10, 139 - GameForm.ZyanruLevel[n2] / 10 / 5 * 11, 10, 11);
+                                apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 122, 106 + 16 * i - 12 + 1, 0 + GameForm.ZyanruLevel[item] / 10 * 10, 139 - GameForm.ZyanruLevel[item] / 10 / 5 * 11, 10, 11);
                             }
                             graphics.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-                            apdat_.frmGame_.DrawString(graphics, GameForm.ZyanruName[n2], 31, 106 + 16 * i);
-                            if (GameForm.ZyanruNinkiNow[n2] <= 20) {
+                            apdat_.frmGame_.DrawString(graphics, GameForm.ZyanruName[item], 31, 106 + 16 * i);
+                            if (GameForm.ZyanruNinkiNow[item] <= 20) {
                                 if (Language.Japanese()) {
                                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("低"), 154, 106 + 16 * i, -1);
                                 }
@@ -351,7 +351,7 @@ namespace form
                                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("低"), 149, 106 + 16 * i, -1);
                                 }
                             }
-                            else if (GameForm.ZyanruNinkiNow[n2] <= 35) {
+                            else if (GameForm.ZyanruNinkiNow[item] <= 35) {
                                 if (Language.Japanese()) {
                                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("中"), 154, 106 + 16 * i, -1);
                                 }
@@ -366,15 +366,15 @@ namespace form
                                 apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("高"), 149, 106 + 16 * i, -1);
                             }
                             if (Language.Japanese()) {
-                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)(GameForm.ZyanruHiyou[n2] * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * i, 1);
+                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)(GameForm.ZyanruHiyou[item] * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * i, 1);
                             }
                             else {
-                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)(GameForm.ZyanruHiyou[n2] * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * i, 1);
+                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)(GameForm.ZyanruHiyou[item] * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * i, 1);
                             }
                         }
                         else if (GameForm.FormPageNow == 3) {
-                            apdat_.frmGame_.DrawString(graphics, GameForm.NaiyoName[n2], 31, 106 + 16 * i);
-                            if (GameForm.NaiyoLevel[n2] < 10) {
+                            apdat_.frmGame_.DrawString(graphics, GameForm.NaiyoName[item], 31, 106 + 16 * i);
+                            if (GameForm.NaiyoLevel[item] < 10) {
                                 graphics.SetColor(Graphics.GetColorOfRGB(255, 55, 55));
                                 if (Language.Japanese()) {
                                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("初"), 112, 106 + 16 * i);
@@ -385,10 +385,10 @@ namespace form
                             }
                             else {
                                 apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 104, 106 + 16 * i - 12 + 2, 73, 84, 16, 10);
-                                apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 122, 106 + 16 * i - 12 + 1, 0 + GameForm.NaiyoLevel[n2] / 10 * 10, 139 - GameForm.NaiyoLevel[n2] / 10 / 5 * 11, 10, 11);
+                                apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 122, 106 + 16 * i - 12 + 1, 0 + GameForm.NaiyoLevel[item] / 10 * 10, 139 - GameForm.NaiyoLevel[item] / 10 / 5 * 11, 10, 11);
                             }
                             graphics.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-                            if (GameForm.NaiyoNinkiNow[n2] <= 20) {
+                            if (GameForm.NaiyoNinkiNow[item] <= 20) {
                                 if (Language.Japanese()) {
                                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("低"), 154, 106 + 16 * i, -1);
                                 }
@@ -396,7 +396,7 @@ namespace form
                                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("低"), 149, 106 + 16 * i, -1);
                                 }
                             }
-                            else if (GameForm.NaiyoNinkiNow[n2] <= 35) {
+                            else if (GameForm.NaiyoNinkiNow[item] <= 35) {
                                 if (Language.Japanese()) {
                                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("中"), 154, 106 + 16 * i, -1);
                                 }
@@ -411,10 +411,10 @@ namespace form
                                 apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("高"), 149, 106 + 16 * i, -1);
                             }
                             if (Language.Japanese()) {
-                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)((GameForm.NaiyoHiyou[n2] + GameForm.NaiyoNinkiNow[n2] * 5) * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * i, 1);
+                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)((GameForm.NaiyoHiyou[item] + GameForm.NaiyoNinkiNow[item] * 5) * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * i, 1);
                             }
                             else {
-                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)((GameForm.NaiyoHiyou[n2] + GameForm.NaiyoNinkiNow[n2] * 5) * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * i, 1);
+                                apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)((GameForm.NaiyoHiyou[item] + GameForm.NaiyoNinkiNow[item] * 5) * GameForm.HardHiyouKeisu[GameForm.KikakuHard] / 100)), 210, 106 + 16 * i, 1);
                             }
                         }
                         else if (GameForm.FormPageNow == 4) {
@@ -426,44 +426,44 @@ namespace form
                                 graphics.PushFont(10);
                             }
                             if (Language.Japanese()) {
-                                apdat_.frmGame_.DrawString(graphics, GameForm.GameTitle[n2], 32, 106 + 16 * i + 1);
+                                apdat_.frmGame_.DrawString(graphics, GameForm.GameTitle[item], 32, 106 + 16 * i + 1);
                             }
                             else {
-                                apdat_.frmGame_.DrawString(graphics, GameForm.GameTitle[n2], 32, 106 + 16 * i);
+                                apdat_.frmGame_.DrawString(graphics, GameForm.GameTitle[item], 32, 106 + 16 * i);
                             }
                             graphics.SetClip(0.0f, 0.0f, 240.0f, 240.0f);
                             if (Language.Japanese()) {
-                                apdat_.frmGame_.DrawString_(graphics, GameForm.JG_hon(GameForm.GameSyukka[n2]), 208, 106 + 16 * i + 1, 5);
+                                apdat_.frmGame_.DrawString_(graphics, GameForm.JG_hon(GameForm.GameSyukka[item]), 208, 106 + 16 * i + 1, 5);
                             }
                             else {
-                                apdat_.frmGame_.DrawString(graphics, GameForm.JG_hon(GameForm.GameSyukka[n2]), 208, 106 + 16 * i, 1);
+                                apdat_.frmGame_.DrawString(graphics, GameForm.JG_hon(GameForm.GameSyukka[item]), 208, 106 + 16 * i, 1);
                             }
                             if (Language.Japanese()) {
                                 graphics.PushFont(12);
                             }
                         }
                         else if (GameForm.FormPageNow == 6) {
-                            apdat_.frmGame_.DrawString(graphics, GameForm.BosyuName[n2], 32, 106 + 16 * i);
-                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)GameForm.BosyuHiyou[n2]), 208, 106 + 16 * i, 1);
+                            apdat_.frmGame_.DrawString(graphics, GameForm.BosyuName[item], 32, 106 + 16 * i);
+                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)GameForm.BosyuHiyou[item]), 208, 106 + 16 * i, 1);
                         }
                         else if (GameForm.FormPageNow == 7) {
-                            apdat_.frmGame_.DrawString(graphics, GameForm.SendenName[n2], 32, 106 + 16 * i);
-                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)GameForm.SendenHiyou[n2]), 208 + n - 5, 106 + 16 * i, 1);
+                            apdat_.frmGame_.DrawString(graphics, GameForm.SendenName[item], 32, 106 + 16 * i);
+                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)GameForm.SendenHiyou[item]), 208 + shift - 5, 106 + 16 * i, 1);
                         }
                         else if (GameForm.FormPageNow == 8) {
-                            apdat_.frmGame_.DrawString(graphics, GameForm.CPUName[n2], 32, 106 + 16 * i);
-                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)GameForm.CPUHiyou[n2]), 208, 106 + 16 * i, 1);
+                            apdat_.frmGame_.DrawString(graphics, GameForm.CPUName[item], 32, 106 + 16 * i);
+                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)GameForm.CPUHiyou[item]), 208, 106 + 16 * i, 1);
                         }
                         else if (GameForm.FormPageNow == 9) {
-                            apdat_.frmGame_.DrawString(graphics, GameForm.MediaName[n2], 32, 106 + 16 * i);
-                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)GameForm.MediaHiyou[n2]), 208, 106 + 16 * i, 1);
+                            apdat_.frmGame_.DrawString(graphics, GameForm.MediaName[item], 32, 106 + 16 * i);
+                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)GameForm.MediaHiyou[item]), 208, 106 + 16 * i, 1);
                         }
                         else {
                             if (GameForm.FormPageNow != 10) {
                                 continue;
                             }
-                            apdat_.frmGame_.DrawString(graphics, GameForm.KeitaiName[n2], 32, 106 + 16 * i);
-                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)GameForm.KeitaiHiyou[n2]), 208, 106 + 16 * i, 1);
+                            apdat_.frmGame_.DrawString(graphics, GameForm.KeitaiName[item], 32, 106 + 16 * i);
+                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)GameForm.KeitaiHiyou[item]), 208, 106 + 16 * i, 1);
                         }
                     }
                 }
@@ -489,12 +489,12 @@ namespace form
                     apdat_.frmGame_.SetImage_Hardware(GameForm.imgHard[GameForm.HardGraph[GameForm.KikakuHard]], GameForm.HardGraph[GameForm.KikakuHard]);
                     apdat_.frmGame_.DrawImage(graphics, GameForm.imgHard[GameForm.HardGraph[GameForm.KikakuHard]], 26, 92, 0, 0, GameForm.imgHard[GameForm.HardGraph[GameForm.KikakuHard]].GetWidth(), GameForm.imgHard[GameForm.HardGraph[GameForm.KikakuHard]].GetHeight());
                     graphics.SetColor(Graphics.GetColorOfRGB(159, 189, 255));
-                    int n3 = 0;
+                    int cursorShift = 0;
                     if (Language.Japanese()) {
                         apdat_.frmGame_.FillRect(graphics, 60 + 72 * GameForm.StatusX - 2 - 6, 197, 64, 14);
                     }
                     else if (GameForm.StatusX == 0) {
-                        n3 = 5;
+                        cursorShift = 5;
                         apdat_.frmGame_.FillRect(graphics, 60 + 72 * GameForm.StatusX - 2 - 6 - 6, 197, 74, 14);
                     }
                     else {
@@ -507,7 +507,7 @@ namespace form
                     GameView.AddTouch(graphics, 3, 124, 191, 64, 26, 851969);
                     graphics.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
                     apdat_.frmGame_.DrawString(graphics, GameForm.HardName[GameForm.KikakuHard] + " " + GameForm.GameTitle[GameForm.GameIndex], 120, 82, -1);
-                    apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 120 + 72 * GameForm.StatusX - 6 - GameForm.KeyAnimeT / 3 % 2 + n3, 200, 66, 0, 16, 10);
+                    apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 120 + 72 * GameForm.StatusX - 6 - GameForm.KeyAnimeT / 3 % 2 + cursorShift, 200, 66, 0, 16, 10);
                 }
                 else if (GameForm.KikakuMode < 2) {
                     apdat_.frmGame_.SetImage_Hardware(GameForm.imgHard[GameForm.HardGraph[GameForm.KikakuHard]], GameForm.HardGraph[GameForm.KikakuHard]);
@@ -534,77 +534,77 @@ namespace form
                     apdat_.frmGame_.DrawString(graphics, GameForm.AnkenName[GameForm.ZyuchuAnken[GameForm.KikakuZyuchu]], 120, 82, -1);
                     graphics.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
                     apdat_.frmGame_.DrawString(graphics, StringUtil.Replace(MyFormBase.LT("残り納期 <0>週"), JString.ValueOf(GameForm.ZyuchuSimekiri[GameForm.KikakuZyuchu])), 120, 188, -1);
-                    int n4 = 108;
-                    int n5 = 100;
-                    int n6 = 0;
-                    for (int n7 = 0; n7 < 4; ++n7) {
-                        if (GameForm.ZyuchuPara[GameForm.KikakuZyuchu][n7] > 0) {
-                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n4, n5 + 2 + 34 * n6 + 17, 109, 116, 11, 11);
+                    int x = 108;
+                    int y = 100;
+                    int row = 0;
+                    for (int i = 0; i < 4; ++i) {
+                        if (GameForm.ZyuchuPara[GameForm.KikakuZyuchu][i] > 0) {
+                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x, y + 2 + 34 * row + 17, 109, 116, 11, 11);
                             graphics.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
-                            apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("残り工程"), 98, n5 + 2 + 34 * n6 + 12 - 1);
-                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n4 - 10, n5 + 2 + 34 * n6 + 17, GameForm.KikakuPara[n7] % 10 * 10, 139, 10, 11);
-                            if (GameForm.KikakuPara[n7] >= 10) {
-                                apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n4 - 10 - 9, n5 + 2 + 34 * n6 + 17, GameForm.KikakuPara[n7] / 10 % 10 * 10, 139, 10, 11);
+                            apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("残り工程"), 98, y + 2 + 34 * row + 12 - 1);
+                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x - 10, y + 2 + 34 * row + 17, GameForm.KikakuPara[i] % 10 * 10, 139, 10, 11);
+                            if (GameForm.KikakuPara[i] >= 10) {
+                                apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x - 10 - 9, y + 2 + 34 * row + 17, GameForm.KikakuPara[i] / 10 % 10 * 10, 139, 10, 11);
                             }
-                            if (GameForm.KikakuPara[n7] >= 100) {
-                                apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n4 - 10 - 18, n5 + 2 + 34 * n6 + 17, GameForm.KikakuPara[n7] / 100 % 10 * 10, 139, 10, 11);
+                            if (GameForm.KikakuPara[i] >= 100) {
+                                apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x - 10 - 18, y + 2 + 34 * row + 17, GameForm.KikakuPara[i] / 100 % 10 * 10, 139, 10, 11);
                             }
-                            if (GameForm.KikakuPara[n7] >= 1000) {
-                                apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n4 - 10 - 27, n5 + 2 + 34 * n6 + 17, GameForm.KikakuPara[n7] / 1000 % 10 * 10, 139, 10, 11);
+                            if (GameForm.KikakuPara[i] >= 1000) {
+                                apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x - 10 - 27, y + 2 + 34 * row + 17, GameForm.KikakuPara[i] / 1000 % 10 * 10, 139, 10, 11);
                             }
-                            int length = StringEx.Length(GameForm.ZyuchuPara[GameForm.KikakuZyuchu][n7] + "");
-                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n4 + 29 - 27 + 9 * length, n5 + 2 + 34 * n6 + 17, GameForm.ZyuchuPara[GameForm.KikakuZyuchu][n7] % 10 * 10, 139, 10, 11);
-                            if (GameForm.ZyuchuPara[GameForm.KikakuZyuchu][n7] >= 10) {
-                                apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n4 + 29 - 27 + 9 * length - 9, n5 + 2 + 34 * n6 + 17, GameForm.ZyuchuPara[GameForm.KikakuZyuchu][n7] / 10 % 10 * 10, 139, 10, 11);
+                            int length = StringEx.Length(GameForm.ZyuchuPara[GameForm.KikakuZyuchu][i] + "");
+                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x + 29 - 27 + 9 * length, y + 2 + 34 * row + 17, GameForm.ZyuchuPara[GameForm.KikakuZyuchu][i] % 10 * 10, 139, 10, 11);
+                            if (GameForm.ZyuchuPara[GameForm.KikakuZyuchu][i] >= 10) {
+                                apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x + 29 - 27 + 9 * length - 9, y + 2 + 34 * row + 17, GameForm.ZyuchuPara[GameForm.KikakuZyuchu][i] / 10 % 10 * 10, 139, 10, 11);
                             }
-                            if (GameForm.ZyuchuPara[GameForm.KikakuZyuchu][n7] >= 100) {
-                                apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n4 + 29 - 27 + 9 * length - 18, n5 + 2 + 34 * n6 + 17, GameForm.ZyuchuPara[GameForm.KikakuZyuchu][n7] / 100 % 10 * 10, 139, 10, 11);
+                            if (GameForm.ZyuchuPara[GameForm.KikakuZyuchu][i] >= 100) {
+                                apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x + 29 - 27 + 9 * length - 18, y + 2 + 34 * row + 17, GameForm.ZyuchuPara[GameForm.KikakuZyuchu][i] / 100 % 10 * 10, 139, 10, 11);
                             }
-                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 26, n5 - 3 + 34 * n6, 132 + 18 * n7, 111, 18, 18);
-                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 48, n5 - 3 + 34 * n6 + 5, 120, 50 + 11 * n7, 48, 11);
-                            int n8 = GameForm.KikakuPara[n7] * 100 / GameForm.ZyuchuPara[GameForm.KikakuZyuchu][n7];
-                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n4 + 50, n5 + 34 * n6 + 3 + 17, 134, 148, 52, 8);
-                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n4 + 50 + 1, n5 + 34 * n6 + 3 + 17, 135, 156, 50 * n8 / 100, 8);
-                            ++n6;
+                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 26, y - 3 + 34 * row, 132 + 18 * i, 111, 18, 18);
+                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 48, y - 3 + 34 * row + 5, 120, 50 + 11 * i, 48, 11);
+                            int percent = GameForm.KikakuPara[i] * 100 / GameForm.ZyuchuPara[GameForm.KikakuZyuchu][i];
+                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x + 50, y + 34 * row + 3 + 17, 134, 148, 52, 8);
+                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x + 50 + 1, y + 34 * row + 3 + 17, 135, 156, 50 * percent / 100, 8);
+                            ++row;
                         }
                     }
                     graphics.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("受注開発は中止できません"), 120, 210, -1);
                 }
                 else {
-                    int n9 = 120;
+                    int x = 120;
                     for (int i = 0; i < 5; ++i) {
                         graphics.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
-                        apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n9, 95 + 19 * i, 132 + 18 * i, 111, 18, 18);
+                        apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x, 95 + 19 * i, 132 + 18 * i, 111, 18, 18);
                         Font font = new Font();
                         int size = font.GetSize();
                         font.SetSize(10, true);
                         graphics.SetFont(font);
                         graphics.SetColor(60, 100, 200);
-                        graphics.DrawString(MyFormBase.LT(dev_category[i]), n9 + 22, 99 + 19 * i + 1);
+                        graphics.DrawString(MyFormBase.LT(dev_category[i]), x + 22, 99 + 19 * i + 1);
                         font.SetSize(size, true);
                         graphics.SetFont(font);
-                        int n10;
+                        int digitRow;
                         if (i == 4) {
                             graphics.SetColor(Graphics.GetColorOfRGB(255, 30, 30));
-                            n10 = 1;
+                            digitRow = 1;
                         }
                         else {
                             graphics.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
-                            n10 = 0;
+                            digitRow = 0;
                         }
-                        apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n9 - 24 + 108, 100 + 19 * i, GameForm.KikakuPara[i] % 10 * 10, 139 + n10 * 11, 10, 11);
+                        apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x - 24 + 108, 100 + 19 * i, GameForm.KikakuPara[i] % 10 * 10, 139 + digitRow * 11, 10, 11);
                         if (GameForm.KikakuPara[i] >= 10) {
-                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n9 - 24 + 108 - 9, 100 + 19 * i, GameForm.KikakuPara[i] / 10 % 10 * 10, 139 + n10 * 11, 10, 11);
+                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x - 24 + 108 - 9, 100 + 19 * i, GameForm.KikakuPara[i] / 10 % 10 * 10, 139 + digitRow * 11, 10, 11);
                         }
                         if (GameForm.KikakuPara[i] >= 100) {
-                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n9 - 24 + 108 - 18, 100 + 19 * i, GameForm.KikakuPara[i] / 100 % 10 * 10, 139 + n10 * 11, 10, 11);
+                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x - 24 + 108 - 18, 100 + 19 * i, GameForm.KikakuPara[i] / 100 % 10 * 10, 139 + digitRow * 11, 10, 11);
                         }
                         if (GameForm.KikakuPara[i] >= 1000) {
-                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n9 - 24 + 108 - 27, 100 + 19 * i, GameForm.KikakuPara[i] / 1000 % 10 * 10, 139 + n10 * 11, 10, 11);
+                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x - 24 + 108 - 27, 100 + 19 * i, GameForm.KikakuPara[i] / 1000 % 10 * 10, 139 + digitRow * 11, 10, 11);
                         }
                         if (GameForm.KikakuMode == 2 && GameForm.NewParaBest[i] == 1 && GameForm.KeyAnimeT / 10 % 2 == 0) {
-                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, n9 + 22, 99 + 19 * i, 0, 125, 49, 12);
+                            apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, x + 22, 99 + 19 * i, 0, 125, 49, 12);
                         }
                     }
                     apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 26, 158, 70, 69, 14, 14);
@@ -615,8 +615,8 @@ namespace form
                 }
             }
             if (18 == GameForm.ModeForm) {
-                string[] array3 = { MyFormBase.LT("過去製品"), MyFormBase.LT("社員一覧"), MyFormBase.LT("市場ﾘｻｰﾁ"), MyFormBase.LT("受賞ﾄﾛﾌｨｰ") };
-                this.DrawMenu(graphics, array3, 84, 25 + GameForm.MenuSubY * 25, GameForm.StatusY, 75);
+                string[] menu = { MyFormBase.LT("過去製品"), MyFormBase.LT("社員一覧"), MyFormBase.LT("市場ﾘｻｰﾁ"), MyFormBase.LT("受賞ﾄﾛﾌｨｰ") };
+                this.DrawMenu(graphics, menu, 84, 25 + GameForm.MenuSubY * 25, GameForm.StatusY, 75);
             }
         }
     }
