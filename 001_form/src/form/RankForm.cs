@@ -97,13 +97,13 @@ namespace form
             y += (view_.GetGameHeight() - 240) / 2;
             g.SetOrigin(x, y);
             try {
-                _draw(g);
+                DrawHighScores(g);
             } finally {
                 g.SetOrigin(0, 0);
             }
         }
 
-        private void _draw (Graphics g)
+        private void DrawHighScores (Graphics g)
         {
 
             Font mFont = g.GetFont(null);

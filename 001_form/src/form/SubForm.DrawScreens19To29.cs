@@ -651,7 +651,7 @@ namespace form
 							if (loopCounter_ % 2 == 0) {
 								d = apdat_.frmGame_.Rndm(10) + 1;
 							}else{
-								d = (int)list1_[c];
+								d = list1_[c];
 							}
 							(list1_)[c] = d;
 						}

@@ -726,7 +726,7 @@ namespace form
 				while (i < GameForm.HumanDexMax)
 				{
 					GameForm.HumanDexTime[i]++;
-					apdat_.frmGame_.DrawHuman(g, 10 + i * 18, 120, (int) GameForm.HumanDexFaceG[i], (int) GameForm.HumanDexBodyG[i], 8 + GameForm.HumanDexTime[i] / 3 % 2);
+					apdat_.frmGame_.DrawHuman(g, 10 + i * 18, 120, GameForm.HumanDexFaceG[i], GameForm.HumanDexBodyG[i], 8 + GameForm.HumanDexTime[i] / 3 % 2);
 					i++;
 				}
 				apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, 16 + GameForm.HumanDexMax * 18 - 28, 105, 198, 0, 35, 47);
@@ -924,7 +924,7 @@ namespace form
 					j++;
 				}
 				g.SetClip(0, 66, 240, 22);
-				apdat_.frmGame_.DrawHuman(g, 190, 66, (int) GameForm.AnkenFace[GameForm.ZyuchuAnken[GameForm.List[GameForm.StatusX]]], (int) GameForm.AnkenBody[GameForm.ZyuchuAnken[GameForm.List[GameForm.StatusX]]], 8);
+				apdat_.frmGame_.DrawHuman(g, 190, 66, GameForm.AnkenFace[GameForm.ZyuchuAnken[GameForm.List[GameForm.StatusX]]], GameForm.AnkenBody[GameForm.ZyuchuAnken[GameForm.List[GameForm.StatusX]]], 8);
 				g.SetClip(0, 0, 240, 240);
 				g.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
 				apdat_.frmGame_.DrawString(g, LT("納期"), 29, 172);
@@ -979,7 +979,7 @@ namespace form
 						if (GameForm.ChosenMode >= 0 && GameForm.ChosenMode <= 3)
 						{
 							apdat_.frmGame_.DrawImage(g, GameForm.imgMain,
-								(int) (120 - GameForm.font.StringWidth(GameForm.ParaName[GameForm.ChosenMode] + LT("アップに挑戦")) / 2 - 22 + 6), 67,
+								120 - GameForm.font.StringWidth(GameForm.ParaName[GameForm.ChosenMode] + LT("アップに挑戦")) / 2 - 22 + 6, 67,
 								132 + 18 * GameForm.ChosenMode, 111, 18, 18);
 							apdat_.frmGame_.DrawString(g, GameForm.ParaName[GameForm.ChosenMode] + LT("アップに挑戦"), 126, 82, -1);
 						}
@@ -989,7 +989,7 @@ namespace form
 						st = StringUtil.Replace(LT("<0>使用中"), GameForm.ItemName[GameForm.ItemIndex]);
 						if (GameForm.ChosenMode >= 0 && GameForm.ChosenMode <= 3)
 						{
-							apdat_.frmGame_.DrawImage(g, GameForm.imgMain, (int) (120 - GameForm.font.StringWidth(st) / 2 - 22 + 6), 67, 132 + 18 * GameForm.ChosenMode, 111, 18, 18);
+							apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 120 - GameForm.font.StringWidth(st) / 2 - 22 + 6, 67, 132 + 18 * GameForm.ChosenMode, 111, 18, 18);
 						}
 						apdat_.frmGame_.DrawString(g, st, 126, 82, -1);
 					}

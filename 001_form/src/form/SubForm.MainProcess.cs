@@ -64,7 +64,7 @@ namespace form
 			}
 			for (int i = 0; i < GameForm.HanbaiGame.Length; i++)
 			{
-				if (GameForm.HanbaiGame[i] >= 0 && (int)GameForm.HanbaiGame[i] != 999)
+				if (GameForm.HanbaiGame[i] >= 0 && GameForm.HanbaiGame[i] != 999)
 				{
 					GameForm.TGameUpDown_[gameCount] = (short)i;
 					gameCount++;
@@ -74,7 +74,7 @@ namespace form
 			{
 				for (int j = i; j > 0; j--)
 				{
-					if (GameForm.GameDay[(int)GameForm.HanbaiGame[(int)GameForm.TGameUpDown_[j]]] > GameForm.GameDay[(int)GameForm.HanbaiGame[(int)GameForm.TGameUpDown_[j - 1]]])
+					if (GameForm.GameDay[GameForm.HanbaiGame[(int)GameForm.TGameUpDown_[j]]] > GameForm.GameDay[GameForm.HanbaiGame[(int)GameForm.TGameUpDown_[j - 1]]])
 					{
 						short tmp = GameForm.TGameUpDown_[j - 1];
 						GameForm.TGameUpDown_[j - 1] = GameForm.TGameUpDown_[j];

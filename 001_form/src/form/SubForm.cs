@@ -104,8 +104,7 @@ public partial class SubForm : MyFormBase {
 	}
 	
 	public static SubForm MakeDialog(System.String text) {
-		SubForm subForm = MakeDialog(text, "");
-		return subForm;
+		return MakeDialog(text, "");
 	}
 	
 	public static SubForm MakeDialog(System.String text, System.String buttons, int defaultSelect) {
@@ -232,7 +231,7 @@ public partial class SubForm : MyFormBase {
 		if (sub_y == 0) {
 			sub_y = view_.GetGameHeight()/2 - 120;
 		}
-		g.SetOrigin((int) (view_.GetGameWidth()-240)/2, (int) (view_.GetGameHeight()-240)/2);
+		g.SetOrigin((view_.GetGameWidth()-240)/2, (view_.GetGameHeight()-240)/2);
 		try
 		{
 			DrawContents(g);
@@ -256,7 +255,7 @@ public partial class SubForm : MyFormBase {
 					{
 						surface.GameView.AddTouch(g, 4, view_.GetGameWidth() / 2 - 16, 0, 32, 30, 0x1b0001);
 					}
-					g.SetOrigin((int)(view_.GetGameWidth() - 240) / 2, (int)(view_.GetGameHeight() - 240) / 2);
+					g.SetOrigin((view_.GetGameWidth() - 240) / 2, (view_.GetGameHeight() - 240) / 2);
 				}
 				if (apdat_.capCount >= 30) apdat_.capCount = 0;
 			}
@@ -593,7 +592,7 @@ public partial class SubForm : MyFormBase {
 	
 	
 	public int[] DrawCommand(bririlin.unity.ui.Graphics g, System.String str, int x, int y, int anchor, bool active, int margin, bool cursor) {
-		return apdat_.DrawCommand(g, str, x, y, anchor, active, margin, cursor, (FormBase) this, loopCounter_);
+		return apdat_.DrawCommand(g, str, x, y, anchor, active, margin, cursor, this, loopCounter_);
 		}
 	
 	
@@ -615,7 +614,7 @@ public partial class SubForm : MyFormBase {
 		g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(64, 64, 64));
 		g.FillRect(x + 29, y + 3, scaleNum * 2 + 1, 6);
 		
-		int scale = (int) (max / scaleNum);
+		int scale = max / scaleNum;
 		int scaleIdx = value;
 		int x__ = x + 30;
 		if (rev) {
@@ -879,20 +878,20 @@ public partial class SubForm : MyFormBase {
 		g.SetColor(255, 255, 255); 
 
 		//枠
-		g.FillRect(BoxX1, (int) BoxY1, BoxX2 - BoxX1, BoxY2 - BoxY1);
+		g.FillRect(BoxX1, BoxY1, BoxX2 - BoxX1, BoxY2 - BoxY1);
 		g.SetColor(202, 212, 244); 
 
-		g.DrawRect(BoxX1+1, (int) BoxY1+1, BoxX2 - BoxX1-3, BoxY2 - BoxY1-3);
+		g.DrawRect(BoxX1+1, BoxY1+1, BoxX2 - BoxX1-3, BoxY2 - BoxY1-3);
 		g.SetColor(240, 242, 250);
 
 		//四隅の4pix以下を白くして
-		g.FillRect( BoxX1, (int) BoxY1, (int) 4, 4);
+		g.FillRect( BoxX1, BoxY1, 4, 4);
 		//左上が(x1,y1)で
-		g.FillRect(BoxX2 - 4, (int) BoxY1, (int) 4, 4);
+		g.FillRect(BoxX2 - 4, BoxY1, 4, 4);
 		//右上(x2-4、y1)のスタイル
-		g.FillRect(BoxX2 - 4, (int) BoxY2 - 4, (int) 4, 4);
+		g.FillRect(BoxX2 - 4, BoxY2 - 4, 4, 4);
 		//右下(x2-4、y2-4)のスタイル
-		g.FillRect(BoxX1, (int) BoxY2 - 4, (int) 4, 4);
+		g.FillRect(BoxX1, BoxY2 - 4, 4, 4);
 		//左下(x1、y2-4)のスタイル
 
 		apdat_.frmGame_.DrawImage(g, GameForm.imgMain, BoxX1, BoxY1, 8, 0, 4, 4);
