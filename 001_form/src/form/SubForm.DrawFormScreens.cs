@@ -27,12 +27,12 @@ public partial class SubForm : MyFormBase {
 
 				h = 5; m = 25;
 				GameView.AddTouch(g, 6, 0, -47, 240, view_.GetGameHeight() + 41, 22);
-				int num = MyConfig.SHARE ? 6 : 5;
+				int rows = MyConfig.SHARE ? 6 : 5;
 				g.SetColor(Graphics.GetColorOfRGB(72, 76, 79));
-				g.DrawRect(h, m, 78 * GameForm.MenuTime[0] / 3, (25 * num + 3) * GameForm.MenuTime[0] / 3 - 1);
+				g.DrawRect(h, m, 78 * GameForm.MenuTime[0] / 3, (25 * rows + 3) * GameForm.MenuTime[0] / 3 - 1);
 				g.SetColor(Graphics.GetColorOfRGB(135, 147, 156));
-				g.DrawRect(h + 1, m + 1, 76 * GameForm.MenuTime[0] / 3, (25 * num + 3 - 2) * GameForm.MenuTime[0] / 3 - 1);
-				for (i = 0; i < num; i++) {
+				g.DrawRect(h + 1, m + 1, 76 * GameForm.MenuTime[0] / 3, (25 * rows + 3 - 2) * GameForm.MenuTime[0] / 3 - 1);
+				for (i = 0; i < rows; i++) {
 					apdat_.frmGame_.DrawImage(g, GameForm.imgMain, h + 1, m + 1 + 25 * i, 76 * GameForm.MenuTime[0] / 3, 26 * GameForm.MenuTime[0] / 3, 0, 10, 58 * GameForm.MenuTime[0] / 3, 20 * GameForm.MenuTime[0] / 3);
 					GameView.AddTouch(g, 8, h + 1, m + 1 + 25 * i, 76 * GameForm.MenuTime[0] / 3, 26 * GameForm.MenuTime[0] / 3, (25 << 16) + i);
 				}
@@ -40,7 +40,7 @@ public partial class SubForm : MyFormBase {
 				g.SetColor(Graphics.GetColorOfRGB(159, 189, 255));
 				apdat_.frmGame_.DrawImage(g, GameForm.imgMain, h + 1, m + 1 + 25 * GameForm.MenuSubY, 76, 26, 0, 30, 58, 20);
 
-				for (i = 0; i < num; i++) {
+				for (i = 0; i < rows; i++) {
 					if (i == 5) {
 						apdat_.frmGame_.DrawImage(g, GameForm.imgMain, h + 1 + 3 + 3, m + 1 + 3 + 3 + 25 * i, 0 + 14 * (i + 2), 69, 14, 14);
 					}
