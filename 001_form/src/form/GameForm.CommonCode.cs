@@ -2,10 +2,6 @@ namespace form
 {
     using cfg;
     using bririlin.unity.util;
-    using System;
-    using System.Collections.Generic;
-    using System.Runtime.CompilerServices;
-    using UnityEngine;
 
     public partial class GameForm : MyFormBase
     {
@@ -64,7 +60,7 @@ namespace form
                         StatusY = 0;
                         FormY = 0;
                         FormPageNow = 2;
-                        nextForm = 0x13;
+                        nextForm = 19;
                     }
                     else
                     {
@@ -177,7 +173,7 @@ namespace form
                     if (((((TIndex == 6) && (SyainSyurui[i] == 3)) || ((TIndex == 7) && (SyainSyurui[i] == 4))) || ((TIndex == 8) && (SyainSyurui[i] == 5))) && (KaishaOffice >= SyainSpeed[i]))
                     {
                         int canHire = 0;
-                        if (((SyainPoint[i] == 0x4a) || (SyainPoint[i] == 80)) || (SyainPoint[i] == 0x56))
+                        if (((SyainPoint[i] == 74) || (SyainPoint[i] == 80)) || (SyainPoint[i] == 86))
                         {
                             if (GameMax >= 2)
                             {
@@ -199,7 +195,7 @@ namespace form
                 StatusY = 0;
                 FormY = 0;
                 FormPageNow = TIndex - 1;
-                ModeForm = 0x13;
+                ModeForm = 19;
                 return;
             }
             if (TIndex == 9)
@@ -301,11 +297,11 @@ namespace form
                 int gPara = 0;
                 if (KikakuPara[0] < DLGID_TESTLIMIT)
                 {
-                    gPara += (KikakuPara[0] * 0x2d) / DLGID_TESTLIMIT;
+                    gPara += (KikakuPara[0] * 45) / DLGID_TESTLIMIT;
                 }
                 else if (KikakuPara[0] < 200)
                 {
-                    gPara += 0x2d + ((KikakuPara[0] - DLGID_TESTLIMIT) / 4);
+                    gPara += 45 + ((KikakuPara[0] - DLGID_TESTLIMIT) / 4);
                 }
                 else if (KikakuPara[0] < 500)
                 {
@@ -317,11 +313,11 @@ namespace form
                 }
                 if (KikakuPara[1] < DLGID_TESTLIMIT)
                 {
-                    gPara += (KikakuPara[1] * 0x2d) / DLGID_TESTLIMIT;
+                    gPara += (KikakuPara[1] * 45) / DLGID_TESTLIMIT;
                 }
                 else if (KikakuPara[1] < 200)
                 {
-                    gPara += 0x2d + ((KikakuPara[1] - DLGID_TESTLIMIT) / 4);
+                    gPara += 45 + ((KikakuPara[1] - DLGID_TESTLIMIT) / 4);
                 }
                 else if (KikakuPara[1] < 500)
                 {
@@ -341,11 +337,11 @@ namespace form
                 }
                 else if (KikakuPara[2] < 500)
                 {
-                    gPara += 0x23 + ((KikakuPara[2] - 200) / 30);
+                    gPara += 35 + ((KikakuPara[2] - 200) / 30);
                 }
                 else
                 {
-                    gPara += 0x2d + ((KikakuPara[2] - 500) / DLGID_TESTLIMIT);
+                    gPara += 45 + ((KikakuPara[2] - 500) / DLGID_TESTLIMIT);
                 }
                 if (KikakuPara[3] < DLGID_TESTLIMIT)
                 {
@@ -357,11 +353,11 @@ namespace form
                 }
                 else if (KikakuPara[3] < 500)
                 {
-                    gPara += 0x23 + ((KikakuPara[3] - 200) / 30);
+                    gPara += 35 + ((KikakuPara[3] - 200) / 30);
                 }
                 else
                 {
-                    gPara += 0x2d + ((KikakuPara[3] - 500) / DLGID_TESTLIMIT);
+                    gPara += 45 + ((KikakuPara[3] - 500) / DLGID_TESTLIMIT);
                 }
                 GameNinki[GameIndex] += gPara;
                 if (MyConfig.PRINT)
@@ -378,15 +374,15 @@ namespace form
                 }
                 if (KikakuPara[0] > DLGID_TESTLIMIT)
                 {
-                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 0x6c) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 108) / DLGID_TESTLIMIT;
                     if (MyConfig.PRINT)
                     {
                         Print("おもしろさが100以上なので さらに人気8%アップ");
                     }
                 }
-                if ((KikakuPara[1] > 60) && (KikakuPara[0] < ((KikakuPara[1] * 0x4b) / DLGID_TESTLIMIT)))
+                if ((KikakuPara[1] > 60) && (KikakuPara[0] < ((KikakuPara[1] * 75) / DLGID_TESTLIMIT)))
                 {
-                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 0x41) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 65) / DLGID_TESTLIMIT;
                     if (MyConfig.PRINT)
                     {
                         Print("独創性におもしろさがついてけなくて65%にダウン");
@@ -459,7 +455,7 @@ namespace form
                         j = this.Rndm(3);
                         if (j == 0)
                         {
-                            kumiPoint += 0x23;
+                            kumiPoint += 35;
                         }
                         else if (j == 1)
                         {
@@ -495,7 +491,7 @@ namespace form
                 }
                 else if (KikakuEventTime[8] == 2)
                 {
-                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 0x76) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 118) / DLGID_TESTLIMIT;
                     if (MyConfig.PRINT)
                     {
                         Print("特集記事で18%ｱｯﾌﾟ");
@@ -537,7 +533,7 @@ namespace form
                     NaiyoNinkiNow[KikakuNaiyo] = 80;
                 }
                 int cross = GameCrossTen[GameIndex];
-                if (GameCrossTen[GameIndex] >= 0x24)
+                if (GameCrossTen[GameIndex] >= 36)
                 {
                     cross *= 4;
                 }
@@ -574,7 +570,7 @@ namespace form
                 {
                     if (this.Rndm(4) == 0)
                     {
-                        GameNinki[GameIndex] = (GameNinki[GameIndex] * 0x85) / DLGID_TESTLIMIT;
+                        GameNinki[GameIndex] = (GameNinki[GameIndex] * 133) / DLGID_TESTLIMIT;
                     }
                 }
                 if (MyConfig.PRINT)
@@ -635,7 +631,7 @@ namespace form
                 EventCall[0] = 0;
                 if (GameCrossTen[GameIndex] <= 4)
                 {
-                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 0x3c) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 60) / 10;
                 }
                 else if (GameCrossTen[GameIndex] <= 8)
                 {
@@ -643,23 +639,23 @@ namespace form
                 }
                 else if (GameCrossTen[GameIndex] <= 12)
                 {
-                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 0x41) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 65) / 10;
                 }
-                else if (GameCrossTen[GameIndex] <= 0x10)
+                else if (GameCrossTen[GameIndex] <= 16)
                 {
                     HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 70) / 10;
                 }
                 else if (GameCrossTen[GameIndex] <= 20)
                 {
-                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 0x4b) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 75) / 10;
                 }
-                else if (GameCrossTen[GameIndex] <= 0x18)
+                else if (GameCrossTen[GameIndex] <= 24)
                 {
                     HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 80) / 10;
                 }
-                else if (GameCrossTen[GameIndex] <= 0x1c)
+                else if (GameCrossTen[GameIndex] <= 28)
                 {
-                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 0x55) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 85) / 10;
                 }
                 else if (GameCrossTen[GameIndex] <= 30)
                 {
@@ -669,17 +665,17 @@ namespace form
                 {
                     HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * DLGID_TESTLIMIT) / 10;
                 }
-                else if (GameCrossTen[GameIndex] <= 0x22)
+                else if (GameCrossTen[GameIndex] <= 34)
                 {
-                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 0x69) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 105) / 10;
                 }
-                else if (GameCrossTen[GameIndex] <= 0x24)
+                else if (GameCrossTen[GameIndex] <= 36)
                 {
                     HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 110) / 10;
                 }
-                else if (GameCrossTen[GameIndex] <= 0x25)
+                else if (GameCrossTen[GameIndex] <= 37)
                 {
-                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 0x73) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 115) / 10;
                 }
                 else if (GameCrossTen[GameIndex] <= PINCH_SACLE_PADDING)
                 {
@@ -758,7 +754,7 @@ namespace form
                         hyoka += (KikakuPara[1] * 200) / DLGID_TESTLIMIT;
                         hyoka += (KikakuPara[2] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
                         hyoka += (KikakuPara[3] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
-                        hyoka = (hyoka * (90 + this.Rndm(0x15))) / DLGID_TESTLIMIT;
+                        hyoka = (hyoka * (90 + this.Rndm(21))) / DLGID_TESTLIMIT;
                     }
                     else if (i == 1)
                     {
@@ -768,7 +764,7 @@ namespace form
                         hyoka += (KikakuPara[3] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
                         if (this.Rndm(10) <= 6)
                         {
-                            hyoka = (hyoka * 0x70) / DLGID_TESTLIMIT;
+                            hyoka = (hyoka * 112) / DLGID_TESTLIMIT;
                         }
                     }
                     else if (i == 2)
@@ -849,11 +845,11 @@ namespace form
                     {
                         CrossTen[i] = 7 + this.Rndm(2);
                     }
-                    else if (hyoka <= 0x44c)
+                    else if (hyoka <= 1100)
                     {
                         CrossTen[i] = 8 + this.Rndm(2);
                     }
-                    else if (hyoka <= 0x514)
+                    else if (hyoka <= 1300)
                     {
                         CrossTen[i] = 9 + (this.Rndm(4) / 3);
                     }
@@ -878,7 +874,7 @@ namespace form
                 int successPer = 0;
                 if (ChosenMode == 0)
                 {
-                    successPer = ((SyainPara[SyainIndex][0] * 0x42) / DLGID_TESTLIMIT) + ((SyainPara[SyainIndex][1] * 0x21) / DLGID_TESTLIMIT);
+                    successPer = ((SyainPara[SyainIndex][0] * 66) / DLGID_TESTLIMIT) + ((SyainPara[SyainIndex][1] * 33) / DLGID_TESTLIMIT);
                     if (JobTypePoint[SyainJobType[SyainIndex]] == 0)
                     {
                         successPer += 30;
@@ -890,7 +886,7 @@ namespace form
                 }
                 else if (ChosenMode == 1)
                 {
-                    successPer = ((SyainPara[SyainIndex][0] * 0x21) / DLGID_TESTLIMIT) + ((SyainPara[SyainIndex][1] * 0x42) / DLGID_TESTLIMIT);
+                    successPer = ((SyainPara[SyainIndex][0] * 33) / DLGID_TESTLIMIT) + ((SyainPara[SyainIndex][1] * 66) / DLGID_TESTLIMIT);
                     if (JobTypePoint[SyainJobType[SyainIndex]] == 1)
                     {
                         successPer += 30;
@@ -944,12 +940,12 @@ namespace form
                 }
                 else if (successPer < DLGID_TESTLIMIT)
                 {
-                    successPer = 0x23 + (((successPer - 60) * 10) / PINCH_SACLE_PADDING);
+                    successPer = 35 + (((successPer - 60) * 10) / PINCH_SACLE_PADDING);
                     successPer += ChosenData * 1;
                 }
                 else if (successPer < 150)
                 {
-                    successPer = 0x2d + (((successPer - DLGID_TESTLIMIT) * 10) / 50);
+                    successPer = 45 + (((successPer - DLGID_TESTLIMIT) * 10) / 50);
                     successPer += ChosenData * 2;
                 }
                 else
@@ -997,11 +993,11 @@ namespace form
                 }
                 else if (j < 1500)
                 {
-                    KikakuPara[6] = 30 + ((j - 0x3e8) / 50);
+                    KikakuPara[6] = 30 + ((j - 1000) / 50);
                 }
-                else if (j < 0xbb8)
+                else if (j < 3000)
                 {
-                    KikakuPara[6] = PINCH_SACLE_PADDING + ((j - 0x5dc) / 150);
+                    KikakuPara[6] = PINCH_SACLE_PADDING + ((j - 1500) / 150);
                 }
                 else
                 {
@@ -1058,7 +1054,7 @@ namespace form
                         j = (GamePara[KikakuSeries][i] * 20) / DLGID_TESTLIMIT;
                         if (j >= 50)
                         {
-                            j = 0x2d + this.Rndm(10);
+                            j = 45 + this.Rndm(10);
                         }
                         KikakuPara[i] += j;
                         if (MyConfig.PRINT)

@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using java.lang;
-using UnityEngine;
 namespace form
 {
     public partial class GameForm : MyFormBase

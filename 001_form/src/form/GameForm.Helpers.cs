@@ -91,7 +91,7 @@ namespace form
         }
         public void AddEvent(int T_Mode, int T_Temp, int T_Temp2)
         {
-            for (int i = 0; i < (int)GameForm.EventMode.Length; i++)
+            for (int i = 0; i < GameForm.EventMode.Length; i++)
             {
                 if (GameForm.EventMode[i] == 0)
                 {
@@ -148,7 +148,7 @@ namespace form
         }
         public void AddMessage(string TText, int TGraph)
         {
-            for (int i = 0; i < (int)GameForm.MessageTime.Length; i++)
+            for (int i = 0; i < GameForm.MessageTime.Length; i++)
             {
                 if (GameForm.MessageTime[i] == 0)
                 {
