@@ -83,7 +83,7 @@ namespace form
                             else
                             {
                                 string title = GameSeriesMoto[KikakuSeries];
-                                int num = GameSeriesTime[KikakuSeries] + 2;
+                                int seriesNo = GameSeriesTime[KikakuSeries] + 2;
                                 if (title == null)
                                 {
                                     title = LT("続編のｹﾞｰﾑ");
@@ -98,9 +98,9 @@ namespace form
                                 }
                                 for (i = 0; i < StringEx.Length(title); i++)
                                 {
-                                    if (font.StringWidth(string.Concat(StringEx.SubstringJ(title, 0, (StringEx.Length(title) - i)), num, string.Empty)) <= 84)
+                                    if (font.StringWidth(string.Concat(StringEx.SubstringJ(title, 0, (StringEx.Length(title) - i)), seriesNo, string.Empty)) <= 84)
                                     {
-                                        title = StringEx.SubstringJ(title, 0, (StringEx.Length(title) - i)) + num;
+                                        title = StringEx.SubstringJ(title, 0, (StringEx.Length(title) - i)) + seriesNo;
                                         break;
                                     }
                                 }
@@ -439,9 +439,9 @@ namespace form
                             }
                             if (tyousyuMax > 0)
                             {
-                                int num = tyousyu[Rndm(tyousyuMax)];
-                                KoyoList[KoyoListMax++] = num;
-                                tyousyugumi[num] = 1;
+                                int syain = tyousyu[Rndm(tyousyuMax)];
+                                KoyoList[KoyoListMax++] = syain;
+                                tyousyugumi[syain] = 1;
                             }
                         }
                         if (EventCall[70] == 2 && BosyuKetteiIndex >= 3 && SyainEnabled[SyainPointIndex[90]] == 1)
@@ -614,7 +614,7 @@ namespace form
                         for (i = 0; i < HumanDexMax; i++)
                         {
                             HumanDexTime[i] = Rndm(12);
-                            int num = 1 + Rndm(50);
+                            int syainPoint = 1 + Rndm(50);
                             if (i == 10)
                             {
                                 HumanDexFaceG[i] = SyainFaceG[SyainPointIndex[94]];
@@ -627,8 +627,8 @@ namespace form
                             }
                             else
                             {
-                                HumanDexFaceG[i] = SyainFaceG[SyainPointIndex[num]];
-                                HumanDexBodyG[i] = SyainBodyG[SyainPointIndex[num]];
+                                HumanDexFaceG[i] = SyainFaceG[SyainPointIndex[syainPoint]];
+                                HumanDexBodyG[i] = SyainBodyG[SyainPointIndex[syainPoint]];
                             }
                         }
                         if (HumanDexMax >= 12)

@@ -1,12 +1,5 @@
 using System;
 
-using Debug = System.Diagnostics.Debug;
-
-
-using uio = bririlin.unity.util.UtilityIO;
-using uimg = bririlin.unity.graphics.UtilityImage;
-
-
 namespace form
 {
 	public partial class GameForm : MyFormBase
