@@ -514,7 +514,7 @@ namespace form
                 }
                 if (MyConfig.PRINT)
                 {
-                    Print(string.Concat(new object[] { "KikakuPara:", KikakuPara[0], " ", KikakuPara[1], " ", KikakuPara[2], " ", KikakuPara[3], " ", KikakuPara[4] }));
+                    Print("KikakuPara:" + KikakuPara[0] + " " + KikakuPara[1] + " " + KikakuPara[2] + " " + KikakuPara[3] + " " + KikakuPara[4]);
                 }
                 this.CommonCode(10);
                 HardUpNinki[KikakuHard] += GameCrossTen[GameIndex] / 6;
@@ -575,7 +575,7 @@ namespace form
                 }
                 if (MyConfig.PRINT)
                 {
-                    Print(string.Concat(new object[] { "GameNinki ", GameMax, " ", GameNinki[GameIndex] }));
+                    Print("GameNinki " + GameMax + " " + GameNinki[GameIndex]);
                 }
                 GameHanbai[GameIndex] = hanbaiIndex;
                 HanbaiGame[hanbaiIndex] = GameIndex;

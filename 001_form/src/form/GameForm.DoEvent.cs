@@ -98,7 +98,7 @@ namespace form
                                 }
                                 for (i = 0; i < StringEx.Length(title); i++)
                                 {
-                                    if (font.StringWidth(string.Concat(StringEx.SubstringJ(title, 0, (StringEx.Length(title) - i)), seriesNo, string.Empty)) <= 84)
+                                    if (font.StringWidth(StringEx.SubstringJ(title, 0, (StringEx.Length(title) - i)) + seriesNo) <= 84)
                                     {
                                         title = StringEx.SubstringJ(title, 0, (StringEx.Length(title) - i)) + seriesNo;
                                         break;
