@@ -90,7 +90,7 @@ public class RemainingJobsTests {
 	public void TheTrialEndsInAprilOfYear4AtTheStore() {
 		foreach (bool year20 in new[] { false, true }) {
 			GameDriver game = Start();
-			int week = year20 ? GameForm.GameEndYear * GameForm.DebugFaceMax - 1 : 3 * 48 + 2 * 4 + 3;	// 20年3月4週 / 4年3月4週
+			int week = year20 ? GameForm.GameEndYear * 48 - 1 : 3 * 48 + 2 * 4 + 3;	// 20年3月4週 / 4年3月4週
 			GameForm.TimeDay = week;
 			GameForm.TimeHour = GameForm.TimeDayWidth - 1;
 			string last = null;

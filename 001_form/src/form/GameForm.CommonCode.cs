@@ -138,7 +138,7 @@ namespace form
                     }
                     BestListMax++;
                 }
-                ModeForm = CrossDendo;
+                ModeForm = 32;
                 return;
             }
             if ((TIndex >= 6) && (TIndex <= 8))
@@ -274,7 +274,7 @@ namespace form
                 gyoretu += KikakuEventTime[0] * 10;
                 if (KikakuEventTime[0] >= 7)
                 {
-                    gyoretu += PINCH_SACLE_PADDING;
+                    gyoretu += 40;
                 }
                 if (MyConfig.PRINT)
                 {
@@ -288,20 +288,20 @@ namespace form
                     Print("TKaisha:" + kaisha);
                 }
                 int gameSoft = 0;
-                gameSoft += (KikakuPara[5] * 50) / DLGID_TESTLIMIT;
-                gameSoft += (KikakuPara[6] * 50) / DLGID_TESTLIMIT;
+                gameSoft += (KikakuPara[5] * 50) / 100;
+                gameSoft += (KikakuPara[6] * 50) / 100;
                 if (MyConfig.PRINT)
                 {
                     Print("TGameSoft:" + gameSoft);
                 }
                 int gPara = 0;
-                if (KikakuPara[0] < DLGID_TESTLIMIT)
+                if (KikakuPara[0] < 100)
                 {
-                    gPara += (KikakuPara[0] * 45) / DLGID_TESTLIMIT;
+                    gPara += (KikakuPara[0] * 45) / 100;
                 }
                 else if (KikakuPara[0] < 200)
                 {
-                    gPara += 45 + ((KikakuPara[0] - DLGID_TESTLIMIT) / 4);
+                    gPara += 45 + ((KikakuPara[0] - 100) / 4);
                 }
                 else if (KikakuPara[0] < 500)
                 {
@@ -311,13 +311,13 @@ namespace form
                 {
                     gPara += 90 + ((KikakuPara[0] - 500) / 50);
                 }
-                if (KikakuPara[1] < DLGID_TESTLIMIT)
+                if (KikakuPara[1] < 100)
                 {
-                    gPara += (KikakuPara[1] * 45) / DLGID_TESTLIMIT;
+                    gPara += (KikakuPara[1] * 45) / 100;
                 }
                 else if (KikakuPara[1] < 200)
                 {
-                    gPara += 45 + ((KikakuPara[1] - DLGID_TESTLIMIT) / 4);
+                    gPara += 45 + ((KikakuPara[1] - 100) / 4);
                 }
                 else if (KikakuPara[1] < 500)
                 {
@@ -327,13 +327,13 @@ namespace form
                 {
                     gPara += 90 + ((KikakuPara[1] - 500) / 50);
                 }
-                if (KikakuPara[2] < DLGID_TESTLIMIT)
+                if (KikakuPara[2] < 100)
                 {
-                    gPara += (KikakuPara[2] * DebugBodyMax) / DLGID_TESTLIMIT;
+                    gPara += (KikakuPara[2] * 25) / 100;
                 }
                 else if (KikakuPara[2] < 200)
                 {
-                    gPara += DebugBodyMax + ((KikakuPara[2] - DLGID_TESTLIMIT) / 10);
+                    gPara += 25 + ((KikakuPara[2] - 100) / 10);
                 }
                 else if (KikakuPara[2] < 500)
                 {
@@ -341,15 +341,15 @@ namespace form
                 }
                 else
                 {
-                    gPara += 45 + ((KikakuPara[2] - 500) / DLGID_TESTLIMIT);
+                    gPara += 45 + ((KikakuPara[2] - 500) / 100);
                 }
-                if (KikakuPara[3] < DLGID_TESTLIMIT)
+                if (KikakuPara[3] < 100)
                 {
-                    gPara += (KikakuPara[3] * DebugBodyMax) / DLGID_TESTLIMIT;
+                    gPara += (KikakuPara[3] * 25) / 100;
                 }
                 else if (KikakuPara[3] < 200)
                 {
-                    gPara += DebugBodyMax + ((KikakuPara[3] - DLGID_TESTLIMIT) / 10);
+                    gPara += 25 + ((KikakuPara[3] - 100) / 10);
                 }
                 else if (KikakuPara[3] < 500)
                 {
@@ -357,7 +357,7 @@ namespace form
                 }
                 else
                 {
-                    gPara += 45 + ((KikakuPara[3] - 500) / DLGID_TESTLIMIT);
+                    gPara += 45 + ((KikakuPara[3] - 500) / 100);
                 }
                 GameNinki[GameIndex] += gPara;
                 if (MyConfig.PRINT)
@@ -366,23 +366,23 @@ namespace form
                 }
                 if (KikakuPara[0] > 50)
                 {
-                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 120) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 120) / 100;
                     if (MyConfig.PRINT)
                     {
                         Print("おもしろさが50以上なので 人気20%アップ");
                     }
                 }
-                if (KikakuPara[0] > DLGID_TESTLIMIT)
+                if (KikakuPara[0] > 100)
                 {
-                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 108) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 108) / 100;
                     if (MyConfig.PRINT)
                     {
                         Print("おもしろさが100以上なので さらに人気8%アップ");
                     }
                 }
-                if ((KikakuPara[1] > 60) && (KikakuPara[0] < ((KikakuPara[1] * 75) / DLGID_TESTLIMIT)))
+                if ((KikakuPara[1] > 60) && (KikakuPara[0] < ((KikakuPara[1] * 75) / 100)))
                 {
-                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 65) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 65) / 100;
                     if (MyConfig.PRINT)
                     {
                         Print("独創性におもしろさがついてけなくて65%にダウン");
@@ -400,7 +400,7 @@ namespace form
                 else if (kumi == 1)
                 {
                     kumiNinki += 15;
-                    kumiPoint += DebugBodyMax;
+                    kumiPoint += 25;
                 }
                 else if (kumi == 2)
                 {
@@ -422,7 +422,7 @@ namespace form
                     }
                     else
                     {
-                        kumiPoint -= PINCH_SACLE_PADDING;
+                        kumiPoint -= 40;
                     }
                 }
                 else if (kumi == 5)
@@ -432,7 +432,7 @@ namespace form
                         kumiNinki += 10;
                         if (this.Rndm(3) == 0)
                         {
-                            kumiPoint += DebugBodyMax;
+                            kumiPoint += 25;
                         }
                         else
                         {
@@ -476,14 +476,14 @@ namespace form
                     Print("TKumiPoint:" + kumiPoint + "%ｱｯﾌﾟ");
                 }
                 GameNinki[GameIndex] += kumiNinki;
-                GameNinki[GameIndex] = (GameNinki[GameIndex] * (DLGID_TESTLIMIT + kumiPoint)) / DLGID_TESTLIMIT;
+                GameNinki[GameIndex] = (GameNinki[GameIndex] * (100 + kumiPoint)) / 100;
                 if (KikakuEventTime[7] == 1)
                 {
-                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 50) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 50) / 100;
                 }
                 if (KikakuEventTime[8] == 1)
                 {
-                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 130) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 130) / 100;
                     if (MyConfig.PRINT)
                     {
                         Print("メーカー援護で33%ｱｯﾌﾟ");
@@ -491,7 +491,7 @@ namespace form
                 }
                 else if (KikakuEventTime[8] == 2)
                 {
-                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 118) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 118) / 100;
                     if (MyConfig.PRINT)
                     {
                         Print("特集記事で18%ｱｯﾌﾟ");
@@ -501,11 +501,11 @@ namespace form
                 {
                     if (this.Rndm(3) == 0)
                     {
-                        GameNinki[GameIndex] = (GameNinki[GameIndex] * 70) / DLGID_TESTLIMIT;
+                        GameNinki[GameIndex] = (GameNinki[GameIndex] * 70) / 100;
                     }
                     else
                     {
-                        GameNinki[GameIndex] = (GameNinki[GameIndex] * 50) / DLGID_TESTLIMIT;
+                        GameNinki[GameIndex] = (GameNinki[GameIndex] * 50) / 100;
                     }
                 }
                 if (GameNinki[GameIndex] < 1)
@@ -537,7 +537,7 @@ namespace form
                 {
                     cross *= 4;
                 }
-                else if (GameCrossTen[GameIndex] >= CrossDendo)
+                else if (GameCrossTen[GameIndex] >= 32)
                 {
                     cross *= 3;
                 }
@@ -552,15 +552,15 @@ namespace form
                 }
                 if (GameMax == 0)
                 {
-                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 70) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 70) / 100;
                 }
                 else if (GameMax == 1)
                 {
-                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 90) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 90) / 100;
                 }
                 else if (GameMax == 2)
                 {
-                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 110) / DLGID_TESTLIMIT;
+                    GameNinki[GameIndex] = (GameNinki[GameIndex] * 110) / 100;
                 }
                 if (GameMax < 5)
                 {
@@ -570,7 +570,7 @@ namespace form
                 {
                     if (this.Rndm(4) == 0)
                     {
-                        GameNinki[GameIndex] = (GameNinki[GameIndex] * 133) / DLGID_TESTLIMIT;
+                        GameNinki[GameIndex] = (GameNinki[GameIndex] * 133) / 100;
                     }
                 }
                 if (MyConfig.PRINT)
@@ -589,7 +589,7 @@ namespace form
                 {
                     HanbaiEvent[hanbaiIndex][i] = 0;
                 }
-                j = this.Rndm(DLGID_TESTLIMIT);
+                j = this.Rndm(100);
                 HanbaiEvent[hanbaiIndex][1] = -1;
                 if ((GamePara[GameIndex][4] <= 3) || (GameMax <= 1))
                 {
@@ -611,7 +611,7 @@ namespace form
                     {
                         HanbaiEvent[hanbaiIndex][1] = 1;
                     }
-                    else if (j <= VIEW_Y)
+                    else if (j <= 22)
                     {
                         HanbaiEvent[hanbaiIndex][1] = 0;
                     }
@@ -661,9 +661,9 @@ namespace form
                 {
                     HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 90) / 10;
                 }
-                else if (GameCrossTen[GameIndex] <= CrossDendo)
+                else if (GameCrossTen[GameIndex] <= 32)
                 {
-                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * DLGID_TESTLIMIT) / 10;
+                    HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 100) / 10;
                 }
                 else if (GameCrossTen[GameIndex] <= 34)
                 {
@@ -677,7 +677,7 @@ namespace form
                 {
                     HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 115) / 10;
                 }
-                else if (GameCrossTen[GameIndex] <= PINCH_SACLE_PADDING)
+                else if (GameCrossTen[GameIndex] <= 40)
                 {
                     HanbaiLong[hanbaiIndex] = (TimeWeekHanbai * 120) / 10;
                 }
@@ -750,78 +750,78 @@ namespace form
                     hyoka = 0;
                     if (i == 0)
                     {
-                        hyoka += (KikakuPara[0] * 300) / DLGID_TESTLIMIT;
-                        hyoka += (KikakuPara[1] * 200) / DLGID_TESTLIMIT;
-                        hyoka += (KikakuPara[2] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
-                        hyoka += (KikakuPara[3] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
-                        hyoka = (hyoka * (90 + this.Rndm(21))) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[0] * 300) / 100;
+                        hyoka += (KikakuPara[1] * 200) / 100;
+                        hyoka += (KikakuPara[2] * 100) / 100;
+                        hyoka += (KikakuPara[3] * 100) / 100;
+                        hyoka = (hyoka * (90 + this.Rndm(21))) / 100;
                     }
                     else if (i == 1)
                     {
-                        hyoka += (KikakuPara[0] * 200) / DLGID_TESTLIMIT;
-                        hyoka += (KikakuPara[1] * 300) / DLGID_TESTLIMIT;
-                        hyoka += (KikakuPara[2] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
-                        hyoka += (KikakuPara[3] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[0] * 200) / 100;
+                        hyoka += (KikakuPara[1] * 300) / 100;
+                        hyoka += (KikakuPara[2] * 100) / 100;
+                        hyoka += (KikakuPara[3] * 100) / 100;
                         if (this.Rndm(10) <= 6)
                         {
-                            hyoka = (hyoka * 112) / DLGID_TESTLIMIT;
+                            hyoka = (hyoka * 112) / 100;
                         }
                     }
                     else if (i == 2)
                     {
-                        hyoka += (KikakuPara[0] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
-                        hyoka += (KikakuPara[1] * DLGID_TESTLIMIT) / DLGID_TESTLIMIT;
-                        hyoka += (KikakuPara[2] * 250) / DLGID_TESTLIMIT;
-                        hyoka += (KikakuPara[3] * 250) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[0] * 100) / 100;
+                        hyoka += (KikakuPara[1] * 100) / 100;
+                        hyoka += (KikakuPara[2] * 250) / 100;
+                        hyoka += (KikakuPara[3] * 250) / 100;
                     }
                     else if (i == 3)
                     {
-                        hyoka += (KikakuPara[0] * 200) / DLGID_TESTLIMIT;
-                        hyoka += (KikakuPara[1] * 170) / DLGID_TESTLIMIT;
-                        hyoka += (KikakuPara[2] * 160) / DLGID_TESTLIMIT;
+                        hyoka += (KikakuPara[0] * 200) / 100;
+                        hyoka += (KikakuPara[1] * 170) / 100;
+                        hyoka += (KikakuPara[2] * 160) / 100;
                         if (this.Rndm(10) <= 1)
                         {
-                            hyoka += (KikakuPara[3] * 170) / DLGID_TESTLIMIT;
+                            hyoka += (KikakuPara[3] * 170) / 100;
                         }
                         else
                         {
-                            hyoka += (KikakuPara[3] * 250) / DLGID_TESTLIMIT;
+                            hyoka += (KikakuPara[3] * 250) / 100;
                         }
                         if (this.Rndm(10) <= 1)
                         {
-                            hyoka = (hyoka * 130) / DLGID_TESTLIMIT;
+                            hyoka = (hyoka * 130) / 100;
                         }
                         else
                         {
-                            hyoka = (hyoka * 90) / DLGID_TESTLIMIT;
+                            hyoka = (hyoka * 90) / 100;
                         }
                     }
-                    j = DLGID_TESTLIMIT;
+                    j = 100;
                     if (j <= 2)
                     {
-                        hyoka = (hyoka * 130) / DLGID_TESTLIMIT;
+                        hyoka = (hyoka * 130) / 100;
                     }
                     else if (j <= 5)
                     {
-                        hyoka = (hyoka * 120) / DLGID_TESTLIMIT;
+                        hyoka = (hyoka * 120) / 100;
                     }
                     else if (j <= 7)
                     {
-                        hyoka = (hyoka * 90) / DLGID_TESTLIMIT;
+                        hyoka = (hyoka * 90) / 100;
                     }
                     if (GameMax == 2)
                     {
-                        hyoka = (hyoka * 110) / DLGID_TESTLIMIT;
+                        hyoka = (hyoka * 110) / 100;
                     }
                     if (MyConfig.PRINT)
                     {
                         Print("THyoka:" + hyoka);
                     }
-                    if (hyoka <= PINCH_SACLE_PADDING)
+                    if (hyoka <= 40)
                     {
                         CrossTen[i] = 1;
                     }
-                    else if (hyoka <= DLGID_TESTLIMIT)
+                    else if (hyoka <= 100)
                     {
                         CrossTen[i] = 2 + this.Rndm(2);
                     }
@@ -874,7 +874,7 @@ namespace form
                 int successPer = 0;
                 if (ChosenMode == 0)
                 {
-                    successPer = ((SyainPara[SyainIndex][0] * 66) / DLGID_TESTLIMIT) + ((SyainPara[SyainIndex][1] * 33) / DLGID_TESTLIMIT);
+                    successPer = ((SyainPara[SyainIndex][0] * 66) / 100) + ((SyainPara[SyainIndex][1] * 33) / 100);
                     if (JobTypePoint[SyainJobType[SyainIndex]] == 0)
                     {
                         successPer += 30;
@@ -886,7 +886,7 @@ namespace form
                 }
                 else if (ChosenMode == 1)
                 {
-                    successPer = ((SyainPara[SyainIndex][0] * 33) / DLGID_TESTLIMIT) + ((SyainPara[SyainIndex][1] * 66) / DLGID_TESTLIMIT);
+                    successPer = ((SyainPara[SyainIndex][0] * 33) / 100) + ((SyainPara[SyainIndex][1] * 66) / 100);
                     if (JobTypePoint[SyainJobType[SyainIndex]] == 1)
                     {
                         successPer += 30;
@@ -898,7 +898,7 @@ namespace form
                 }
                 else if (ChosenMode == 2)
                 {
-                    successPer = ((SyainPara[SyainIndex][2] * 80) / DLGID_TESTLIMIT) + ((SyainPara[SyainIndex][0] * 20) / DLGID_TESTLIMIT);
+                    successPer = ((SyainPara[SyainIndex][2] * 80) / 100) + ((SyainPara[SyainIndex][0] * 20) / 100);
                     if (JobTypePoint[SyainJobType[SyainIndex]] == 2)
                     {
                         successPer += 30;
@@ -910,7 +910,7 @@ namespace form
                 }
                 else if (ChosenMode == 3)
                 {
-                    successPer = ((SyainPara[SyainIndex][3] * 80) / DLGID_TESTLIMIT) + ((SyainPara[SyainIndex][1] * 20) / DLGID_TESTLIMIT);
+                    successPer = ((SyainPara[SyainIndex][3] * 80) / 100) + ((SyainPara[SyainIndex][1] * 20) / 100);
                     if (JobTypePoint[SyainJobType[SyainIndex]] == 3)
                     {
                         successPer += 30;
@@ -938,14 +938,14 @@ namespace form
                     successPer = 20 + (((successPer - 30) * 15) / 30);
                     successPer += ChosenData / 1;
                 }
-                else if (successPer < DLGID_TESTLIMIT)
+                else if (successPer < 100)
                 {
-                    successPer = 35 + (((successPer - 60) * 10) / PINCH_SACLE_PADDING);
+                    successPer = 35 + (((successPer - 60) * 10) / 40);
                     successPer += ChosenData * 1;
                 }
                 else if (successPer < 150)
                 {
-                    successPer = 45 + (((successPer - DLGID_TESTLIMIT) * 10) / 50);
+                    successPer = 45 + (((successPer - 100) * 10) / 50);
                     successPer += ChosenData * 2;
                 }
                 else
@@ -983,13 +983,13 @@ namespace form
                 {
                     j += GameZinko[i % 5][i / 5];
                 }
-                if (j < DLGID_TESTLIMIT)
+                if (j < 100)
                 {
                     KikakuPara[6] = j / 10;
                 }
                 else if (j < 500)
                 {
-                    KikakuPara[6] = 10 + ((j - DLGID_TESTLIMIT) / 20);
+                    KikakuPara[6] = 10 + ((j - 100) / 20);
                 }
                 else if (j < 1500)
                 {
@@ -997,7 +997,7 @@ namespace form
                 }
                 else if (j < 3000)
                 {
-                    KikakuPara[6] = PINCH_SACLE_PADDING + ((j - 1500) / 150);
+                    KikakuPara[6] = 40 + ((j - 1500) / 150);
                 }
                 else
                 {
@@ -1043,7 +1043,7 @@ namespace form
                     this.AddKaiwa(MyFormBase.LT(kumiTexts[kumi]), 0, 0, 14, 3);
                     this.EventGChange(4, EventGraphic);
                     EventModoriForm = 0;
-                    ModeForm = DebugBodyMax;
+                    ModeForm = 25;
                 }
                 else
                 {
@@ -1051,7 +1051,7 @@ namespace form
                     j = 0;
                     for (i = 0; i < 4; i++)
                     {
-                        j = (GamePara[KikakuSeries][i] * 20) / DLGID_TESTLIMIT;
+                        j = (GamePara[KikakuSeries][i] * 20) / 100;
                         if (j >= 50)
                         {
                             j = 45 + this.Rndm(10);
@@ -1062,8 +1062,8 @@ namespace form
                             Print("続編 " + ParaName[i] + "ｱｯﾌﾟ分 " + j);
                         }
                     }
-                    KikakuPara[4] += (GamePara[KikakuSeries][4] * 30) / DLGID_TESTLIMIT;
-                    KikakuPara[5] += (GamePara[KikakuSeries][5] * 30) / DLGID_TESTLIMIT;
+                    KikakuPara[4] += (GamePara[KikakuSeries][4] * 30) / 100;
+                    KikakuPara[5] += (GamePara[KikakuSeries][5] * 30) / 100;
                 }
                 if (KikakuPara[4] > 80)
                 {
@@ -1092,7 +1092,7 @@ namespace form
                 }
                 KikakuNewHardPara[0] = (CPUDevPoint[KikakuCPU] + MediaDevPoint[KikakuMedia]) + KeitaiDevPoint[KikakuKeitai];
                 KikakuNewHardPara[2] = (CPUDevPoint[KikakuCPU] + MediaDevPoint[KikakuMedia]) + KeitaiDevPoint[KikakuKeitai];
-                KikakuSigotoMax = DLGID_TESTLIMIT;
+                KikakuSigotoMax = 100;
                 for (i = 0; i < KikakuItemTimeP.Length; i++)
                 {
                     KikakuItemTimeP[i] = 0;
@@ -1119,7 +1119,7 @@ namespace form
                 }
                 KikakuNewHardPara[1] = (CPUDevPoint[KikakuCPU] + MediaDevPoint[KikakuMedia]) + KeitaiDevPoint[KikakuKeitai];
                 KikakuNewHardPara[3] = (CPUDevPoint[KikakuCPU] + MediaDevPoint[KikakuMedia]) + KeitaiDevPoint[KikakuKeitai];
-                KikakuSigotoMax = DLGID_TESTLIMIT;
+                KikakuSigotoMax = 100;
                 for (i = 0; i < KikakuItemTimeP.Length; i++)
                 {
                     KikakuItemTimeP[i] = 0;

@@ -251,13 +251,13 @@ namespace form
                             ListMax = 0;
                             for (i = 0; i < GameEnabled.Length; i++)
                             {
-                                if (GameEnabled[i] >= 1 && TimeDay / DebugFaceMax + 1 == GameDay[i] / DebugFaceMax + 1)
+                                if (GameEnabled[i] >= 1 && TimeDay / 48 + 1 == GameDay[i] / 48 + 1)
                                 {
                                     List[ListMax++] = i;
                                 }
                             }
-                            int[] tyousyugumi = new int[CrossDendo];
-                            int[] tyousyuPoint = new int[CrossDendo];
+                            int[] tyousyugumi = new int[32];
+                            int[] tyousyuPoint = new int[32];
                             TaisyoCorpMax = TaisyoMotoCorpMax;
                             if (cfg.MyConfig.PRINT)
                             {
@@ -274,8 +274,8 @@ namespace form
                             for (j = 4; j >= 0; j--)
                             {
                                 int tyousyuMax = 0;
-                                int[] tyousyu = new int[CrossDendo];
-                                tyousyuPoint = new int[CrossDendo];
+                                int[] tyousyu = new int[32];
+                                tyousyuPoint = new int[32];
                                 for (i = 0; i < ListMax; i++)
                                 {
                                     if (tyousyugumi[List[i]] == 0)
@@ -355,7 +355,7 @@ namespace form
                                         TaisyoZyusyoYear[i][(5 - j - 1)] = TaisyoZyusyoYear[i][(5 - j - 2)];
                                         TaisyoZyusyoName[i][(5 - j - 1)] = TaisyoZyusyoName[i][(5 - j - 2)];
                                     }
-                                    TaisyoZyusyoYear[i][0] = TimeDay / DebugFaceMax + 1;
+                                    TaisyoZyusyoYear[i][0] = TimeDay / 48 + 1;
                                     TaisyoZyusyoName[i][0] = GameTitle[DexZyusyoGame[i]];
                                     TaisyoZyusyoMax[i]++;
                                 }
@@ -832,7 +832,7 @@ namespace form
                             ZinkoHenka[4][0] = 2;
                             ZinkoHenka[4][1] = 0;
                         }
-                        else if (EventSuzi == CrossDendo)
+                        else if (EventSuzi == 32)
                         {
                             kaiwa = LT("いままで開発した|手軽さの方向性のｹﾞｰﾑが好評で、/電車通勤する人を中心に我が社のファンが拡大している模様です。");
                             ZinkoHenka[0][0] = 2;

@@ -116,7 +116,7 @@ namespace form
                 HanbaiEvent[t][2] = 20;
             }
             int nw = HanbaiEvent[t][2];
-            HanbaiBonus[t] = HanbaiBonus[t] * (DLGID_TESTLIMIT + (nw - old)) / DLGID_TESTLIMIT;
+            HanbaiBonus[t] = HanbaiBonus[t] * (100 + (nw - old)) / 100;
             if (cfg.MyConfig.PRINT)
             {
                 Print("後 " + HanbaiBonus[t]);
@@ -135,7 +135,7 @@ namespace form
                 HanbaiEvent[t][3] = 30;
             }
             int nw = HanbaiEvent[t][3];
-            HanbaiBonus[t] = HanbaiBonus[t] * (DLGID_TESTLIMIT + (nw - old)) / DLGID_TESTLIMIT;
+            HanbaiBonus[t] = HanbaiBonus[t] * (100 + (nw - old)) / 100;
             if (cfg.MyConfig.PRINT)
             {
                 Print("後 " + HanbaiBonus[t]);
@@ -373,18 +373,18 @@ namespace form
 
                         GameForm.ZyuchuEnabled[n] = 1;
                         GameForm.ZyuchuAnken[n] = p;
-                        GameForm.ZyuchuHousyu[n] = GameForm.AnkenHousyu[GameForm.ZyuchuAnken[n]] + Rndm(3) * DLGID_TESTLIMIT;
+                        GameForm.ZyuchuHousyu[n] = GameForm.AnkenHousyu[GameForm.ZyuchuAnken[n]] + Rndm(3) * 100;
                         if (Rndm(10) == 0)
                         {
-                            GameForm.ZyuchuHousyu[n] = GameForm.AnkenHousyu[GameForm.ZyuchuAnken[n]] * 200 / DLGID_TESTLIMIT;
+                            GameForm.ZyuchuHousyu[n] = GameForm.AnkenHousyu[GameForm.ZyuchuAnken[n]] * 200 / 100;
                         }
                         else if (Rndm(5) == 0)
                         {
-                            GameForm.ZyuchuHousyu[n] = GameForm.AnkenHousyu[GameForm.ZyuchuAnken[n]] * 160 / DLGID_TESTLIMIT;
+                            GameForm.ZyuchuHousyu[n] = GameForm.AnkenHousyu[GameForm.ZyuchuAnken[n]] * 160 / 100;
                         }
                         else if (Rndm(5) == 0)
                         {
-                            GameForm.ZyuchuHousyu[n] = GameForm.AnkenHousyu[GameForm.ZyuchuAnken[n]] * 130 / DLGID_TESTLIMIT;
+                            GameForm.ZyuchuHousyu[n] = GameForm.AnkenHousyu[GameForm.ZyuchuAnken[n]] * 130 / 100;
                         }
                         GameForm.ZyuchuSimekiri[n] = GameForm.AnkenSimekiri[GameForm.ZyuchuAnken[n]];
                         GameForm.ZyuchuNokoriDay[n] = GameForm.AnkenNokoriDay[GameForm.ZyuchuAnken[n]];

@@ -9,13 +9,13 @@ namespace form {
                     if (ModeForm == 0 && ModeMenu == 1 || ModeForm > 0) {
                         if (!(ModeForm == 0 || ModeForm == 2 || ModeForm == 4 || ModeForm == 5 || ModeForm == 6
                             || ModeForm == 14 || ModeForm == 15 || ModeForm == 16 || ModeForm == 17 || ModeForm == 19
-                            || ModeForm == 20 || ModeForm == 21 || ModeForm == VIEW_Y || ModeForm == 23
-                            || ModeForm == 24 || ModeForm == DebugBodyMax || ModeForm == MAINMENU_SIZE_H
+                            || ModeForm == 20 || ModeForm == 21 || ModeForm == 22 || ModeForm == 23
+                            || ModeForm == 24 || ModeForm == 25 || ModeForm == 26
                             || ModeForm == 27 || ModeForm == 31 || ModeForm == 33 || ModeForm == 34 || ModeForm == 35
-                            || ModeForm == 37 || ModeForm == 39 || ModeForm == PINCH_SACLE_PADDING || ModeForm == 41
+                            || ModeForm == 37 || ModeForm == 39 || ModeForm == 40 || ModeForm == 41
                             || ModeForm == 42 || ModeForm == 43 || ModeForm == 44 || ModeForm == 47 || ModeForm == 49
                             || ModeForm == 51 || ModeForm == 52 || ModeForm == 53 || ModeForm == 56 || ModeForm == 57
-                            || ModeForm == 99 || ModeForm == DLGID_TESTLIMIT)) {
+                            || ModeForm == 99 || ModeForm == 100)) {
                             ModeForm = 0;
                             ModeMenu = 0;
                             KeyTime = -999;
@@ -437,7 +437,7 @@ namespace form {
                     ScratchpadKeyDown = 0;
                 }
 
-                if (param == 1048576 || param == CrossDendo) {
+                if (param == 1048576 || param == 32) {
                     if (KeyNext107 == 0 && PanelMode == 0) {
                         KeyFlag = 107;
                         try {
@@ -512,7 +512,7 @@ namespace form {
                         KeyFlag = 4;
                     }
 
-                    if (param == CrossDendo) {
+                    if (param == 32) {
                         KeyFlag = 7;
                     }
                 }
@@ -563,7 +563,7 @@ namespace form {
                             KumiZyanruNaiyo[DebugKumiX][DebugKumiY + DebugKumiFormY] = 4;
                         }
 
-                        if (param == CrossDendo) {
+                        if (param == 32) {
                             KumiZyanruNaiyo[DebugKumiX][DebugKumiY + DebugKumiFormY] = 5;
                         }
                     } else if (param == 1) {

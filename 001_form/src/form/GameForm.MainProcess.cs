@@ -68,8 +68,8 @@ namespace form
 					}
 
 					int listMax_Game = GameMax;
-					if (listMax_Game > CrossDendo)
-						listMax_Game = CrossDendo;
+					if (listMax_Game > 32)
+						listMax_Game = 32;
 
 					for (i = 0; i < listMax_Game; i++)
 					{
@@ -136,7 +136,7 @@ namespace form
 							SoundPlay(0, - 1);
 							AddEvent(14, 0, 0);
 						}
-						if (HelpTalk[9] == 0 && KaishaData >= PINCH_SACLE_PADDING)
+						if (HelpTalk[9] == 0 && KaishaData >= 40)
 						{
 							HelpTalk[9] = 1;
 							AddEvent(14, 9, 0);
@@ -282,7 +282,7 @@ namespace form
 									KaishaNinki--;
 								}
 							}
-							if (TimeDay % DebugFaceMax + 1 == 1)
+							if (TimeDay % 48 + 1 == 1)
 							{
 								i = 0;
 								for (; i < SyusiList.Length; i++)
@@ -298,29 +298,29 @@ namespace form
 									GameKakoZinko += GameZinko[i % 5][i / 5];
 								}
 							}
-							if (TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1 == 7 && TimeDay % 4 + 1 == 1 && KaishaOffice >= 1)
+							if (TimeDay / 4 - TimeDay / 48 * 12 + 1 == 7 && TimeDay % 4 + 1 == 1 && KaishaOffice >= 1)
 							{
 								AddEvent(8, 0, 0);
 							}
-							if (TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1 == 12 && TimeDay % 4 + 1 == 3 && KaishaOffice >= 1)
+							if (TimeDay / 4 - TimeDay / 48 * 12 + 1 == 12 && TimeDay % 4 + 1 == 3 && KaishaOffice >= 1)
 							{
 								AddEvent(2, 0, 1);
 							}
-							if (TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1 == 1 || TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1 == 7)
+							if (TimeDay / 4 - TimeDay / 48 * 12 + 1 == 1 || TimeDay / 4 - TimeDay / 48 * 12 + 1 == 7)
 							{
 								if (TimeDay % 4 + 1 == 1)
 								{
 									CommonCode(5);
 								}
 							}
-							if (TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1 == 1 && TimeDay % 4 + 1 == 2 && HelpTalk[7] == 1)
+							if (TimeDay / 4 - TimeDay / 48 * 12 + 1 == 1 && TimeDay % 4 + 1 == 2 && HelpTalk[7] == 1)
 							{
 								HelpTalk[7] = 2;
 								AddEvent(20, 1, 0);
 							}
 							if (cfg.MyConfig.TRIAL_VERSION && TimeDay / DebugFaceMax + 1 >= 4 && (TimeDay / DebugFaceMax + 1 > 4 || TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1 >= 4 && TimeDay % 4 + 1 >= 1))
 							{
-								AddEvent(CrossDendo, 0, 0);
+								AddEvent(32, 0, 0);
 							}
 							i = 0;
 							for (; i < GameEnabled.Length; i++)
@@ -400,21 +400,21 @@ namespace form
 									}
 								}
 							}
-							main.Anim.TNinki_1[main.Anim.TUpDown_1[0]] = main.Anim.TNinki_1[main.Anim.TUpDown_1[0]] * 120 / DLGID_TESTLIMIT;
+							main.Anim.TNinki_1[main.Anim.TUpDown_1[0]] = main.Anim.TNinki_1[main.Anim.TUpDown_1[0]] * 120 / 100;
 							if (w_Point - 1 >= 0)
-								main.Anim.TNinki_1[main.Anim.TUpDown_1[w_Point - 1]] = main.Anim.TNinki_1[main.Anim.TUpDown_1[w_Point - 1]] * 50 / DLGID_TESTLIMIT;
+								main.Anim.TNinki_1[main.Anim.TUpDown_1[w_Point - 1]] = main.Anim.TNinki_1[main.Anim.TUpDown_1[w_Point - 1]] * 50 / 100;
 							if (w_Point - 2 >= 0)
-								main.Anim.TNinki_1[main.Anim.TUpDown_1[w_Point - 2]] = main.Anim.TNinki_1[main.Anim.TUpDown_1[w_Point - 2]] * 70 / DLGID_TESTLIMIT;
+								main.Anim.TNinki_1[main.Anim.TUpDown_1[w_Point - 2]] = main.Anim.TNinki_1[main.Anim.TUpDown_1[w_Point - 2]] * 70 / 100;
 							if (w_Point - 3 >= 0)
-								main.Anim.TNinki_1[main.Anim.TUpDown_1[w_Point - 3]] = main.Anim.TNinki_1[main.Anim.TUpDown_1[w_Point - 3]] * 85 / DLGID_TESTLIMIT;
+								main.Anim.TNinki_1[main.Anim.TUpDown_1[w_Point - 3]] = main.Anim.TNinki_1[main.Anim.TUpDown_1[w_Point - 3]] * 85 / 100;
 							i = 0;
 							for (; i < HardMax; i++)
 							{
 								if (HardEnabled[i] == 2 && HardPoint[i] != MyHardPoint)
 								{
 									ix = hanbaiValue * main.Anim.TNinki_1[i] / ninkiTotal;
-									ix = ix * (DLGID_TESTLIMIT + HardUpNinki[i] * 2) / DLGID_TESTLIMIT;
-									ix = ix * KoubaiMonth[TimeDay / 4 - TimeDay / DebugFaceMax * 12] / DLGID_TESTLIMIT;
+									ix = ix * (100 + HardUpNinki[i] * 2) / 100;
+									ix = ix * KoubaiMonth[TimeDay / 4 - TimeDay / 48 * 12] / 100;
 									HardSyukka[i] += ix;
 									if (HardSyukka[i] > 500000000)
 									{
@@ -443,13 +443,13 @@ namespace form
 								}
 							}
 							CallZyuchuList();
-							if (GameEndYear < TimeDay / DebugFaceMax + 1 && EventCall[VIEW_Y] == 0)
+							if (GameEndYear < TimeDay / 48 + 1 && EventCall[22] == 0)
 							{
-								EventCall[VIEW_Y] = 1;
+								EventCall[22] = 1;
 								AddEvent(30, 0, 0);
 							}
 						}
-						if (TimeHour == TimeDayWidth * 50 / DLGID_TESTLIMIT)
+						if (TimeHour == TimeDayWidth * 50 / 100)
 						{
 							i = 0;
 							for (; i < HardMax; i++)
@@ -458,7 +458,7 @@ namespace form
 								{
 									if (HardEndDay[i] - 12 == TimeDay)
 									{
-										AddEvent(MAINMENU_SIZE_H, i, 0);
+										AddEvent(26, i, 0);
 									}
 									if (HardEndDay[i] == TimeDay)
 									{
@@ -468,7 +468,7 @@ namespace form
 								}
 							}
 						}
-						if (TimeHour == TimeDayWidth * 70 / DLGID_TESTLIMIT)
+						if (TimeHour == TimeDayWidth * 70 / 100)
 						{
 							if (BosyuKetteiDay > 0)
 							{
@@ -485,7 +485,7 @@ namespace form
 							}
 							if (KikakuMode == 0 || KikakuMode == 1)
 							{
-								if (KikakuSigotoNow > 0 && KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax >= 60 && KikakuEventTime[5] == 0)
+								if (KikakuSigotoNow > 0 && KikakuSigotoNow * 100 / KikakuSigotoMax >= 60 && KikakuEventTime[5] == 0)
 								{
 									KikakuEventTime[5] = 1;
 									ix = 0;
@@ -512,7 +512,7 @@ namespace form
 						{
 							if (KikakuSigotoNow > 0)
 							{
-								if (KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax >= 20 && KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax <= VIEW_Y)
+								if (KikakuSigotoNow * 100 / KikakuSigotoMax >= 20 && KikakuSigotoNow * 100 / KikakuSigotoMax <= 22)
 								{
 									i = 0;
 									for (; i < ZyanruMax; i++)
@@ -531,7 +531,7 @@ namespace form
 										}
 									}
 								}
-								if (KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax >= 30 && KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax <= CrossDendo)
+								if (KikakuSigotoNow * 100 / KikakuSigotoMax >= 30 && KikakuSigotoNow * 100 / KikakuSigotoMax <= 32)
 								{
 									i = 0;
 									for (; i < NaiyoMax; i++)
@@ -553,7 +553,7 @@ namespace form
 								}
 							}
 						}
-						if (TimeHour == TimeDayWidth * 30 / DLGID_TESTLIMIT)
+						if (TimeHour == TimeDayWidth * 30 / 100)
 						{
 							i = 0;
 							for (; i < GameEnabled.Length; i++)
@@ -579,7 +579,7 @@ namespace form
 											{
 												eventType = 0 + Rndm(4) / 2;
 											}
-											else if (GameCrossTen[i] <= DebugBodyMax)
+											else if (GameCrossTen[i] <= 25)
 											{
 												eventType = 1 + Rndm(5) / 2;
 											}
@@ -591,13 +591,13 @@ namespace form
 											{
 												eventType = 3 + Rndm(4) / 2;
 											}
-											else if (GameCrossTen[i] <= PINCH_SACLE_PADDING)
+											else if (GameCrossTen[i] <= 40)
 											{
 												eventType = 4;
 											}
 											if (eventType >= 0)
 											{
-												if (Rndm(DLGID_TESTLIMIT) <= 55)
+												if (Rndm(100) <= 55)
 												{
 													HanbaiEvent[GameHanbai[i]][4] = eventType + 1;
 													AddEvent(19, eventType, i);
@@ -608,12 +608,12 @@ namespace form
 								}
 							}
 						}
-						if (TimeHour == TimeDayWidth * 15 / DLGID_TESTLIMIT && EventCall[21] == 1)
+						if (TimeHour == TimeDayWidth * 15 / 100 && EventCall[21] == 1)
 						{
 							EventCall[21] = 2;
 							AddEvent(28, 0, 0);
 						}
-						if (TimeHour == TimeDayWidth * 60 / DLGID_TESTLIMIT)
+						if (TimeHour == TimeDayWidth * 60 / 100)
 						{
 							int newsFlag = 0;
 							if (main.Anim.TEventGo_1 == null)
@@ -642,7 +642,7 @@ namespace form
 								EventCall[72] = 1;
 							if (EventCall[73] == 0 && w_Honsu >= 10000000 && TaisyoZyusyoMax[4] >= 3)
 								EventCall[73] = 1;
-							if (EventCall[74] == 0 && w_Honsu >= 20000000 && TimeDay / DebugFaceMax + 1 >= 14 && TaisyoZyusyoMax[4] >= 5 && GameDexSaiko >= 50000)
+							if (EventCall[74] == 0 && w_Honsu >= 20000000 && TimeDay / 48 + 1 >= 14 && TaisyoZyusyoMax[4] >= 5 && GameDexSaiko >= 50000)
 								EventCall[74] = 1;
 							if (w_Honsu >= 16000000 && TaisyoZyusyoMax[4] >= 2 && HardEnabled[HardPointIndex[24]] == 3)
 								HardEnabled[HardPointIndex[24]] = 1;
@@ -770,7 +770,7 @@ namespace form
 							}
 							if (Rndm(4) == 0 && GameMax >= 3)
 							{
-								main.Anim.TEventGo_1[PINCH_SACLE_PADDING] = 1;
+								main.Anim.TEventGo_1[40] = 1;
 								if (main.Anim.TNaiyoPointMax_1[11] > 0)
 									main.Anim.TEventGo_1[41] = 1;
 								if (main.Anim.TZyanruPointMax_1[7] > 0)
@@ -812,7 +812,7 @@ namespace form
 							}
 							if (EventCall[20] == 0 && GameMax > 0)
 							{
-								if (TimeDay - EventCall[19] > CrossDendo)
+								if (TimeDay - EventCall[19] > 32)
 								{
 									EventCall[20] += 1;
 									AddEvent(24, 4, 0);
@@ -843,7 +843,7 @@ namespace form
 							}
 							if (newsFlag == 0 && EventCall[15] == 0)
 							{
-								if (GameZinko[1][0] >= DLGID_TESTLIMIT || GameZinko[1][1] >= DLGID_TESTLIMIT)
+								if (GameZinko[1][0] >= 100 || GameZinko[1][1] >= 100)
 								{
 									EventCall[15] = 1;
 									AddEvent(15, 15, 0);
@@ -851,7 +851,7 @@ namespace form
 							}
 							if (newsFlag == 0 && EventCall[16] == 0)
 							{
-								if (GameZinko[3][0] >= DLGID_TESTLIMIT || GameZinko[3][1] >= DLGID_TESTLIMIT)
+								if (GameZinko[3][0] >= 100 || GameZinko[3][1] >= 100)
 								{
 									EventCall[16] = 1;
 									AddEvent(15, 16, 0);
@@ -864,22 +864,22 @@ namespace form
 									EventCall[30] = 1;
 									AddEvent(15, 30, 0);
 								}
-								else if (EventCall[31] == 0 && KaishaHoukouData[0] >= DLGID_TESTLIMIT)
+								else if (EventCall[31] == 0 && KaishaHoukouData[0] >= 100)
 								{
 									EventCall[31] = 1;
 									AddEvent(15, 31, 0);
 								}
-								else if (EventCall[CrossDendo] == 0 && KaishaHoukouData[2] >= 50)
+								else if (EventCall[32] == 0 && KaishaHoukouData[2] >= 50)
 								{
-									EventCall[CrossDendo] = 1;
-									AddEvent(15, CrossDendo, 0);
+									EventCall[32] = 1;
+									AddEvent(15, 32, 0);
 								}
 								else if (EventCall[33] == 0 && KaishaHoukouData[3] >= 80)
 								{
 									EventCall[33] = 1;
 									AddEvent(15, 33, 0);
 								}
-								else if (EventCall[34] == 0 && KaishaHoukouData[7] >= DLGID_TESTLIMIT)
+								else if (EventCall[34] == 0 && KaishaHoukouData[7] >= 100)
 								{
 									EventCall[34] = 1;
 									AddEvent(15, 34, 0);
@@ -902,11 +902,11 @@ namespace form
 								}
 							}
 						}
-						if (TimeHour == TimeDayWidth * 70 / DLGID_TESTLIMIT && (TimeDay / DebugFaceMax + 1) % 4 == 0 && TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1 == 4 && TimeDay % 4 + 1 == 3)
+						if (TimeHour == TimeDayWidth * 70 / 100 && (TimeDay / 48 + 1) % 4 == 0 && TimeDay / 4 - TimeDay / 48 * 12 + 1 == 4 && TimeDay % 4 + 1 == 3)
 						{
-							AddEvent(VIEW_Y, 0, 0);
+							AddEvent(22, 0, 0);
 						}
-						if (TimeHour == TimeDayWidth * 80 / DLGID_TESTLIMIT)
+						if (TimeHour == TimeDayWidth * 80 / 100)
 						{
 							if (KikakuMode == 0 || KikakuMode == 1)
 							{
@@ -934,7 +934,7 @@ namespace form
 									}
 									else if (w_Point == 5)
 									{
-										if (KikakuPara[1] >= DLGID_TESTLIMIT)
+										if (KikakuPara[1] >= 100)
 										{
 											bonus_Per = 20;
 										}
@@ -943,7 +943,7 @@ namespace form
 											bonus_Per = - 30;
 										}
 									}
-									if (KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax >= 90)
+									if (KikakuSigotoNow * 100 / KikakuSigotoMax >= 90)
 									{
 										i = 0;
 										for (; i < 4; i++)
@@ -960,7 +960,7 @@ namespace form
 										i = 0;
 										for (; i < 4; i++)
 										{
-											if (KikakuPara[i] + bonus_Per >= 80 && Rndm(PINCH_SACLE_PADDING) == 0)
+											if (KikakuPara[i] + bonus_Per >= 80 && Rndm(40) == 0)
 											{
 												bonusEvent = i;
 											}
@@ -987,14 +987,14 @@ namespace form
 								}
 							}
 						}
-						if (TimeHour == TimeDayWidth * 30 / DLGID_TESTLIMIT)
+						if (TimeHour == TimeDayWidth * 30 / 100)
 						{
-							if (TimeDay / DebugFaceMax + 1 >= 2 && TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1 == 5 && TimeDay % 4 + 1 == 1)
+							if (TimeDay / 48 + 1 >= 2 && TimeDay / 4 - TimeDay / 48 * 12 + 1 == 5 && TimeDay % 4 + 1 == 1)
 								ItemRaikyakuRndGo = 1;
 						}
-						if (TimeDay / DebugFaceMax + 1 >= 4)
+						if (TimeDay / 48 + 1 >= 4)
 						{
-							if (TimeHour == TimeDayWidth * PINCH_SACLE_PADDING / DLGID_TESTLIMIT && KaishaOffice < 2)
+							if (TimeHour == TimeDayWidth * 40 / 100 && KaishaOffice < 2)
 							{
 								if (GameMax > 0)
 								{
@@ -1013,7 +1013,7 @@ namespace form
 											ix++;
 										if (KaishaOffice == 0 || (KaishaOffice == 1 && ix >= 2))
 										{
-											if (OfficeHikkosiHiyou[KaishaOffice] * 120 / DLGID_TESTLIMIT <= Shikin)
+											if (OfficeHikkosiHiyou[KaishaOffice] * 120 / 100 <= Shikin)
 											{
 												if (EventCall[14] == 0)
 												{
@@ -1032,7 +1032,7 @@ namespace form
 							CheckZyanruUnlock();
 							CheckNaiyoDiscovery();
 						}
-						if (TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1 == 3 && TimeDay % 4 + 1 == 4)
+						if (TimeDay / 4 - TimeDay / 48 * 12 + 1 == 3 && TimeDay % 4 + 1 == 4)
 						{
 							if (TimeHour == TimeDayWidth - 1)
 							{
@@ -1047,41 +1047,41 @@ namespace form
 								if (HanbaiGame[i] >= 0 && HanbaiGame[i] != 999)
 								{
 									int syukkaHonsu = HanbaiWeekly[i][0];
-									int rankRate = DLGID_TESTLIMIT;
+									int rankRate = 100;
 									int rank = 0;
-									if (syukkaHonsu < 15000 * (rankRate / DLGID_TESTLIMIT))
+									if (syukkaHonsu < 15000 * (rankRate / 100))
 									{
 										rank = 31;
 									}
-									else if (syukkaHonsu < 40000 * (rankRate / DLGID_TESTLIMIT))
+									else if (syukkaHonsu < 40000 * (rankRate / 100))
 									{
 										rank = 10 + (40000 - syukkaHonsu) * 20 / 25000 + Rndm(3);
 									}
-									else if (syukkaHonsu < 55000 * (rankRate / DLGID_TESTLIMIT))
+									else if (syukkaHonsu < 55000 * (rankRate / 100))
 									{
 										rank = 9 + Rndm(4);
 									}
-									else if (syukkaHonsu < 75000 * (rankRate / DLGID_TESTLIMIT))
+									else if (syukkaHonsu < 75000 * (rankRate / 100))
 									{
 										rank = 8 + Rndm(3);
 									}
-									else if (syukkaHonsu < 90000 * (rankRate / DLGID_TESTLIMIT))
+									else if (syukkaHonsu < 90000 * (rankRate / 100))
 									{
 										rank = 6 + Rndm(2);
 									}
-									else if (syukkaHonsu < 120000 * (rankRate / DLGID_TESTLIMIT))
+									else if (syukkaHonsu < 120000 * (rankRate / 100))
 									{
 										rank = 5 + Rndm(2);
 									}
-									else if (syukkaHonsu < 160000 * (rankRate / DLGID_TESTLIMIT))
+									else if (syukkaHonsu < 160000 * (rankRate / 100))
 									{
 										rank = 3 + Rndm(3);
 									}
-									else if (syukkaHonsu < 230000 * (rankRate / DLGID_TESTLIMIT))
+									else if (syukkaHonsu < 230000 * (rankRate / 100))
 									{
 										rank = 3 + Rndm(2);
 									}
-									else if (syukkaHonsu < 310000 * (rankRate / DLGID_TESTLIMIT))
+									else if (syukkaHonsu < 310000 * (rankRate / 100))
 									{
 										rank = 2 + Rndm(2);
 									}
@@ -1126,20 +1126,20 @@ namespace form
 									syukkaHonsu_Game += GameNinki[i] / 10;
 									syukkaHonsu_Game = syukkaHonsu_Game * GameNinki[i] / 200;
 									// ハードウェア上昇度を反映
-									syukkaHonsu_Game = syukkaHonsu_Game * (150 + HardSyukka[GameHard[i]] / 10000) / DLGID_TESTLIMIT;
+									syukkaHonsu_Game = syukkaHonsu_Game * (150 + HardSyukka[GameHard[i]] / 10000) / 100;
 									// ファン数により売上げ補正
 									int hoseiPer = 0;
 									int tmpPer = KaishaFanMax;
 									int tmpPer2 = 0;
-									if (TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1 >= 7 && TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1 <= 12)
+									if (TimeDay / 4 - TimeDay / 48 * 12 + 1 >= 7 && TimeDay / 4 - TimeDay / 48 * 12 + 1 <= 12)
 									{
 										if (GameDexHuman <= 10000)
 										{
-											tmpPer2 = GameDexHuman * DLGID_TESTLIMIT / 10000;
+											tmpPer2 = GameDexHuman * 100 / 10000;
 										}
 										else if (GameDexHuman <= 50000)
 										{
-											tmpPer2 = DLGID_TESTLIMIT + (GameDexHuman - 10000) * 50 / 40000;
+											tmpPer2 = 100 + (GameDexHuman - 10000) * 50 / 40000;
 										}
 										else
 										{
@@ -1149,15 +1149,15 @@ namespace form
 									}
 									if (tmpPer < 300)
 									{
-										hoseiPer = DLGID_TESTLIMIT + tmpPer * 20 / 300;
+										hoseiPer = 100 + tmpPer * 20 / 300;
 									}
 									else if (tmpPer < 1000)
 									{
-										hoseiPer = 120 + (tmpPer - 300) * PINCH_SACLE_PADDING / 700;
+										hoseiPer = 120 + (tmpPer - 300) * 40 / 700;
 									}
 									else if (tmpPer < 2000)
 									{
-										hoseiPer = 140 + (tmpPer - 1000) * PINCH_SACLE_PADDING / 1000;
+										hoseiPer = 140 + (tmpPer - 1000) * 40 / 1000;
 									}
 									else if (tmpPer < 3000)
 									{
@@ -1165,19 +1165,19 @@ namespace form
 									}
 									else if (tmpPer < 5000)
 									{
-										hoseiPer = 230 + (tmpPer - 3000) * PINCH_SACLE_PADDING / 2000;
+										hoseiPer = 230 + (tmpPer - 3000) * 40 / 2000;
 									}
 									else
 									{
-										hoseiPer = 270 + (tmpPer - 5000) * PINCH_SACLE_PADDING / 5000;
+										hoseiPer = 270 + (tmpPer - 5000) * 40 / 5000;
 									}
-									syukkaHonsu_Game = syukkaHonsu_Game * hoseiPer / DLGID_TESTLIMIT;
-									if (HanbaiLong[GameHanbai[i]] < DebugBodyMax)
+									syukkaHonsu_Game = syukkaHonsu_Game * hoseiPer / 100;
+									if (HanbaiLong[GameHanbai[i]] < 25)
 									{
-										syukkaHonsu_Game /= DebugBodyMax - HanbaiLong[GameHanbai[i]];
+										syukkaHonsu_Game /= 25 - HanbaiLong[GameHanbai[i]];
 									}
 									
-									syukkaHonsu_Game = syukkaHonsu_Game * KoubaiMonth[TimeDay / 4 - TimeDay / DebugFaceMax * 12] / DLGID_TESTLIMIT;
+									syukkaHonsu_Game = syukkaHonsu_Game * KoubaiMonth[TimeDay / 4 - TimeDay / 48 * 12] / 100;
 									if (syukkaHonsu_Game < 1)
 									{
 										syukkaHonsu_Game = 1;
@@ -1368,10 +1368,10 @@ namespace form
 								syukkaHonsu_Game = (w_Point + MyHardBonus * 2) * 10 + w_Point * MyHardNinki / 10;
 								syukkaHonsu_Game += MyHardNinki;
 								syukkaHonsu_Game = syukkaHonsu_Game * MyHardNinki / 200;
-								syukkaHonsu_Game += DLGID_TESTLIMIT;
-								if (MyHardLong < DebugBodyMax)
+								syukkaHonsu_Game += 100;
+								if (MyHardLong < 25)
 								{
-									syukkaHonsu_Game /= DebugBodyMax - MyHardLong;
+									syukkaHonsu_Game /= 25 - MyHardLong;
 								}
 
 								// ファン数により売上げ補正
@@ -1379,15 +1379,15 @@ namespace form
 								int hoseiPer = 0;
 								if (KaishaFanMax < 300)
 								{
-									hoseiPer = DLGID_TESTLIMIT + KaishaFanMax * 20 / 300;
+									hoseiPer = 100 + KaishaFanMax * 20 / 300;
 								}
 								else if (KaishaFanMax < 1000)
 								{
-									hoseiPer = 120 + (KaishaFanMax - 300) * PINCH_SACLE_PADDING / 700;
+									hoseiPer = 120 + (KaishaFanMax - 300) * 40 / 700;
 								}
 								else if (KaishaFanMax < 2000)
 								{
-									hoseiPer = 140 + (KaishaFanMax - 1000) * DLGID_TESTLIMIT / 1000;
+									hoseiPer = 140 + (KaishaFanMax - 1000) * 100 / 1000;
 								}
 								else if (KaishaFanMax < 3000)
 								{
@@ -1401,7 +1401,7 @@ namespace form
 								{
 									hoseiPer = 300 + (KaishaFanMax - 5000) * 250 / 5000;
 								}
-								syukkaHonsu_Game = syukkaHonsu_Game * hoseiPer / DLGID_TESTLIMIT;
+								syukkaHonsu_Game = syukkaHonsu_Game * hoseiPer / 100;
 
 								if (MyHardMaxSyukka * 110L / 100L < HardSyukka[HardPointIndex[MyHardPoint]])
 								{
@@ -1413,11 +1413,11 @@ namespace form
 								}
 								else if (MyHardMaxSyukka * 80L / 100L < HardSyukka[HardPointIndex[MyHardPoint]])
 								{
-									syukkaHonsu_Game = syukkaHonsu_Game * 50 / DLGID_TESTLIMIT;
+									syukkaHonsu_Game = syukkaHonsu_Game * 50 / 100;
 								}
 								
 								
-								syukkaHonsu_Game = syukkaHonsu_Game * KoubaiMonth[TimeDay / 4 - TimeDay / DebugFaceMax * 12] / DLGID_TESTLIMIT;
+								syukkaHonsu_Game = syukkaHonsu_Game * KoubaiMonth[TimeDay / 4 - TimeDay / 48 * 12] / 100;
 								
 								if (syukkaHonsu_Game < 1)
 								{
@@ -1457,14 +1457,14 @@ namespace form
 								}
 								if (eventCount > 0)
 								{
-									AddEvent(DebugBodyMax, eventList[Rndm(eventCount)], 0);
+									AddEvent(25, eventList[Rndm(eventCount)], 0);
 									KikakuEventTime[6] = 1;
 								}
 							}
 							KikakuZenkaiTime[0]++;
-							if (KikakuZenkaiTime[0] > TimeDayWidth * DebugFaceMax)
+							if (KikakuZenkaiTime[0] > TimeDayWidth * 48)
 							{
-								KikakuZenkaiTime[0] = TimeDayWidth * DebugFaceMax;
+								KikakuZenkaiTime[0] = TimeDayWidth * 48;
 							}
 							KikakuZenkaiTime[1]++;
 							KikakuZenkaiTime[2]++;
@@ -1473,9 +1473,9 @@ namespace form
 							if (KikakuZenkaiTime[3] >= TimeDayWidth * 7)
 							{
 								KikakuZenkaiTime[3] = - Rndm(5);
-								if (KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax >= 20)
+								if (KikakuSigotoNow * 100 / KikakuSigotoMax >= 20)
 								{
-									ix = Rndm(DLGID_TESTLIMIT);
+									ix = Rndm(100);
 									if (Rndm(2) == 0)
 									{
 										if (KikakuEventTime[7] == 0)
@@ -1492,13 +1492,13 @@ namespace form
 													}
 												}
 											}
-											else if (ix <= DebugBodyMax && GameMax >= 10)
+											else if (ix <= 25 && GameMax >= 10)
 											{
 												KikakuEventTime[7] = 2;
 												i = 0;
 												for (; i < 4; i++)
 												{
-													KikakuPara[i] = KikakuPara[i] * (70 - Rndm(10)) / DLGID_TESTLIMIT;
+													KikakuPara[i] = KikakuPara[i] * (70 - Rndm(10)) / 100;
 												}
 											}
 											if (KikakuEventTime[7] > 0)
@@ -1515,30 +1515,30 @@ namespace form
 											{
 												if (KikakuPara[0] > 80 && GameMax >= 5)
 												{
-													if (HardDevelop[KikakuHard] >= 3 && HardDevelop[KikakuHard] <= 6 && Rndm(DLGID_TESTLIMIT) <= 90)
+													if (HardDevelop[KikakuHard] >= 3 && HardDevelop[KikakuHard] <= 6 && Rndm(100) <= 90)
 													{
 														KikakuEventTime[8] = 1;
 													}
-													else if (HardDevelop[KikakuHard] >= 7 && Rndm(DLGID_TESTLIMIT) <= 90)
+													else if (HardDevelop[KikakuHard] >= 7 && Rndm(100) <= 90)
 													{
 														KikakuEventTime[8] = 1;
 													}
 												}
 											}
-											else if (ix <= DebugBodyMax)
+											else if (ix <= 25)
 											{
 												if (GameMax >= 8 && KikakuPara[0] > 50)
 												{
 													KikakuEventTime[8] = 2;
 													KikakuPara[5] += 20;
-													if (KikakuPara[5] > DLGID_TESTLIMIT)
+													if (KikakuPara[5] > 100)
 													{
-														KikakuPara[5] = DLGID_TESTLIMIT;
+														KikakuPara[5] = 100;
 													}
 													KikakuPara[6] += 10;
-													if (KikakuPara[6] > DLGID_TESTLIMIT)
+													if (KikakuPara[6] > 100)
 													{
-														KikakuPara[6] = DLGID_TESTLIMIT;
+														KikakuPara[6] = 100;
 													}
 												}
 											}
@@ -1554,7 +1554,7 @@ namespace form
 													}
 													else
 													{
-														KikakuPara[i] = KikakuPara[i] * (115 + Rndm(30)) / DLGID_TESTLIMIT;
+														KikakuPara[i] = KikakuPara[i] * (115 + Rndm(30)) / 100;
 													}
 												}
 											}
@@ -1569,7 +1569,7 @@ namespace form
 						}
 						if (GameMax >= 3)
 						{
-							if (KikakuSigotoNow > 0 && KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax >= 20 && KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax < 90)
+							if (KikakuSigotoNow > 0 && KikakuSigotoNow * 100 / KikakuSigotoMax >= 20 && KikakuSigotoNow * 100 / KikakuSigotoMax < 90)
 							{
 								EventCall[2]++;
 								if (EventCall[2] > TimeDayWidth * 64)
@@ -1631,7 +1631,7 @@ namespace form
 									HumanBodyG[fukiStartPoint] = SyainBodyG[HumanSyain[fukiStartPoint]];
 									HumanStop[fukiStartPoint] = 1;
 									HumanMeetMode[fukiStartPoint] = 8;
-									HumanNowPoint[fukiStartPoint] = DLGID_TESTLIMIT;
+									HumanNowPoint[fukiStartPoint] = 100;
 									HumanGoalPoint[fukiStartPoint] = 10;
 									NextTarget(HumanNowPoint[fukiStartPoint], fukiStartPoint, 0);
 									fukiExec = 1;
@@ -1655,7 +1655,7 @@ namespace form
 								{
 									HumanGoHome[i] = 0;
 									HumanStop[i] = 0;
-									HumanGoalPoint[i] = DLGID_TESTLIMIT;
+									HumanGoalPoint[i] = 100;
 									HumanMeetMode[i] = 2;
 									HumanWalkLong[i] = 0;
 									HumanTime[i] = 0;
@@ -1689,7 +1689,7 @@ namespace form
 										}
 										else
 										{
-											HumanGoalPoint[i] = DLGID_TESTLIMIT;
+											HumanGoalPoint[i] = 100;
 											HumanMeetMode[i] = 2;
 										}
 										HumanMode[i] = 0;
@@ -1742,7 +1742,7 @@ namespace form
 															{
 																HumanMode[i] = 3;
 																HumanTime[i] = 0;
-																CallFuki(i, 4, DebugBodyMax, 0, 1);
+																CallFuki(i, 4, 25, 0, 1);
 															}
 														}
 														if (HumanMeetMode[i] == 7)
@@ -1751,7 +1751,7 @@ namespace form
 															{
 																HumanMode[i] = 9;
 																HumanTime[i] = 0;
-																CallFuki(i, 24, DebugBodyMax, 0, 1);
+																CallFuki(i, 24, 25, 0, 1);
 															}
 														}
 													}
@@ -1825,8 +1825,8 @@ namespace form
 												HumanDegree[i] -= 360;
 											}
 											HumanDegree[i] = HumanDegree[i] % 360;
-											HumanX[i] += sintbl[((HumanDegree[i] + 90 + 360) * 2 / 3) % 240] * 15 / DLGID_TESTLIMIT;
-											HumanY[i] += costbl[((HumanDegree[i] + 90 + 360) * 2 / 3) % 240] * 15 / DLGID_TESTLIMIT;
+											HumanX[i] += sintbl[((HumanDegree[i] + 90 + 360) * 2 / 3) % 240] * 15 / 100;
+											HumanY[i] += costbl[((HumanDegree[i] + 90 + 360) * 2 / 3) % 240] * 15 / 100;
 											processEnd = 1;
 										}
 									}
@@ -1839,7 +1839,7 @@ namespace form
 										HumanBallTime[i] = 0;
 									}
 									ObjecWX[HumanObjec[i]] = 16;
-									ObjecWY[HumanObjec[i]] = CrossDendo;
+									ObjecWY[HumanObjec[i]] = 32;
 									ObjecSY[HumanObjec[i]] = 30;
 									if (processEnd == 1)
 									{
@@ -1862,7 +1862,7 @@ namespace form
 										ObjecAnime[HumanObjec[i]] = WalkAnime[HumanAnime[i] / 4] + (360 - HumanDegree[i] + 90 + 45) % 360 / 90 * 4;
 									}
 									ObjecCX[HumanObjec[i]] = WalkAnime[HumanAnime[i] / 4] * 16;
-									ObjecCY[HumanObjec[i]] = (360 - HumanDegree[i] + 90 + 45) % 360 / 90 * CrossDendo;
+									ObjecCY[HumanObjec[i]] = (360 - HumanDegree[i] + 90 + 45) % 360 / 90 * 32;
 								}
 								ix = 0;
 								for (; ix < HumanAverageX[0].Length - 1; ix++)
@@ -1870,8 +1870,8 @@ namespace form
 									HumanAverageX[i][ix] = HumanAverageX[i][ix + 1];
 									HumanAverageY[i][ix] = HumanAverageY[i][ix + 1];
 								}
-								HumanAverageX[i][HumanAverageX[0].Length - 1] = HumanX[i] * 60 / 12 / DLGID_TESTLIMIT - HumanY[i] * 60 / 12 / DLGID_TESTLIMIT - 8;
-								HumanAverageY[i][HumanAverageX[0].Length - 1] = HumanX[i] * 30 / 12 / DLGID_TESTLIMIT + HumanY[i] * 30 / 12 / DLGID_TESTLIMIT - 30;
+								HumanAverageX[i][HumanAverageX[0].Length - 1] = HumanX[i] * 60 / 12 / 100 - HumanY[i] * 60 / 12 / 100 - 8;
+								HumanAverageY[i][HumanAverageX[0].Length - 1] = HumanX[i] * 30 / 12 / 100 + HumanY[i] * 30 / 12 / 100 - 30;
 								if (HumanAverageX[i][HumanAverageX[0].Length - 1] - 50 <= HumanAverageX[i][HumanAverageX[0].Length - 2] && HumanAverageX[i][HumanAverageX[0].Length - 1] + 50 >= HumanAverageX[i][HumanAverageX[0].Length - 2] && HumanAverageY[i][HumanAverageX[0].Length - 1] - 50 <= HumanAverageY[i][HumanAverageX[0].Length - 2] && HumanAverageY[i][HumanAverageX[0].Length - 1] + 50 >= HumanAverageY[i][HumanAverageX[0].Length - 2])
 								{
 								}
@@ -1905,7 +1905,7 @@ namespace form
 										if (HumanState[i] == 0)
 										{
 											HumanState[i] = 1;
-											CallFuki(i, 6, PINCH_SACLE_PADDING, 0, 1);
+											CallFuki(i, 6, 40, 0, 1);
 										}
 										if (HumanState[i] == 1)
 										{
@@ -1940,12 +1940,12 @@ namespace form
 												{
 													if (HumanMode[i] == 0)
 													{
-														if (Rndm(DLGID_TESTLIMIT) == 0)
+														if (Rndm(100) == 0)
 														{
 															if (HumanBallTime[i] == 0)
 															{
 																HumanTime[i] = 0;
-																int modeTmp = Rndm(DLGID_TESTLIMIT);
+																int modeTmp = Rndm(100);
 																if (modeTmp <= 10)
 																{
 																	if (HumanRequestMax[i] == 0)
@@ -1991,7 +1991,7 @@ namespace form
 																	{
 																		if (Rndm(3) <= 0)
 																		{
-																			CallFuki(i, 15, PINCH_SACLE_PADDING, 0, 1);
+																			CallFuki(i, 15, 40, 0, 1);
 																		}
 																	}
 																}
@@ -2009,12 +2009,12 @@ namespace form
 																int event_ok = 0;
 																if (GameMax >= 1)
 																{
-																	if ((KikakuMode == 0 && KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax <= 95 && KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax >= 20) || KikakuMode == 5)
+																	if ((KikakuMode == 0 && KikakuSigotoNow * 100 / KikakuSigotoMax <= 95 && KikakuSigotoNow * 100 / KikakuSigotoMax >= 20) || KikakuMode == 5)
 																	{
 
 																			if (HumanBallTime[i] == 0 && KikakuZenkaiTime[0] > TimeDayWidth * 8)
 																			{
-																				if (Rndm(DLGID_TESTLIMIT) < 4)
+																				if (Rndm(100) < 4)
 																				{
 																					iy = 0;
 																					ix = 0;
@@ -2058,9 +2058,9 @@ namespace form
 																	if (HumanTairyoku[i] == 20)
 																	{
 																		if (!(HumanBallTime[i] > 0 && HumanBallMode[i] == 2))
-																			CallFuki(i, 2, PINCH_SACLE_PADDING, 0, 1);
+																			CallFuki(i, 2, 40, 0, 1);
 																	}
-																	if (HumanTairyoku[i] * DLGID_TESTLIMIT / SyainTaikyu[HumanSyain[i]] <= 5)
+																	if (HumanTairyoku[i] * 100 / SyainTaikyu[HumanSyain[i]] <= 5)
 																	{
 																		if (HumanDevProcess[i] == 0)
 																		{
@@ -2141,7 +2141,7 @@ namespace form
 																						ball_ok = 0;
 																					}
 																				}
-																				int seikou = Rndm(DLGID_TESTLIMIT);
+																				int seikou = Rndm(100);
 																				int ryoku = CallNouryoku(ZisyaSyain[HumanZisya[i]], HumanBallIndex[i]);
 																				if (ball_ok == 1 && (KikakuMode == 0 || (KikakuMode == 5 && ZyuchuPara[KikakuZyuchu][HumanBallIndex[i]] - KikakuPara[HumanBallIndex[i]] > 0) || (KikakuMode == 7 && KikakuNewHardPara[HumanBallIndex[i]] - KikakuPara[HumanBallIndex[i]] > 0) || (KikakuMode == 8 && KikakuNewHardPara[HumanBallIndex[i]] - KikakuPara[HumanBallIndex[i]] > 0)))
 																				{
@@ -2154,7 +2154,7 @@ namespace form
 																								HumanBallNumber[i] = 2;
 																							}
 																						}
-																						else if (ryoku <= DebugBodyMax)
+																						else if (ryoku <= 25)
 																						{
 																							if (seikou <= 50)
 																							{
@@ -2182,7 +2182,7 @@ namespace form
 																							else if (seikou <= 85)
 																							{
 																								HumanBallMode[i] = 1;
-																								HumanBallNumber[i] = 2 + Rndm((ryoku - DebugBodyMax) / 8 + 1);
+																								HumanBallNumber[i] = 2 + Rndm((ryoku - 25) / 8 + 1);
 																							}
 																							else
 																							{
@@ -2224,9 +2224,9 @@ namespace form
 																				}
 																				if (ball_ok == 1)
 																				{
-																					int dieti = Rndm(DLGID_TESTLIMIT);
+																					int dieti = Rndm(100);
 																					int kakui = 0;
-																					if (SyainPara[HumanSyain[i]][0] <= DebugBodyMax)
+																					if (SyainPara[HumanSyain[i]][0] <= 25)
 																					{
 																						kakui += 15;
 																					}
@@ -2234,7 +2234,7 @@ namespace form
 																					{
 																						kakui += 13;
 																					}
-																					else if (SyainPara[HumanSyain[i]][0] <= DLGID_TESTLIMIT)
+																					else if (SyainPara[HumanSyain[i]][0] <= 100)
 																					{
 																						kakui += 10;
 																					}
@@ -2263,7 +2263,7 @@ namespace form
 																						HumanBallIndex[i] = 4;
 																					}
 
-																					if (Rndm(DLGID_TESTLIMIT) < 10 && HumanBallIndex[i] <= 3)
+																					if (Rndm(100) < 10 && HumanBallIndex[i] <= 3)
 																					{
 																						int kakutei = 0;
 																						if (cfg.MyConfig.PRINT)
@@ -2274,7 +2274,7 @@ namespace form
 																							if (cfg.MyConfig.PRINT)
 																								Print("OK A");
 																						}
-																						else if (ParaData(HumanSyain[i], 0) * 120 / DLGID_TESTLIMIT > KaishaData && Rndm(2) == 1)
+																						else if (ParaData(HumanSyain[i], 0) * 120 / 100 > KaishaData && Rndm(2) == 1)
 																						{
 																							kakutei = 1;
 																							if (cfg.MyConfig.PRINT)
@@ -2315,12 +2315,12 @@ namespace form
 																								{
 																									if (Rndm(4) <= 1)
 																									{
-																										HumanBallNumber[i] = HumanBallNumber[i] * 150 / DLGID_TESTLIMIT;
+																										HumanBallNumber[i] = HumanBallNumber[i] * 150 / 100;
 																									}
 																								}
-																								if (EventCall[DebugBodyMax] > 0)
+																								if (EventCall[25] > 0)
 																								{
-																									EventCall[DebugBodyMax]--;
+																									EventCall[25]--;
 																									KaishaData += 2;
 																								}
 																							}
@@ -2378,7 +2378,7 @@ namespace form
 											if (HumanBallMode[i] == 2)
 											{
 												ParaHonou[HumanBallIndex[i]] = 1;
-												if (HumanBallTime[i] >= DebugBodyMax && HumanBallTime[i] <= 75)
+												if (HumanBallTime[i] >= 25 && HumanBallTime[i] <= 75)
 												{
 													int syoyou = CallNouryoku(ZisyaSyain[HumanZisya[i]], HumanBallIndex[i]);
 													if (KaishaZisyaMax == 4)
@@ -2391,7 +2391,7 @@ namespace form
 													{
 														syoyou += 15;
 													}
-													int seikou = Rndm(DLGID_TESTLIMIT);
+													int seikou = Rndm(100);
 													if (syoyou <= 20)
 													{
 														if (seikou < 5 + syoyou / 5)
@@ -2401,12 +2401,12 @@ namespace form
 													}
 													else if (syoyou <= 45)
 													{
-														if (seikou < 10 + (syoyou - 20) * 6 / DebugBodyMax)
+														if (seikou < 10 + (syoyou - 20) * 6 / 25)
 														{
 															HumanBallNumber[i] += 1;
 														}
 													}
-													else if (syoyou <= DLGID_TESTLIMIT)
+													else if (syoyou <= 100)
 													{
 														if (seikou < 16 + (syoyou - 45) * 7 / 55)
 														{
@@ -2415,7 +2415,7 @@ namespace form
 													}
 													else if (syoyou <= 150)
 													{
-														if (seikou < 23 + (syoyou - DLGID_TESTLIMIT) * 6 / 50)
+														if (seikou < 23 + (syoyou - 100) * 6 / 50)
 														{
 															HumanBallNumber[i] += 1;
 														}
@@ -2429,7 +2429,7 @@ namespace form
 													}
 													else
 													{
-														if (seikou < PINCH_SACLE_PADDING)
+														if (seikou < 40)
 														{
 															HumanBallNumber[i] += 1;
 														}
@@ -2445,7 +2445,7 @@ namespace form
 											{
 												CallBallEnd(i, 0);
 											}
-											if (HumanBallMode[i] <= 1 && HumanBallTime[i] > DebugBodyMax || HumanBallMode[i] == 2 && HumanBallTime[i] > 110)
+											if (HumanBallMode[i] <= 1 && HumanBallTime[i] > 25 || HumanBallMode[i] == 2 && HumanBallTime[i] > 110)
 											{
 												if (HumanBallMode[i] == 2)
 												{
@@ -2453,30 +2453,30 @@ namespace form
 													{
 														if (Rndm(2) == 0)
 														{
-															CallFuki(i, PINCH_SACLE_PADDING, PINCH_SACLE_PADDING, 0, 1);
+															CallFuki(i, 40, 40, 0, 1);
 														}
 														else
 														{
-															CallFuki(i, 42, PINCH_SACLE_PADDING, 0, 1);
+															CallFuki(i, 42, 40, 0, 1);
 														}
 													}
-													HumanWait[i] = PINCH_SACLE_PADDING;
+													HumanWait[i] = 40;
 												}
 												CallBallEnd(i, 1);
 												if (KikakuMode == 1)
 												{
 													if (KikakuPara[4] == 30)
 													{
-														CallFuki(i, 41, PINCH_SACLE_PADDING, 0, 1);
+														CallFuki(i, 41, 40, 0, 1);
 													}
 													if (KikakuPara[4] == 20)
 													{
-														CallFuki(i, 41, PINCH_SACLE_PADDING, 0, 1);
+														CallFuki(i, 41, 40, 0, 1);
 													}
 													if (KikakuPara[4] == 3)
 													{
-														CallFuki(i, 38 + Rndm(2), PINCH_SACLE_PADDING, 0, 1);
-														HumanWait[i] = PINCH_SACLE_PADDING;
+														CallFuki(i, 38 + Rndm(2), 40, 0, 1);
+														HumanWait[i] = 40;
 													}
 												}
 												if (KikakuMode == 0)
@@ -2526,7 +2526,7 @@ namespace form
 										}
 										if (HumanDegree[i] == 0)
 										{
-											if (HumanMode[i] == 1 && HumanTime[i] >= 10 && HumanTime[i] <= PINCH_SACLE_PADDING)
+											if (HumanMode[i] == 1 && HumanTime[i] >= 10 && HumanTime[i] <= 40)
 											{
 												ObjecAnime[HumanObjec[i]] = 24;
 												ObjecSY[HumanObjec[i]] = 36;
@@ -2535,7 +2535,7 @@ namespace form
 											{
 												if (HumanTime[i] <= 15)
 												{
-													ObjecAnime[HumanObjec[i]] = VIEW_Y;
+													ObjecAnime[HumanObjec[i]] = 22;
 												}
 												else if (HumanTime[i] <= 30)
 												{
@@ -2555,19 +2555,19 @@ namespace form
 												}
 												else
 												{
-													ObjecAnime[HumanObjec[i]] = VIEW_Y;
+													ObjecAnime[HumanObjec[i]] = 22;
 												}
-												ObjecSY[HumanObjec[i]] = PINCH_SACLE_PADDING;
+												ObjecSY[HumanObjec[i]] = 40;
 											}
 											else
 											{
 												ObjecAnime[HumanObjec[i]] = 20 + setumeAnime;
-												ObjecSY[HumanObjec[i]] = PINCH_SACLE_PADDING;
+												ObjecSY[HumanObjec[i]] = 40;
 											}
 										}
 										else if (HumanDegree[i] == 180)
 										{
-											if (HumanMode[i] == 1 && HumanTime[i] >= 10 && HumanTime[i] <= PINCH_SACLE_PADDING)
+											if (HumanMode[i] == 1 && HumanTime[i] >= 10 && HumanTime[i] <= 40)
 											{
 												ObjecAnime[HumanObjec[i]] = 29;
 												ObjecSY[HumanObjec[i]] = 36;
@@ -2580,7 +2580,7 @@ namespace form
 												}
 												else if (HumanTime[i] <= 30)
 												{
-													ObjecAnime[HumanObjec[i]] = DebugBodyMax;
+													ObjecAnime[HumanObjec[i]] = 25;
 												}
 												else if (HumanTime[i] <= 45)
 												{
@@ -2602,7 +2602,7 @@ namespace form
 											}
 											else
 											{
-												ObjecAnime[HumanObjec[i]] = DebugBodyMax + setumeAnime;
+												ObjecAnime[HumanObjec[i]] = 25 + setumeAnime;
 												ObjecSY[HumanObjec[i]] = 36;
 											}
 										}
@@ -2613,7 +2613,7 @@ namespace form
 												int pointDeg = Atan2(HumanX[i], HumanY[i], HumanX[SyainHuman[HumanMeetSyain[i]]], HumanY[SyainHuman[HumanMeetSyain[i]]]);
 												if (pointDeg > 180)
 												{
-													ObjecAnime[HumanObjec[i]] = CrossDendo;
+													ObjecAnime[HumanObjec[i]] = 32;
 												}
 												else
 												{
@@ -2662,7 +2662,7 @@ namespace form
 											HumanTime[i] = 0;
 										}
 									}
-									if (HumanNowPoint[i] == DLGID_TESTLIMIT)
+									if (HumanNowPoint[i] == 100)
 									{
 										int producedFlag = 0;
 										HumanTairyoku[i] += 2;
@@ -2725,12 +2725,12 @@ namespace form
 										if (Rndm(3) == 0)
 										{
 											HumanReaction[targetHuman] = 0;
-											CallFuki(targetHuman, 5, DebugBodyMax, 0, 1);
+											CallFuki(targetHuman, 5, 25, 0, 1);
 										}
 										else
 										{
 											HumanReaction[targetHuman] = 1;
-											CallFuki(targetHuman, 9, DebugBodyMax, 0, 1);
+											CallFuki(targetHuman, 9, 25, 0, 1);
 										}
 									}
 									if (HumanTime[i] == 55 && HumanReaction[targetHuman] == 1)
@@ -2747,7 +2747,7 @@ namespace form
 											{
 												tate = 14 + Rndm(9);
 											}
-											else if (ryoku > DLGID_TESTLIMIT)
+											else if (ryoku > 100)
 											{
 												tate = 12 + Rndm(5);
 											}
@@ -2759,22 +2759,22 @@ namespace form
 											{
 												tate = 4 + Rndm(3);
 											}
-											if (EventCall[DebugBodyMax] > 0)
+											if (EventCall[25] > 0)
 											{
-												EventCall[DebugBodyMax]--;
+												EventCall[25]--;
 												tate += 3;
 											}
-											if (KaishaData > DLGID_TESTLIMIT)
+											if (KaishaData > 100)
 											{
-												tate = tate * 50 / DLGID_TESTLIMIT;
+												tate = tate * 50 / 100;
 											}
 											else if (KaishaData > 75)
 											{
-												tate = tate * 70 / DLGID_TESTLIMIT;
+												tate = tate * 70 / 100;
 											}
 											else if (KaishaData > 50)
 											{
-												tate = tate * 85 / DLGID_TESTLIMIT;
+												tate = tate * 85 / 100;
 											}
 											if (tate < 1)
 											{
@@ -2920,14 +2920,14 @@ namespace form
 											{
 												processMode = 1;
 												AddEvent(6, i, 0);
-												HumanGoalPoint[i] = DLGID_TESTLIMIT;
+												HumanGoalPoint[i] = 100;
 												HumanMeetMode[i] = 2;
 											}
 											else if (HumanMode[i] == 10)
 											{
 												processMode = 1;
 												AddEvent(7, 0, 0);
-												HumanGoalPoint[i] = DLGID_TESTLIMIT;
+												HumanGoalPoint[i] = 100;
 												HumanMeetMode[i] = 2;
 											}
 											if (processMode == 1)
@@ -2941,11 +2941,11 @@ namespace form
 										}
 										if (processMode == 0)
 										{
-											if (HumanTime[i] >= 15 && HumanTime[i] < DebugBodyMax)
+											if (HumanTime[i] >= 15 && HumanTime[i] < 25)
 											{
 												ObjecAnime[HumanObjec[i]] = 34 + (360 - HumanDegree[i] + 90 + 45) % 360 / 90 * 2;
 											}
-											if (HumanTime[i] >= DebugBodyMax && HumanTime[i] < 35)
+											if (HumanTime[i] >= 25 && HumanTime[i] < 35)
 											{
 												ObjecAnime[HumanObjec[i]] = (360 - HumanDegree[i] + 90 + 45) % 360 / 90 * 4;
 											}
@@ -2966,7 +2966,7 @@ namespace form
 												}
 												else
 												{
-													HumanGoalPoint[i] = DLGID_TESTLIMIT;
+													HumanGoalPoint[i] = 100;
 													HumanMeetMode[i] = 2;
 												}
 												HumanMode[i] = 0;
@@ -3009,7 +3009,7 @@ namespace form
 									}
 									else
 									{
-										HumanGoalPoint[i] = DLGID_TESTLIMIT;
+										HumanGoalPoint[i] = 100;
 										HumanMeetMode[i] = 2;
 									}
 									if (cfg.MyConfig.PRINT)
@@ -3038,12 +3038,12 @@ namespace form
 										if (Rndm(3) == 0)
 										{
 											HumanReaction[targetHuman] = 0;
-											CallFuki(targetHuman, 5, DebugBodyMax, 0, 1);
+											CallFuki(targetHuman, 5, 25, 0, 1);
 										}
 										else
 										{
 											HumanReaction[targetHuman] = 1;
-											CallFuki(targetHuman, 9, DebugBodyMax, 0, 1);
+											CallFuki(targetHuman, 9, 25, 0, 1);
 										}
 									}
 									if (HumanTime[i] == 55 && HumanReaction[targetHuman] == 1)
@@ -3144,15 +3144,15 @@ namespace form
 									}
 									else
 									{
-										keisu = DebugBodyMax;
+										keisu = 25;
 									}
 									if (KikakuStopTime == 0)
 									{
-										int dash = DLGID_TESTLIMIT;
-										KikakuSigotoNow += keisu * dash / DLGID_TESTLIMIT;
+										int dash = 100;
+										KikakuSigotoNow += keisu * dash / 100;
 									}
 								}
-								if (KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax >= PINCH_SACLE_PADDING && KikakuEventTime[2] == 0)
+								if (KikakuSigotoNow * 100 / KikakuSigotoMax >= 40 && KikakuEventTime[2] == 0)
 								{
 									if (KikakuStopTime == 0)
 									{
@@ -3165,7 +3165,7 @@ namespace form
 										AddEvent(12, 0, 0);
 									}
 								}
-								if (KikakuSigotoNow * DLGID_TESTLIMIT / KikakuSigotoMax >= 80 && KikakuEventTime[3] == 0)
+								if (KikakuSigotoNow * 100 / KikakuSigotoMax >= 80 && KikakuEventTime[3] == 0)
 								{
 									if (KikakuStopTime == 0)
 									{
@@ -3322,7 +3322,7 @@ namespace form
 								}
 							}
 							int processWalk = 0;
-							if (Distan(HumanDexX[i], HumanDexY[i], HumanDexPX[i], HumanDexPY[i]) <= PINCH_SACLE_PADDING)
+							if (Distan(HumanDexX[i], HumanDexY[i], HumanDexPX[i], HumanDexPY[i]) <= 40)
 							{
 								if (HumanDexMode[i] == 1)
 								{
@@ -3357,8 +3357,8 @@ namespace form
 										HumanDexWalk[i] = 0;
 									}
 									HumanDexAnime[i] = WalkAnime[HumanDexWalk[i] / 4] + ((360 - HumanDexDegree[i] + 90) % 360) / 90 * 4;
-									HumanDexX[i] += (sintbl[(((HumanDexDegree[i] + 90 + 360) * 2 / 3) % 240)]) * 8 / DLGID_TESTLIMIT;
-									HumanDexY[i] += (costbl[(((HumanDexDegree[i] + 90 + 360) * 2 / 3) % 240)]) * 8 / DLGID_TESTLIMIT;
+									HumanDexX[i] += (sintbl[(((HumanDexDegree[i] + 90 + 360) * 2 / 3) % 240)]) * 8 / 100;
+									HumanDexY[i] += (costbl[(((HumanDexDegree[i] + 90 + 360) * 2 / 3) % 240)]) * 8 / 100;
 								}
 							}
 						}
@@ -3368,7 +3368,7 @@ namespace form
 							{
 								int pp = GameDexNinki * 3 + GameDexTimeido * 2 + Rndm((GameDexNinki * 2 + GameDexTimeido) / 5 + 1);
 								pp += Rndm(4);
-								pp = pp * (DLGID_TESTLIMIT + DexGuest * 10) / DLGID_TESTLIMIT;
+								pp = pp * (100 + DexGuest * 10) / 100;
 								GameDexHuman += pp;
 							}
 						}
@@ -3495,9 +3495,9 @@ namespace form
 				{
 					KaishaNinki = 0;
 				}
-				if (KaishaNinki > DLGID_TESTLIMIT)
+				if (KaishaNinki > 100)
 				{
-					KaishaNinki = DLGID_TESTLIMIT;
+					KaishaNinki = 100;
 				}
 				SoftKeyChange();
 			}

@@ -67,8 +67,8 @@ public partial class GameForm : MyFormBase
 		} else if( MainMode == 3 || MainMode == 4 || ModeForm == 14 ||
 			(ModeForm == 15 && ModeCaption >= 150) ||
 			(ModeForm == 17 && KikakuMode == 2 ) || //ﾘﾌﾚｯｼｭ絶対値表示
-			ModeForm == VIEW_Y ||
-			ModeForm == DebugBodyMax ||		//緊急対応
+			ModeForm == 22 ||
+			ModeForm == 25 ||		//緊急対応
 			ModeForm == 27 ||		//社員選択
 			ModeForm == 37 ||		//株主会
 			(ModeForm == 43 && ( FormPageNow == 0 || (FormPageNow == 1 && FormTime > 0) || 
@@ -124,7 +124,7 @@ public partial class GameForm : MyFormBase
 			LabelL = main.AppData.softLabels_[page];
 			page = 3;
 			LabelR = main.AppData.softLabels_[page];
-		} else if( ModeForm == DLGID_TESTLIMIT && NetPage == 2) {		//ﾈｯﾄﾜｰｸ
+		} else if( ModeForm == 100 && NetPage == 2) {		//ﾈｯﾄﾜｰｸ
 			if( NetPageZibun == 0 ) {
 				page = 3;
 				LabelR = main.AppData.softLabels_[page];

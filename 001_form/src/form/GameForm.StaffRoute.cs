@@ -22,7 +22,7 @@ namespace form
                     }
 
                     HumanStop[t] = 1;
-                    if (HumanNowPoint[t] == DLGID_TESTLIMIT && HumanSyurui[t] == 2)
+                    if (HumanNowPoint[t] == 100 && HumanSyurui[t] == 2)
                     {
                         HumanNowPoint[t] = 101;
                     }
@@ -40,7 +40,7 @@ namespace form
                     {
                         HumanNowPoint[t] = c;
                     }
-                    else if (c == 3 || c == DLGID_TESTLIMIT)
+                    else if (c == 3 || c == 100)
                     {
                         HumanNowPoint[t] = 54;
                     }
@@ -59,7 +59,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 60;
                     }
-                    else if (c == 2 || c == 4 || c == DLGID_TESTLIMIT)
+                    else if (c == 2 || c == 4 || c == 100)
                     {
                         HumanNowPoint[t] = 52;
                     }
@@ -70,7 +70,7 @@ namespace form
                 }
                 else if (HumanNowPoint[t] == 3)
                 {
-                    if (c == DLGID_TESTLIMIT)
+                    if (c == 100)
                     {
                         HumanNowPoint[t] = 50;
                     }
@@ -85,7 +85,7 @@ namespace form
                 }
                 else if (HumanNowPoint[t] == 4)
                 {
-                    if (c == DLGID_TESTLIMIT)
+                    if (c == 100)
                     {
                         HumanNowPoint[t] = 50;
                     }
@@ -104,7 +104,7 @@ namespace form
                     {
                         HumanNowPoint[t] = c;
                     }
-                    else if (c == 3 || c == DLGID_TESTLIMIT)
+                    else if (c == 3 || c == 100)
                     {
                         HumanNowPoint[t] = 54;
                     }
@@ -123,7 +123,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 55;
                     }
-                    else if (c == DLGID_TESTLIMIT)
+                    else if (c == 100)
                     {
                         if (HumanSyurui[t] == 0)
                         {
@@ -142,7 +142,7 @@ namespace form
                     {
                         HumanNowPoint[t] = c;
                     }
-                    else if (c == 3 || c == DLGID_TESTLIMIT)
+                    else if (c == 3 || c == 100)
                     {
                         HumanNowPoint[t] = 50;
                     }
@@ -161,7 +161,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 60;
                     }
-                    else if (c == 3 || c == 4 || c == DLGID_TESTLIMIT)
+                    else if (c == 3 || c == 4 || c == 100)
                     {
                         HumanNowPoint[t] = 51;
                     }
@@ -218,7 +218,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 57;
                     }
-                    else if (c == DLGID_TESTLIMIT)
+                    else if (c == 100)
                     {
                         HumanNowPoint[t] = 50;
                     }
@@ -248,7 +248,7 @@ namespace form
                     {
                         HumanNowPoint[t] = c;
                     }
-                    else if (c == DLGID_TESTLIMIT)
+                    else if (c == 100)
                     {
                         HumanNowPoint[t] = 50;
                     }
@@ -278,7 +278,7 @@ namespace form
                 }
                 else if (HumanNowPoint[t] == 66)
                 {
-                    if (c == DLGID_TESTLIMIT)
+                    if (c == 100)
                     {
                         HumanNowPoint[t] = c;
                     }
@@ -291,7 +291,7 @@ namespace form
                         }
                     }
                 }
-                else if (HumanNowPoint[t] == DLGID_TESTLIMIT && c != 5 && c != 6 && c != 7 && c != 8 && c != 11 && c != 12 && c != 101)
+                else if (HumanNowPoint[t] == 100 && c != 5 && c != 6 && c != 7 && c != 8 && c != 11 && c != 12 && c != 101)
                 {
                     HumanNowPoint[t] = 66;
                 }
@@ -390,7 +390,7 @@ namespace form
                     {
                         HumanNowPoint[t] = c;
                     }
-                    else if (c == 15 || c == DLGID_TESTLIMIT || c == 2)
+                    else if (c == 15 || c == 100 || c == 2)
                     {
                         HumanNowPoint[t] = 58;
                     }
@@ -450,13 +450,13 @@ namespace form
                     {
                         HumanNowPoint[t] = 54;
                     }
-                    else if (c == DLGID_TESTLIMIT)
+                    else if (c == 100)
                     {
                         if (HumanSyurui[t] == 0)
                         {
                             this.CallFuki(t, 17 + Rndm(4), 40, 1, 0);
                         }
-                        HumanNowPoint[t] = DLGID_TESTLIMIT;
+                        HumanNowPoint[t] = 100;
                     }
                     else if (c == 15)
                     {
@@ -477,7 +477,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 60;
                     }
-                    else if (c == 2 || c == 1 || c == 0 || c == 10 || c == 15 || c == DLGID_TESTLIMIT)
+                    else if (c == 2 || c == 1 || c == 0 || c == 10 || c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 58;
                     }
@@ -492,7 +492,7 @@ namespace form
                     {
                         HumanNowPoint[t] = c;
                     }
-                    else if (c == 4 || c == 6 || c == 11 || c == 12 || c == DLGID_TESTLIMIT)
+                    else if (c == 4 || c == 6 || c == 11 || c == 12 || c == 100)
                     {
                         HumanNowPoint[t] = 60;
                     }
@@ -530,7 +530,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 53;
                     }
-                    else if (c == 15 || c == DLGID_TESTLIMIT)
+                    else if (c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 50;
                     }
@@ -560,7 +560,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 60;
                     }
-                    else if (c == 15 || c == DLGID_TESTLIMIT)
+                    else if (c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 58;
                     }
@@ -575,7 +575,7 @@ namespace form
                     {
                         HumanNowPoint[t] = c;
                     }
-                    else if (c == 4 || c == 6 || c == 11 || c == 12 || c == DLGID_TESTLIMIT || c == 15)
+                    else if (c == 4 || c == 6 || c == 11 || c == 12 || c == 100 || c == 15)
                     {
                         HumanNowPoint[t] = 60;
                     }
@@ -594,7 +594,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 61;
                     }
-                    else if (c == DLGID_TESTLIMIT)
+                    else if (c == 100)
                     {
                         HumanNowPoint[t] = 100;
                     }
@@ -602,7 +602,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 66;
                     }
-                    else if (c == 2 || c == 15 || c == DLGID_TESTLIMIT)
+                    else if (c == 2 || c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 50;
                     }
@@ -647,7 +647,7 @@ namespace form
                     {
                         HumanNowPoint[t] = c;
                     }
-                    else if (c == 15 || c == DLGID_TESTLIMIT)
+                    else if (c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 50;
                     }
@@ -662,7 +662,7 @@ namespace form
                 }
                 else if (HumanNowPoint[t] == 66)
                 {
-                    if (c == 15 || c == DLGID_TESTLIMIT)
+                    if (c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = c;
                     }
@@ -671,7 +671,7 @@ namespace form
                         HumanNowPoint[t] = 50;
                     }
                 }
-                else if (HumanNowPoint[t] == DLGID_TESTLIMIT && c != 7 && c != 8 && c != 12 && c != 101)
+                else if (HumanNowPoint[t] == 100 && c != 7 && c != 8 && c != 12 && c != 101)
                 {
                     if (c == 15)
                     {
@@ -714,7 +714,7 @@ namespace form
                 }
                 else if (HumanNowPoint[t] == 1)
                 {
-                    if (c == 50 || c == 2 || c == 4 || c == 15 || c == DLGID_TESTLIMIT)
+                    if (c == 50 || c == 2 || c == 4 || c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 50;
                     }
@@ -725,7 +725,7 @@ namespace form
                 }
                 else if (HumanNowPoint[t] == 2)
                 {
-                    if (c == 51 || c == 4 || c == 6 || c == 8 || c == 11 || c == 12 || c == 15 || c == DLGID_TESTLIMIT)
+                    if (c == 51 || c == 4 || c == 6 || c == 8 || c == 11 || c == 12 || c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 51;
                     }
@@ -756,7 +756,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 63;
                     }
-                    else if (c == 15 || c == DLGID_TESTLIMIT)
+                    else if (c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 52;
                     }
@@ -779,7 +779,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 61;
                     }
-                    else if (c == 15 || c == DLGID_TESTLIMIT)
+                    else if (c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 52;
                     }
@@ -818,7 +818,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 64;
                     }
-                    else if (c == 2 || c == 15 || c == DLGID_TESTLIMIT)
+                    else if (c == 2 || c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 52;
                     }
@@ -841,7 +841,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 61;
                     }
-                    else if (c == 2 || c == 15 || c == DLGID_TESTLIMIT)
+                    else if (c == 2 || c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 52;
                     }
@@ -856,7 +856,7 @@ namespace form
                 }
                 else if (HumanNowPoint[t] == 7)
                 {
-                    if (c == 54 || c == 2 || c == 4 || c == 6 || c == 8 || c == 11 || c == 12 || c == 15 || c == DLGID_TESTLIMIT)
+                    if (c == 54 || c == 2 || c == 4 || c == 6 || c == 8 || c == 11 || c == 12 || c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 54;
                     }
@@ -867,7 +867,7 @@ namespace form
                 }
                 else if (HumanNowPoint[t] == 8)
                 {
-                    if (c == 53 || c == 2 || c == 4 || c == 6 || c == 11 || c == 12 || c == 15 || c == DLGID_TESTLIMIT)
+                    if (c == 53 || c == 2 || c == 4 || c == 6 || c == 11 || c == 12 || c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 53;
                     }
@@ -905,7 +905,7 @@ namespace form
                     {
                         HumanNowPoint[t] = c;
                     }
-                    else if (c == 4 || c == 11 || c == 12 || c == 15 || c == DLGID_TESTLIMIT)
+                    else if (c == 4 || c == 11 || c == 12 || c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 51;
                     }
@@ -959,13 +959,13 @@ namespace form
                     {
                         HumanNowPoint[t] = 66;
                     }
-                    else if (c == DLGID_TESTLIMIT)
+                    else if (c == 100)
                     {
                         if (HumanSyurui[t] == 0)
                         {
                             this.CallFuki(t, 17 + Rndm(4), 40, 1, 0);
                         }
-                        HumanNowPoint[t] = DLGID_TESTLIMIT;
+                        HumanNowPoint[t] = 100;
                     }
                     else
                     {
@@ -982,7 +982,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 61;
                     }
-                    else if (c == 15 || c == DLGID_TESTLIMIT || (c >= 1 && c <= 5))
+                    else if (c == 15 || c == 100 || (c >= 1 && c <= 5))
                     {
                         HumanNowPoint[t] = 52;
                     }
@@ -997,7 +997,7 @@ namespace form
                     {
                         HumanNowPoint[t] = c;
                     }
-                    else if (c == 2 || c == 4 || c == 6 || c == 8 || c == 11 || c == 12 || c == 15 || c == DLGID_TESTLIMIT)
+                    else if (c == 2 || c == 4 || c == 6 || c == 8 || c == 11 || c == 12 || c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 53;
                     }
@@ -1016,7 +1016,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 64;
                     }
-                    else if (c == 8 || c == 11 || c == 12 || c == 15 || c == DLGID_TESTLIMIT)
+                    else if (c == 8 || c == 11 || c == 12 || c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 54;
                     }
@@ -1119,7 +1119,7 @@ namespace form
                     {
                         HumanNowPoint[t] = 62;
                     }
-                    else if (c == 8 || c == 15 || c == DLGID_TESTLIMIT)
+                    else if (c == 8 || c == 15 || c == 100)
                     {
                         HumanNowPoint[t] = 52;
                     }
@@ -1234,7 +1234,7 @@ namespace form
                         HumanNowPoint[t] = 52;
                     }
                 }
-                else if (HumanNowPoint[t] == DLGID_TESTLIMIT && c != 101)
+                else if (HumanNowPoint[t] == 100 && c != 101)
                 {
                     if (c == 15 || c == 66)
                     {

@@ -31,14 +31,9 @@ namespace form{
 		//////////////////////////////////////////////////
 
 		#region 定数
-		// 数値の代わりに書かれていた名前
-		public const int DLGID_TESTLIMIT = 100;			// 百分率の基準、入口の通り道番号
-		public const int CrossDendo = 32;				// 殿堂入りの点、人の絵の高さ、ゲームの数
-		public const int PINCH_SACLE_PADDING = 40;
-		public const int DebugBodyMax = 25;				// 体の数
-		public const int MAINMENU_SIZE_H = 26;
-		public const int VIEW_Y = 22;
-		public const int DebugFaceMax = 48;				// 1年の週数、顔の数
+		// 数値の代わりに書かれていた名前 (体験版の終わりの判定が使う)
+		public const int CrossDendo = 32;
+		public const int DebugFaceMax = 48;
 
 		public const int LOAD_MODE_SYSTEM = 0;
 		public const int LOAD_MODE_GAME = 1;
@@ -1191,12 +1186,12 @@ namespace form{
 				HardName[HardIndex] = TName;
 				HardMaker[HardIndex] = TMaker;
 				HardEnabled[HardIndex] = TEnabled;
-				HardYoteiDay[HardIndex] = (TYear - 1) * DebugFaceMax + (TMonth - 1) * 4;
+				HardYoteiDay[HardIndex] = (TYear - 1) * 48 + (TMonth - 1) * 4;
 				if (TEndYear == -1){
 					HardEndDay[HardIndex] = -1;
 				}
 				else{
-					HardEndDay[HardIndex] = (TEndYear - 1) * DebugFaceMax + (TEndMonth - 1) * 4;
+					HardEndDay[HardIndex] = (TEndYear - 1) * 48 + (TEndMonth - 1) * 4;
 				}
 				HardNinki[HardIndex] = TNinki;
 				HardSigoto[HardIndex] = TSigoto;
@@ -1342,7 +1337,7 @@ namespace form{
 						}
 						HumanSyain[HumanIndex] = SyainIndex;
 						HumanSyurui[HumanIndex] = TSyurui;
-						AddObjec(1, -999, 0, 0, 64, 16, CrossDendo, 30);
+						AddObjec(1, -999, 0, 0, 64, 16, 32, 30);
 						ObjecPoint[ObjecIndex] = HumanIndex;
 						HumanObjec[HumanIndex] = ObjecIndex;
 						HumanEnabled[HumanIndex] = 1;
@@ -1369,8 +1364,8 @@ namespace form{
 							HumanAverageY[HumanIndex][d] = 0;
 							d++;
 						}
-						HumanNowPoint[HumanIndex] = DLGID_TESTLIMIT;
-						HumanGoalPoint[HumanIndex] = DLGID_TESTLIMIT;
+						HumanNowPoint[HumanIndex] = 100;
+						HumanGoalPoint[HumanIndex] = 100;
 						NextTarget(HumanNowPoint[HumanIndex], HumanIndex, 0);
 						if (HumanIndex + 1 > HumanMax){
 							HumanMax = HumanIndex + 1;
@@ -1552,7 +1547,7 @@ namespace form{
 			KaiwaHumanSetName = new string[4];
 			KaiwaHumanSetFaceG = new int[4];
 			KaiwaHumanSetBodyG = new int[4];
-			BodyFace = NewInt2(DebugBodyMax, 14);
+			BodyFace = NewInt2(25, 14);
 			FukiCX = new int[48];
 			FukiCY = new int[48];
 			FukiWX = new int[48];
@@ -2401,8 +2396,8 @@ namespace form{
 				for (c = 0; c < HumanMax; c++) {
 					if (HumanEnabled[c] > 0) {
 						int p = HumanNowPoint[c];
-						if (!(p >= 0 && p <= 8 || p == 10 || p == DLGID_TESTLIMIT || p == 101)) {
-							p = DLGID_TESTLIMIT;
+						if (!(p >= 0 && p <= 8 || p == 10 || p == 100 || p == 101)) {
+							p = 100;
 							HumanNowPoint[c] = p;
 						}
 						NextTarget(p, c, 0);
@@ -2660,7 +2655,7 @@ namespace form{
 			DrawImage(g, imgMain, 2, 2, 132, 129, 18, 18);
 			DrawNumber(g, KaishaData, 22 + 27, 6);
 			g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
-			DrawString(g, StringUtil.Replace(LT("<0>年 <1>月 <2>週"), (TimeDay / DebugFaceMax + 1) + "\t" + (TimeDay / 4 - TimeDay / DebugFaceMax * 12 + 1) + "\t" + (TimeDay % 4 + 1)), 110, 16, -1);
+			DrawString(g, StringUtil.Replace(LT("<0>年 <1>月 <2>週"), (TimeDay / 48 + 1) + "\t" + (TimeDay / 4 - TimeDay / 48 * 12 + 1) + "\t" + (TimeDay % 4 + 1)), 110, 16, -1);
 			DrawString(g, YEN("万円", Shikin), 236, 16, 1);
 
 			// 下のバー：情報バー（画面の下端）
@@ -2911,7 +2906,7 @@ namespace form{
 		/// <param name="kage">1 = 足元に影を描く</param>
 		public void DrawHuman(Graphics g, int x, int y, int face, int body, int pose, int kage) {
 			if (kage != 0) {
-				DrawImage(g, imgHuman_, x, y, 0, DebugBodyMax * 32, 16, 32);
+				DrawImage(g, imgHuman_, x, y, 0, 25 * 32, 16, 32);
 			}
 			DrawImage(g, imgHuman_, x, y, pose * 16, body * 32, 16, 32);
 			DrawImage(g, imgFace_, x, y, pose * 16, face * 32, 16, 32);
@@ -3363,7 +3358,7 @@ namespace form{
 				change = true;
 			}
 			// 資産は20年の終わりまで（21年1月1週のエンディング（EventMode 30）が最後）
-			if (TimeDay <= GameEndYear * DebugFaceMax && KirokuSuzi[1] < Shikin) {
+			if (TimeDay <= GameEndYear * 48 && KirokuSuzi[1] < Shikin) {
 				KirokuSuzi[1] = Shikin;
 				KirokuName[1] = KaishaName;
 				change = true;
