@@ -437,7 +437,7 @@ namespace form {
                     ScratchpadKeyDown = 0;
                 }
 
-                if (param == 1048576 || param == 32) {
+                if (param == Key.SELECT || param == 32) {
                     if (KeyNext107 == 0 && PanelMode == 0) {
                         KeyFlag = 107;
                         try {
@@ -457,7 +457,7 @@ namespace form {
                 KeyPress = 1;
                 KeyRunOK = 0;
                 if (MainMode == 5 && ModeForm == 0) {
-                    if (param == 4194304) {
+                    if (param == Key.SOFT2) {
                         Canvas instance = Canvas.GetInstance();
                         if (surface.GamePad.GetInstance().GetMode() == 0) {
                             surface.GamePad.GetInstance().SetMode(1);
@@ -479,19 +479,19 @@ namespace form {
                     SoftKeyChange();
                 }
 
-                if (param == 131072) {
+                if (param == Key.UP) {
                     KeyFlag = 1;
                 }
 
-                if (param == 262144) {
+                if (param == Key.RIGHT) {
                     KeyFlag = 2;
                 }
 
-                if (param == 524288) {
+                if (param == Key.DOWN) {
                     KeyFlag = 3;
                 }
 
-                if (param == 65536) {
+                if (param == Key.LEFT) {
                     KeyFlag = 4;
                 }
 
@@ -517,15 +517,15 @@ namespace form {
                     }
                 }
 
-                if (param == 2097152) {
+                if (param == Key.SOFT1) {
                     KeyFlag = 5;
                 }
 
-                if (param == 4194304) {
+                if (param == Key.SOFT2) {
                     KeyFlag = 6;
                 }
 
-                if (param == 1048576) {
+                if (param == Key.SELECT) {
                     KeyFlag = 7;
                 }
 

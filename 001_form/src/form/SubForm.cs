@@ -400,7 +400,7 @@ public partial class SubForm : MyFormBase {
  			apdat_.captchaFlag = false;
 		}
 
-		if (canvas_.CheckKeyState(0x100000)) {
+		if (canvas_.CheckKeyState(Key.SELECT)) {
 			if(GameForm.YesNoX_==1){
 				apdat_.frmGame_.AutoSave();
 				value2_ = 1;
@@ -440,10 +440,10 @@ public partial class SubForm : MyFormBase {
 		}
 		
 		int copyKeyCounter = 0;
-		if (canvas_.CheckKeyState(0x20000)) copyKeyCounter++;
-		if (canvas_.CheckKeyState(0x80000)) copyKeyCounter++;
-		if (canvas_.CheckKeyState(0x10000)) copyKeyCounter++;
-		if (canvas_.CheckKeyState(0x40000)) copyKeyCounter++;
+		if (canvas_.CheckKeyState(Key.UP)) copyKeyCounter++;
+		if (canvas_.CheckKeyState(Key.DOWN)) copyKeyCounter++;
+		if (canvas_.CheckKeyState(Key.LEFT)) copyKeyCounter++;
+		if (canvas_.CheckKeyState(Key.RIGHT)) copyKeyCounter++;
 		if (copyKeyCounter > 1) {
 			canvas_.ClearKeyBuffer();
 		}
@@ -475,14 +475,14 @@ public partial class SubForm : MyFormBase {
 		}
 		
 		if (type_ == TYPE_DIALOG || type_ == TYPE_NO_MYMENU) {
-			if (canvas_.CheckKeyRepeat(0x40000)) {
+			if (canvas_.CheckKeyRepeat(Key.RIGHT)) {
 				select_++;
 				select_ %= selectButtons_.Length;
-			} else if (canvas_.CheckKeyRepeat(0x10000)) {
+			} else if (canvas_.CheckKeyRepeat(Key.LEFT)) {
 				select_--;
 				select_ += selectButtons_.Length;
 				select_ %= selectButtons_.Length;
-			} else if (canvas_.CheckKeyPulse(0x100000) || (bririlin.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(0x40))) {
+			} else if (canvas_.CheckKeyPulse(Key.SELECT) || (bririlin.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(0x40))) {
 				result_ = select_;
 				formMan.Pop();
 				if (type_ == TYPE_NO_MYMENU) {
@@ -543,11 +543,11 @@ public partial class SubForm : MyFormBase {
 	void ScrollControl(int num, int showMax) {
 		if (num <= 0)return ;
 		
-		if (canvas_.CheckKeyRepeat(0x20000)) {
+		if (canvas_.CheckKeyRepeat(Key.UP)) {
 			select_--;
 			select_ += num;
 			select_ %= num;
-		} else if(canvas_.CheckKeyRepeat(0x80000)) {
+		} else if(canvas_.CheckKeyRepeat(Key.DOWN)) {
 			select_++;
 			select_ %= num;
 		}
@@ -800,7 +800,7 @@ public partial class SubForm : MyFormBase {
 			for (int i = 0; i < 5; i++) {
 				bool check = CheckHitPointRect(view_.lastTouchX, view_.lastTouchY, hitX + 1, hitY + 1 + 25 * i, (75 + 1) * GameForm.MenuTime[0] / 3, 26 * GameForm.MenuTime[0] / 3);
 				if (check) {
-					if (canvas_.CheckKeyRepeat(0x10000)) {
+					if (canvas_.CheckKeyRepeat(Key.LEFT)) {
 						return;
 					}
 					break;
