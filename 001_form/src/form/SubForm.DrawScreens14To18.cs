@@ -177,8 +177,8 @@ namespace form
                     graphics.SetColor(Graphics.GetColorOfRGB(0, 0, 0));
                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("はい"), 88, 168, -1);
                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("いいえ"), 152, 168, -1);
-                    GameView.AddTouch(graphics, 3, 56, 147, 64, 32, 786432);
-                    GameView.AddTouch(graphics, 3, 120, 147, 64, 32, 786433);
+                    GameView.AddTouch(graphics, 3, 56, 147, 64, 32, 0xc0000);
+                    GameView.AddTouch(graphics, 3, 120, 147, 64, 32, 0xc0001);
                 }
             }
             if (16 == GameForm.ModeForm) {
@@ -322,7 +322,7 @@ namespace form
                 }
                 graphics.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
                 for (int i = 0; i < 6; ++i) {
-                    GameView.AddTouch(graphics, 10, 27, 106 + 16 * i - 13, 184, 14, 917504 | i, (GameForm.FormX * 6 + i < GameForm.ListMax) ? TouchOption.Create(16) : null);
+                    GameView.AddTouch(graphics, 10, 27, 106 + 16 * i - 13, 184, 14, 0xe0000 | i, (GameForm.FormX * 6 + i < GameForm.ListMax) ? TouchOption.Create(16) : null);
                     int item = 0;
                     if (GameForm.FormX * 6 + i < GameForm.ListMax) {
                         item = GameForm.List[GameForm.FormX * 6 + i];
@@ -503,8 +503,8 @@ namespace form
                     graphics.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("ﾀｲﾄﾙ変更"), 84, 210, -1);
                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("出荷する"), 156, 210, -1);
-                    GameView.AddTouch(graphics, 3, 52, 191, 64, 26, 851968);
-                    GameView.AddTouch(graphics, 3, 124, 191, 64, 26, 851969);
+                    GameView.AddTouch(graphics, 3, 52, 191, 64, 26, 0xd0000);
+                    GameView.AddTouch(graphics, 3, 124, 191, 64, 26, 0xd0001);
                     graphics.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
                     apdat_.frmGame_.DrawString(graphics, GameForm.HardName[GameForm.KikakuHard] + " " + GameForm.GameTitle[GameForm.GameIndex], 120, 82, -1);
                     apdat_.frmGame_.DrawImage(graphics, GameForm.imgMain, 120 + 72 * GameForm.StatusX - 6 - GameForm.KeyAnimeT / 3 % 2 + cursorShift, 200, 66, 0, 16, 10);
@@ -518,8 +518,8 @@ namespace form
                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("開発中止"), 84, 210, -1);
                     graphics.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
                     apdat_.frmGame_.DrawString(graphics, MyFormBase.LT("出荷する"), 156, 210, -1);
-                    GameView.AddTouch(graphics, 3, 52, 191, 64, 26, 851968);
-                    GameView.AddTouch(graphics, 3, 124, 191, 64, 26, 851969);
+                    GameView.AddTouch(graphics, 3, 52, 191, 64, 26, 0xd0000);
+                    GameView.AddTouch(graphics, 3, 124, 191, 64, 26, 0xd0001);
                     graphics.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
                     if (GameForm.KikakuSeries == -1) {
                         apdat_.frmGame_.DrawString(graphics, GameForm.HardName[GameForm.KikakuHard] + MyFormBase.LT(" 新作ｹﾞｰﾑ"), 120, 82, -1);

@@ -52,7 +52,7 @@ namespace form
 					DrawWindow(g, 220, 170, 11, LT("社員情報 ") + (GameForm.StatusX + 1) + "/" + GameForm.ListMax);
 				}
 
-				surface.GameView.AddTouch(g, 12, 219, 86, 3, 107, 1048576, TouchOption.Create(new int[]{2, 1}));
+				surface.GameView.AddTouch(g, 12, 219, 86, 3, 107, 0x100000, TouchOption.Create(new int[]{2, 1}));
 
 				DrawBox(g, 17, 85, 219, 195);
 
@@ -928,7 +928,7 @@ namespace form
 					h = 27;
 					m = 122;
 					DrawBox(g, 27 - 27 + 5 + 12, 122 - 94 + 73, 216 - 12 - 5 + 12 + 8    -  96, 183 + 12 + 16);
-					surface.GameView.AddTouch(g, 12, 123, 102, 3, 107, 1048576, TouchOption.Create(new int[]{GameForm.JobListMax, 6}));
+					surface.GameView.AddTouch(g, 12, 123, 102, 3, 107, 0x100000, TouchOption.Create(new int[]{GameForm.JobListMax, 6}));
 					g.SetColor(Graphics.GetColorOfRGB(159, 189, 255));
 					apdat_.frmGame_.FillRect(g, h, m + 16 * GameForm.StatusY - 13, 90, 14);
 					apdat_.frmGame_.DrawImage(g, GameForm.imgMain, h + 82 + GameForm.KeyAnimeT / 3 % 2 + yy, m + 16 * GameForm.StatusY - 13 + 2, 66, 0, 16, 10);
@@ -949,7 +949,7 @@ namespace form
 								}
 							}
 						}
-						surface.GameView.AddTouch(g, 11, 27, m + 16 * c - 13, 90, 14, 917504 | c, GameForm.FormY + c < GameForm.JobListMax ? TouchOption.Create(16).Margin(27,0,3,2):null);
+						surface.GameView.AddTouch(g, 11, 27, m + 16 * c - 13, 90, 14, 0xe0000 | c, GameForm.FormY + c < GameForm.JobListMax ? TouchOption.Create(16).Margin(27,0,3,2):null);
 					}
 
 					apdat_.frmGame_.DrawHuman(g, 202, 180, (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex], 8 + GameForm.KeyAnimeT / 3 % 2, 0);
@@ -1094,7 +1094,7 @@ namespace form
 				}else if (GameForm.ModeForm == 28) {
 					DrawWindow(g, 218, 170, 11, LT("受注開発"));
 					DrawBox(g, 18, 85, 220, 179);
-					surface.GameView.AddTouch(g, 12, 220, 86, 3, 107 - 16, 1048576, TouchOption.Create(new int[]{GameForm.ListMax, 5}));
+					surface.GameView.AddTouch(g, 12, 220, 86, 3, 107 - 16, 0x100000, TouchOption.Create(new int[]{GameForm.ListMax, 5}));
 
 					g.SetColor(Graphics.GetColorOfRGB(159, 189, 255));
 					apdat_.frmGame_.FillRect(g, 27, 106 + 16 * GameForm.StatusY - 13, 186, 14);
@@ -1107,7 +1107,7 @@ namespace form
 							apdat_.frmGame_.DrawString(g, GameForm.AnkenName[GameForm.ZyuchuAnken[GameForm.List[GameForm.FormY + c]]], 31, 106 + 16 * c);
 							apdat_.frmGame_.DrawString(g, YEN("万", GameForm.ZyuchuHousyu[GameForm.List[GameForm.FormY + c]]), 209, 106 + 16 * c, 1);
 						}
-						surface.GameView.AddTouch(g, 11, 27, 106 + 16 * c - 13, 186, 14, 917504 | c, GameForm.FormY + c < GameForm.ListMax ? TouchOption.Create(16).Margin(27,0,3,2) : null);
+						surface.GameView.AddTouch(g, 11, 27, 106 + 16 * c - 13, 186, 14, 0xe0000 | c, GameForm.FormY + c < GameForm.ListMax ? TouchOption.Create(16).Margin(27,0,3,2) : null);
 					}
 
 					if (GameForm.FormY + GameForm.StatusY < GameForm.ListMax) {

@@ -321,8 +321,8 @@ namespace form
 					}
 					apdat_.frmGame_.DrawString(g, YEN("万", rieki), 208, 184, 1);
 					apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 210 - GameForm.KeyAnimeT / 2 % 3, 108 + 19 * (3 + GameForm.StatusY) - 12 + 2, 66, 0, 16, 10);
-					GameView.AddTouch(g, 3, 104, 147, 106, 24, 917504);
-					GameView.AddTouch(g, 3, 104, 166, 106, 24, 917505);
+					GameView.AddTouch(g, 3, 104, 147, 106, 24, 0xe0000);
+					GameView.AddTouch(g, 3, 104, 166, 106, 24, 0xe0001);
 				}
 				else if (GameForm.FormX == 1)
 				{
@@ -424,7 +424,7 @@ namespace form
 				}
 				else if (GameForm.FormX == 2)
 				{
-					GameView.AddTouch(g, 12, 219, 86, 3, 108, 1048576, TouchOption.Create(new int[] {GameForm.HardListMax,6}));
+					GameView.AddTouch(g, 12, 219, 86, 3, 108, 0x100000, TouchOption.Create(new int[] {GameForm.HardListMax,6}));
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 					apdat_.frmGame_.DrawString(g, LT("発売中のゲーム機 市場シェア"), 120, 82, -1);
 					int total = 0;
@@ -472,7 +472,7 @@ namespace form
 							apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 147, 96 + 16 * i, 134, 156, haba, 8);
 							apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 147 + haba, 96 + 16 * i, 185, 148, 1, 8);
 						}
-						GameView.AddTouch(g, 11, 25, 106 + 16 * i - 13, 187, 14, 917504 | i, GameForm.FormY + i < GameForm.HardListMax ? TouchOption.Create(16).Margin(25, 0, 3, 2) : null);
+						GameView.AddTouch(g, 11, 25, 106 + 16 * i - 13, 187, 14, 0xe0000 | i, GameForm.FormY + i < GameForm.HardListMax ? TouchOption.Create(16).Margin(25, 0, 3, 2) : null);
 						i++;
 					}
 					if (GameForm.FormY + GameForm.StatusY < GameForm.HardListMax)
@@ -577,7 +577,7 @@ namespace form
 						g.DrawRect(x + 1, n + 1, 67, 31);
 						g.DrawRect(x + 1, n + 1, 67, 32);
 						g.DrawRect(x + 1, n + 1, 67, 33);
-						GameView.AddTouch(g, 3, x, n, 70, 36, 983040 | (i % 2 << 8) | (i - 1) / 2 % ((GameForm.KaishaZisyaMax - 1) / 2));
+						GameView.AddTouch(g, 3, x, n, 70, 36, 0xf0000 | (i % 2 << 8) | (i - 1) / 2 % ((GameForm.KaishaZisyaMax - 1) / 2));
 					}
 					else
 					{
@@ -585,7 +585,7 @@ namespace form
 						g.DrawRect(x, n, 69, 33);
 						g.SetColor(Graphics.GetColorOfRGB(64, 64, 255));
 						g.DrawRect(x + 1, n + 1, 67, 31);
-						GameView.AddTouch(g, 3, x, n, 69, 33, 983040 | (i % 2 << 8) | (i - 1) / 2 % ((GameForm.KaishaZisyaMax - 1) / 2));
+						GameView.AddTouch(g, 3, x, n, 69, 33, 0xf0000 | (i % 2 << 8) | (i - 1) / 2 % ((GameForm.KaishaZisyaMax - 1) / 2));
 					}
 					if (1 - GameForm.StatusX + GameForm.StatusY * 2 == i - 1)
 					{
@@ -883,7 +883,7 @@ namespace form
 				j = 0;
 				while (j < 5)
 				{
-					GameView.AddTouch(g, 10, 27, 93 + 16 * j, 184, 14, 917504 | j, GameForm.FormX * 5 + j < GameForm.ListMax ? TouchOption.Create(16) : null);
+					GameView.AddTouch(g, 10, 27, 93 + 16 * j, 184, 14, 0xe0000 | j, GameForm.FormX * 5 + j < GameForm.ListMax ? TouchOption.Create(16) : null);
 					int ki = 0;
 					if (GameForm.FormX * 5 + j < GameForm.ListMax)
 					{
@@ -1260,8 +1260,8 @@ namespace form
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 					apdat_.frmGame_.DrawString(g, LT("はい"), 88, 190, -1);
 					apdat_.frmGame_.DrawString(g, LT("いいえ"), 152, 190, -1);
-					GameView.AddTouch(g, 3, 56, 163, 64, 32, 851968);
-					GameView.AddTouch(g, 3, 120, 163, 64, 32, 851969);
+					GameView.AddTouch(g, 3, 56, 163, 64, 32, 0xd0000);
+					GameView.AddTouch(g, 3, 120, 163, 64, 32, 0xd0001);
 				}
 				else if (GameForm.FormPageNow == 1 && GameForm.FormTime == 0)
 				{
@@ -1418,7 +1418,7 @@ namespace form
 					{
 						apdat_.frmGame_.DrawString(g, YEN("万", GameForm.DexHiyou[i]), 210, 106 + 16 * i, 1);
 					}
-					GameView.AddTouch(g, 10, 27, 106 + 16 * i - 13, 184, 14, 917504 | i, GameForm.FormY * i < 5 ? TouchOption.Create(16) : null);
+					GameView.AddTouch(g, 10, 27, 106 + 16 * i - 13, 184, 14, 0xe0000 | i, GameForm.FormY * i < 5 ? TouchOption.Create(16) : null);
 					i++;
 				}
 				if (GameForm.StatusY >= 1)

@@ -52,10 +52,10 @@ namespace form
 				apdat_.frmGame_.DrawString(g, LT("ﾊｰﾄﾞ"), 56+addx, 108);
 				apdat_.frmGame_.DrawString(g, LT("前作"), 56+addx, 131);
 				apdat_.frmGame_.DrawString(g, LT("方針"), 56+addx, 154);
-				surface.GameView.AddTouch(g, 2, 88, 197, 64, 14, 917507);
-				surface.GameView.AddTouch(g, 3, 30, 86, 185, 38, 917504);	//ﾊｰﾄﾞ
-				surface.GameView.AddTouch(g, 3, 30, 105, 185, 38, 917505);
-				surface.GameView.AddTouch(g, 3, 30, 124, 185, 38, 917506);
+				surface.GameView.AddTouch(g, 2, 88, 197, 64, 14, 0xe0003);
+				surface.GameView.AddTouch(g, 3, 30, 86, 185, 38, 0xe0000);	//ﾊｰﾄﾞ
+				surface.GameView.AddTouch(g, 3, 30, 105, 185, 38, 0xe0001);
+				surface.GameView.AddTouch(g, 3, 30, 124, 185, 38, 0xe0002);
 				g.SetColor(Graphics.GetColorOfRGB(159, 189, 255));
 				if(GameForm.StatusY < 3){
 					apdat_.frmGame_.FillRect(g, 106, 108+23*GameForm.StatusY-12, 88, 14);
@@ -152,7 +152,7 @@ namespace form
 						}
 						surface.GameView.AddTouch(g, 10, 
 						22, 106+16*i-13, 113, 14, 
-						917504+i, 
+						0xe0000+i, 
 						GameForm.FormY+i<GameForm.ListMax ? TouchOption.Create(16) : null);
 					}
 					apdat_.frmGame_.DrawHuman(g, mboxX+1, 164,
@@ -567,12 +567,12 @@ namespace form
 						94+32*(i%4) -9,
 						6*GameForm.HoukouPoint[i],    11, 114, 219, 6*GameForm.HoukouPoint[i], 15);
 					if(!view_.CheckFirstTouch(31)
-						|| view_.CheckFirstTouch(31, 917504+i)
+						|| view_.CheckFirstTouch(31, 0xe0000+i)
 					){
 						surface.GameView.AddTouch(g, 31, 
 						36+  112*(i/4), 94+32*(i%4) -9, 
 						60, 11, 
-							917504+i, TouchOption.Drag(8,0)
+							0xe0000+i, TouchOption.Drag(8,0)
 						);
 					}
 				}
@@ -679,7 +679,7 @@ namespace form
 				apdat_.frmGame_.DrawString(g, LT("決定"), 184, 227, -1);
 				if(!view_.CheckFirstTouch(31)){
 					surface.GameView.AddTouch(g, 2,
-					158, 214, 52, 14, 917512);
+					158, 214, 52, 14, 0xe0008);
 				}
 			}
 			if(GameForm.ModeForm == 52){
@@ -859,10 +859,10 @@ namespace form
 				apdat_.frmGame_.DrawString(g, LT("CPU"), 56, 108);
 				apdat_.frmGame_.DrawString(g, LT("ﾒﾃﾞｨｱ"), 56, 131);
 				apdat_.frmGame_.DrawString(g, LT("形態"), 56, 154);
-				surface.GameView.AddTouch(g, 3, 30, 88, 185, 28, 917504);
-				surface.GameView.AddTouch(g, 3, 30, 111, 185, 28, 917505);
-				surface.GameView.AddTouch(g, 3, 30, 134, 185, 28, 917506);
-				surface.GameView.AddTouch(g, 2, 88, 197, 64, 14, 917507);
+				surface.GameView.AddTouch(g, 3, 30, 88, 185, 28, 0xe0000);
+				surface.GameView.AddTouch(g, 3, 30, 111, 185, 28, 0xe0001);
+				surface.GameView.AddTouch(g, 3, 30, 134, 185, 28, 0xe0002);
+				surface.GameView.AddTouch(g, 2, 88, 197, 64, 14, 0xe0003);
 				g.SetColor(Graphics.GetColorOfRGB(159, 189, 255));
 				if(GameForm.StatusY == 0){
 					apdat_.frmGame_.FillRect(g, 112, 108+23*GameForm.StatusY-12, 
@@ -941,9 +941,9 @@ namespace form
 				apdat_.frmGame_.DrawString(g, LT("名前変更"), 84, 210, -1);
 				apdat_.frmGame_.DrawString(g, LT("出荷する"), 156, 210, -1);
 				surface.GameView.AddTouch(g, 2,
-									58, 197, 52, 14, 851968);
+									58, 197, 52, 14, 0xd0000);
 				surface.GameView.AddTouch(g, 2,
-									130, 197, 52, 14, 851969);
+									130, 197, 52, 14, 0xd0001);
 				g.SetColor(Graphics.GetColorOfRGB(60, 100, 200));
 				apdat_.frmGame_.DrawString(g, LT("CPU"), 128, 106);
 				apdat_.frmGame_.DrawString(g, LT("ﾒﾃﾞｨｱ"), 128, 138);
@@ -1031,7 +1031,7 @@ namespace form
 					long month = i == 0 ? GameForm.KirokuLoadAutoDay : GameForm.KirokuLoadGameDay;
 					long money = i == 0 ? GameForm.KirokuLoadAutoMoney : GameForm.KirokuLoadGameMoney;
 					surface.GameView.AddTouch(g, 10,
-					80, 100+50*i+10, 96, 14, 851968+i,
+					80, 100+50*i+10, 96, 14, 0xd0000+i,
 					TouchOption.Create(16).Margin(240, 240, 10, 35));
 					temp = name;
 					apdat_.frmGame_.DrawString(g, temp, 128, z, -1);
