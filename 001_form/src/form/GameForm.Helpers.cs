@@ -26,8 +26,6 @@ namespace form
                 else
                 {
 
-                    int px = x;
-                    int py = y;
                     int px2 = x;
                     int py2 = y;
                     if (px2 < 0)
@@ -73,8 +71,6 @@ namespace form
             else
             {
 
-                int px = x;
-                int py = y;
                 int px2 = x;
                 int py2 = y;
                 if (px2 < 0)
