@@ -18,8 +18,8 @@ public class GameDriver {
 		StandIn.ScreenHeight = 240;
 		StandIn.DataPath = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
 		for (string dir = SourceFolder(); dir != null; dir = Path.GetDirectoryName(dir)) {
-			if (Directory.Exists(Path.Combine(dir, "001_form", "Resources"))) {
-				StandIn.ResourcesPath = Path.Combine(dir, "001_form", "Resources");
+			if (Directory.Exists(Path.Combine(dir, "form", "Resources"))) {
+				StandIn.ResourcesPath = Path.Combine(dir, "form", "Resources");
 				break;
 			}
 		}

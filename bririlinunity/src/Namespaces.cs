@@ -1,5 +1,5 @@
 // using だけされる名前空間。
-// 空の名前空間はアセンブリに残らず、別アセンブリ (001_form) から using できないので、型を1つずつ置く。
+// 空の名前空間はアセンブリに残らず、別アセンブリ (form) から using できないので、型を1つずつ置く。
 namespace bririlin.common.data { internal static class Marker { } }
 namespace bririlin.common.game { internal static class Marker { } }
 namespace bririlin.unity.ui.parts { internal static class Marker { } }

@@ -94,10 +94,10 @@ static class Program {
 
 	static string FindResources() {
 		for (string dir = AppContext.BaseDirectory; dir != null; dir = Path.GetDirectoryName(dir)) {
-			string res = Path.Combine(dir, "001_form", "Resources");
+			string res = Path.Combine(dir, "form", "Resources");
 			if (Directory.Exists(res)) return res;
 		}
-		return Path.GetFullPath(Path.Combine("001_form", "Resources"));
+		return Path.GetFullPath(Path.Combine("form", "Resources"));
 	}
 
 	static MethodInfo Method(string name) {
