@@ -66,7 +66,7 @@ namespace form
                     {
                         nextForm = 0;
                     }
-                    this.AddKaiwa(kaiwaText, nextForm, 1, 14, 4, SyainName[syain], (int) SyainFaceG[syain], (int) SyainBodyG[syain]);
+                    this.AddKaiwa(kaiwaText, nextForm, 1, 14, 4, SyainName[syain], SyainFaceG[syain], SyainBodyG[syain]);
                     return;
                 }
                 return;

@@ -173,7 +173,7 @@ namespace form
 
 					g.SetColor(Graphics.GetColorOfRGB(255, 245, 255));
 					apdat_.frmGame_.FillRect(g, 26, 114, 92, 41);
-					apdat_.frmGame_.DrawHuman(g, 74, 98 + 24, (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex], 8 + GameForm.KeyAnimeT / 3 % 2, 0);
+					apdat_.frmGame_.DrawHuman(g, 74, 98 + 24, GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex], 8 + GameForm.KeyAnimeT / 3 % 2, 0);
 					apdat_.frmGame_.DrawImage(g, GameForm.imgJobType, 54, 98 + 24, 42 * (GameForm.SyainJobType[GameForm.SyainIndex] % 4), 30 * (GameForm.SyainJobType[GameForm.SyainIndex] / 4), 42, 30);
 
 					if (GameForm.FormPageNow == 0) {	//	出社
@@ -289,7 +289,7 @@ namespace form
 					}
 				}else if (GameForm.FormY == 1) {	//	転職歴
 					g.SetClip(0, 66, 240, 18);
-					apdat_.frmGame_.DrawHuman(g, 34, 66, (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex], 4, 0);
+					apdat_.frmGame_.DrawHuman(g, 34, 66, GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex], 4, 0);
 					g.SetClip(0, 0, 240, 240);
 					g.SetColor(Graphics.GetColorOfRGB(30, 30, 30));
 					if (Language.Japanese()) {
@@ -952,7 +952,7 @@ namespace form
 						surface.GameView.AddTouch(g, 11, 27, m + 16 * c - 13, 90, 14, 0xe0000 | c, GameForm.FormY + c < GameForm.JobListMax ? TouchOption.Create(16).Margin(27,0,3,2):null);
 					}
 
-					apdat_.frmGame_.DrawHuman(g, 202, 180, (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex], 8 + GameForm.KeyAnimeT / 3 % 2, 0);
+					apdat_.frmGame_.DrawHuman(g, 202, 180, GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex], 8 + GameForm.KeyAnimeT / 3 % 2, 0);
 					int ww = 26;
 					if (ww >= 0) {
 						GameForm.DrawFukidashi(g, 168 - (GameForm.FukiWX[ww] + 24) / 2 + 25, 180 + 23, ww, 0, 0);
@@ -971,9 +971,9 @@ namespace form
 					apdat_.frmGame_.DrawString(g, StringUtil.Replace(LT("<0>さん"), GameForm.SyainName[GameForm.SyainIndex]),  120, 82, -1);
 					if (GameForm.FormUnload == 1) {
 						GameForm.FormTime2++;
-						apdat_.frmGame_.DrawHuman(g, 64, 98 + 26, (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex], 17 + GameForm.FormTime2 / 20 % 2 * 2, 0);
+						apdat_.frmGame_.DrawHuman(g, 64, 98 + 26, GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex], 17 + GameForm.FormTime2 / 20 % 2 * 2, 0);
 					}else{
-						apdat_.frmGame_.DrawHuman(g, 64, 98 + 26, (int)GameForm.SyainFaceG[GameForm.SyainIndex], (int)GameForm.SyainBodyG[GameForm.SyainIndex], 8 + GameForm.KeyAnimeT / 6 % 2, 0);
+						apdat_.frmGame_.DrawHuman(g, 64, 98 + 26, GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex], 8 + GameForm.KeyAnimeT / 6 % 2, 0);
 					}
 					apdat_.frmGame_.DrawImage(g, GameForm.imgJobType, 44, 98 + 26, 42 * (GameForm.SyainJobType[GameForm.SyainIndex] % 4), 30 * (GameForm.SyainJobType[GameForm.SyainIndex] / 4), 42, 30);
 					g.SetColor(Graphics.GetColorOfRGB(60, 100, 200));

@@ -610,7 +610,7 @@ namespace form
 					{
 						g.SetClip(x + 12, n + 1, 16, 16);
 						apdat_.frmGame_.DrawHuman(g, x + 12, n + 1,
-							(int) GameForm.SyainFaceG[GameForm.DeskSyain[i]], (int) GameForm.SyainBodyG[GameForm.DeskSyain[i]], 8);
+							GameForm.SyainFaceG[GameForm.DeskSyain[i]], GameForm.SyainBodyG[GameForm.DeskSyain[i]], 8);
 						g.SetClip(0, 0, 240, 240);
 						g.SetColor(Graphics.GetColorOfRGB(60, 100, 255));
 						apdat_.frmGame_.DrawString(g, GameForm.SyainMiniName[GameForm.DeskSyain[i]], x + 16 + 21 - 5, n + 15);
@@ -1070,7 +1070,7 @@ namespace form
 					{
 						b = GameForm.FormTime / 2 % 2;
 					}
-					apdat_.frmGame_.DrawHuman(g, x + 24, n + 2, (int) GameForm.SyainFaceG[GameForm.SyainIndex], (int) GameForm.SyainBodyG[GameForm.SyainIndex], 25 + b);
+					apdat_.frmGame_.DrawHuman(g, x + 24, n + 2, GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex], 25 + b);
 					apdat_.frmGame_.DrawImage(g, GameForm.imgBihin_[1], x +
 						GameForm.ChairImgData[GameForm.KaishaChair][12] + GameForm.ChairImgData[GameForm.KaishaChair][6], n + GameForm.ChairImgData[GameForm.KaishaChair][13] + GameForm.ChairImgData[GameForm.KaishaChair][7], GameForm.ChairImgData[GameForm.KaishaChair][1] + GameForm.ChairImgData[GameForm.KaishaChair][3] * 2,
 						GameForm.ChairImgData[GameForm.KaishaChair][0], GameForm.ChairImgData[GameForm.KaishaChair][4], GameForm.ChairImgData[GameForm.KaishaChair][5]);
@@ -1095,7 +1095,7 @@ namespace form
 					g.SetColor(Graphics.GetColorOfRGB(255, 245, 255));
 					apdat_.frmGame_.FillRect(g, 26, 114, 92, 41);
 					apdat_.frmGame_.DrawHuman(g, 74, 122,
-						(int) GameForm.SyainFaceG[GameForm.SyainIndex], (int) GameForm.SyainBodyG[GameForm.SyainIndex], 8 + GameForm.KeyAnimeT / 6 % 2, 0);
+						GameForm.SyainFaceG[GameForm.SyainIndex], GameForm.SyainBodyG[GameForm.SyainIndex], 8 + GameForm.KeyAnimeT / 6 % 2, 0);
 					apdat_.frmGame_.DrawImage(g, GameForm.imgJobType, 54, 122, 42 * (GameForm.SyainJobType[GameForm.SyainIndex] % 4), 30 * (GameForm.SyainJobType[GameForm.SyainIndex] / 4), 42, 30);
 				}
 				if (GameForm.FormPageNow == 3)

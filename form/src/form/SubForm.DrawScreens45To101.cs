@@ -22,13 +22,13 @@ namespace form
 				apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, 19, 86, 0, 0, 201, 109);
 				g.SetClip(20, 87, 199, 107);
 				apdat_.frmGame_.DrawHuman(g, 34, 172, 10, 15, 4);
-				apdat_.frmGame_.DrawHuman(g, 52, 172, (int)GameForm.SyainFaceG[0], (int)GameForm.SyainBodyG[0], 4);
+				apdat_.frmGame_.DrawHuman(g, 52, 172, GameForm.SyainFaceG[0], GameForm.SyainBodyG[0], 4);
 				z = 0;
 				for(i=1;i<GameForm.KaishaZisyaMax;i++){
 					if(GameForm.ZisyaSyain[i] >= 0){
 						apdat_.frmGame_.DrawHuman(g, 191-16*z, 172,
-							(int)GameForm.SyainFaceG[GameForm.ZisyaSyain[i]],
-							(int)GameForm.SyainBodyG[GameForm.ZisyaSyain[i]], 8);
+							GameForm.SyainFaceG[GameForm.ZisyaSyain[i]],
+							GameForm.SyainBodyG[GameForm.ZisyaSyain[i]], 8);
 						z++;
 					}
 				}
@@ -156,8 +156,8 @@ namespace form
 						GameForm.FormY+i<GameForm.ListMax ? TouchOption.Create(16) : null);
 					}
 					apdat_.frmGame_.DrawHuman(g, mboxX+1, 164,
-						(int)GameForm.SyainFaceG[GameForm.SyainIndex],
-						(int)GameForm.SyainBodyG[GameForm.SyainIndex], 4+GameForm.KeyAnimeT/3%2, 0);
+						GameForm.SyainFaceG[GameForm.SyainIndex],
+						GameForm.SyainBodyG[GameForm.SyainIndex], 4+GameForm.KeyAnimeT/3%2, 0);
 					apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 171, 175, 0, 109, 24,5);
 					apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 171, 182, 0, 115, (1+2*(GameForm.SyainTaikyu[GameForm.SyainIndex]/10)),5);
 					apdat_.frmGame_.DrawImage(g, GameForm.imgMain, 171+2*(GameForm.SyainTaikyu[GameForm.SyainIndex]/10), 182, 65, 115, 1,5);
@@ -296,16 +296,16 @@ namespace form
 					}
 					if(index == 9 || index == 34){
 						apdat_.frmGame_.DrawHuman(g, 52, 128, 
-						(int)GameForm.SyainFaceG[GameForm.SyainIndex],
-						(int)GameForm.SyainBodyG[GameForm.SyainIndex], 17, 0);
+						GameForm.SyainFaceG[GameForm.SyainIndex],
+						GameForm.SyainBodyG[GameForm.SyainIndex], 17, 0);
 					}else if(index == 23){
 						apdat_.frmGame_.DrawHuman(g, 52, 128, 
-						(int)GameForm.SyainFaceG[GameForm.SyainIndex],
-						(int)GameForm.SyainBodyG[GameForm.SyainIndex], 18, 0);
+						GameForm.SyainFaceG[GameForm.SyainIndex],
+						GameForm.SyainBodyG[GameForm.SyainIndex], 18, 0);
 					}else{
 						apdat_.frmGame_.DrawHuman(g, 52, 128, 
-						(int)GameForm.SyainFaceG[GameForm.SyainIndex],
-						(int)GameForm.SyainBodyG[GameForm.SyainIndex], 8 + GameForm.KeyAnimeT/6%2, 0);
+						GameForm.SyainFaceG[GameForm.SyainIndex],
+						GameForm.SyainBodyG[GameForm.SyainIndex], 8 + GameForm.KeyAnimeT/6%2, 0);
 					}
 					if(GameForm.FormTime < 48){
 						apdat_.frmGame_.DrawImage(g, GameForm.imgMain2, 48, 128, 
@@ -691,7 +691,7 @@ namespace form
 				apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, 20, 82, 0, 0, 201,1);
 				g.SetClip(20, 83, 199, 77);
 				apdat_.frmGame_.DrawHuman(g, 58, 138, 10, 15, 4 +GameForm.KeyAnimeT/3%2);
-				apdat_.frmGame_.DrawHuman(g, 82, 138, (int)GameForm.SyainFaceG[0], (int)GameForm.SyainBodyG[0], 5-GameForm.KeyAnimeT/3%2);
+				apdat_.frmGame_.DrawHuman(g, 82, 138, GameForm.SyainFaceG[0], GameForm.SyainBodyG[0], 5-GameForm.KeyAnimeT/3%2);
 				apdat_.frmGame_.DrawHuman(g, 143, 138, 
 				GameForm.AnkenFace[GameForm.ZyuchuAnken[GameForm.KikakuZyuchu]],
 				GameForm.AnkenBody[GameForm.ZyuchuAnken[GameForm.KikakuZyuchu]], 8+GameForm.KeyAnimeT/3%2);
@@ -832,12 +832,12 @@ namespace form
 				apdat_.frmGame_.DrawImage(g, GameForm.imgEvent, 19, 86, 0, 0, 201, 109);
 				g.SetClip(20, 87, 199, 107);
 				apdat_.frmGame_.DrawHuman(g, 34, 172, 10, 15, 4);
-				apdat_.frmGame_.DrawHuman(g, 52, 172, (int)GameForm.SyainFaceG[0], (int)GameForm.SyainBodyG[0], 4);
+				apdat_.frmGame_.DrawHuman(g, 52, 172, GameForm.SyainFaceG[0], GameForm.SyainBodyG[0], 4);
 				z = 0;
 				for(i=1;i<GameForm.KaishaZisyaMax;i++){
 					if(GameForm.ZisyaSyain[i] >= 0){
-						apdat_.frmGame_.DrawHuman(g, 191-16*z, 172, (int)GameForm.SyainFaceG[GameForm.ZisyaSyain[i]],
-													(int)GameForm.SyainBodyG[GameForm.ZisyaSyain[i]], 8);
+						apdat_.frmGame_.DrawHuman(g, 191-16*z, 172, GameForm.SyainFaceG[GameForm.ZisyaSyain[i]],
+													GameForm.SyainBodyG[GameForm.ZisyaSyain[i]], 8);
 						z++;
 					}
 				}

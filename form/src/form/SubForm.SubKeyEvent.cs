@@ -1222,7 +1222,7 @@ namespace form {
 								"今までありがとうございました。とても楽しい職場でしたので、他の方々にもよろしくお伝えください。",
 								"大変お世話になりました…/残念ではありますが、私の役割が終わったのだと思います。/今後は１ファンとして発売されるゲームを遊んでいきたいと思います。"
 							};
-							GameForm.frmGame_.AddKaiwa(LT(farewell[GameForm.frmGame_.Rndm(5)]),0,1,14,4,GameForm.SyainName[GameForm.SyainIndex],(int)GameForm.SyainFaceG[GameForm.SyainIndex],(int)GameForm.SyainBodyG[GameForm.SyainIndex]);
+							GameForm.frmGame_.AddKaiwa(LT(farewell[GameForm.frmGame_.Rndm(5)]),0,1,14,4,GameForm.SyainName[GameForm.SyainIndex],GameForm.SyainFaceG[GameForm.SyainIndex],GameForm.SyainBodyG[GameForm.SyainIndex]);
 							if(GameForm.KaikoMode == 1){
 								GameForm.KaiwaNextAction = 5;
 							}
@@ -2157,7 +2157,7 @@ namespace form {
 								GameForm.FormPageNow = 3;
 								GameForm.FormTime = 0;
 								GameForm.FormX = 0;
-								GameForm.frmGame_.AddKaiwa(buf,43,1,14,4,GameForm.SyainName[GameForm.SyainIndex],(int)GameForm.SyainFaceG[GameForm.SyainIndex],(int)GameForm.SyainBodyG[GameForm.SyainIndex]);
+								GameForm.frmGame_.AddKaiwa(buf,43,1,14,4,GameForm.SyainName[GameForm.SyainIndex],GameForm.SyainFaceG[GameForm.SyainIndex],GameForm.SyainBodyG[GameForm.SyainIndex]);
 							}
 							else if(GameForm.FormPageNow == 6) {	//ｸﾞﾗﾌｨｯｸ
 								GameForm.frmGame_.Calcu(-GameForm.SyainHiyou[GameForm.SyainIndex],0);
@@ -2183,7 +2183,7 @@ namespace form {
 								GameForm.FormPageNow = 3;
 								GameForm.FormTime = 0;
 								GameForm.FormX = 1;
-								GameForm.frmGame_.AddKaiwa(buf,43,1,14,4,GameForm.SyainName[GameForm.SyainIndex],(int)GameForm.SyainFaceG[GameForm.SyainIndex],(int)GameForm.SyainBodyG[GameForm.SyainIndex]);
+								GameForm.frmGame_.AddKaiwa(buf,43,1,14,4,GameForm.SyainName[GameForm.SyainIndex],GameForm.SyainFaceG[GameForm.SyainIndex],GameForm.SyainBodyG[GameForm.SyainIndex]);
 							}
 							else if(GameForm.FormPageNow == 7) {	//音楽
 								GameForm.frmGame_.Calcu(-GameForm.SyainHiyou[GameForm.SyainIndex],0);
@@ -2201,7 +2201,7 @@ namespace form {
 								GameForm.FormPageNow = 3;
 								GameForm.FormTime = 0;
 								GameForm.FormX = 2;
-								GameForm.frmGame_.AddKaiwa(buf,43,1,14,4,GameForm.SyainName[GameForm.SyainIndex],(int)GameForm.SyainFaceG[GameForm.SyainIndex],(int)GameForm.SyainBodyG[GameForm.SyainIndex]);
+								GameForm.frmGame_.AddKaiwa(buf,43,1,14,4,GameForm.SyainName[GameForm.SyainIndex],GameForm.SyainFaceG[GameForm.SyainIndex],GameForm.SyainBodyG[GameForm.SyainIndex]);
 							}
 						}
 					}
@@ -2605,7 +2605,7 @@ namespace form {
 						if(GameForm.SyainJobLevel[GameForm.SyainIndex][GameForm.SyainJobType[GameForm.SyainIndex]] == 0) {
 							GameForm.SyainJobLevel[GameForm.SyainIndex][GameForm.SyainJobType[GameForm.SyainIndex]] = 1;
 						}
-						GameForm.frmGame_.AddKaiwa(StringUtil.Replace(LT("ありがとうございました!!|今後は<0>として頑張っていきます!!"),GameForm.JobTypeName[GameForm.SyainJobType[GameForm.SyainIndex]]),0,1,14,4,GameForm.SyainName[GameForm.SyainIndex],(int)GameForm.SyainFaceG[GameForm.SyainIndex],(int)GameForm.SyainBodyG[GameForm.SyainIndex]);
+						GameForm.frmGame_.AddKaiwa(StringUtil.Replace(LT("ありがとうございました!!|今後は<0>として頑張っていきます!!"),GameForm.JobTypeName[GameForm.SyainJobType[GameForm.SyainIndex]]),0,1,14,4,GameForm.SyainName[GameForm.SyainIndex],GameForm.SyainFaceG[GameForm.SyainIndex],GameForm.SyainBodyG[GameForm.SyainIndex]);
 					}
 				}
 				return;
@@ -3566,7 +3566,7 @@ namespace form {
 								"す、すみませんでした!!|この後頑張って挽回したいと思います。"};
 							buf = LT(buff[GameForm.frmGame_.Rndm(3)]);
 						}
-						GameForm.frmGame_.AddKaiwa(buf,0,1,14,4,GameForm.SyainName[GameForm.SyainIndex],(int)GameForm.SyainFaceG[GameForm.SyainIndex],(int)GameForm.SyainBodyG[GameForm.SyainIndex]);
+						GameForm.frmGame_.AddKaiwa(buf,0,1,14,4,GameForm.SyainName[GameForm.SyainIndex],GameForm.SyainFaceG[GameForm.SyainIndex],GameForm.SyainBodyG[GameForm.SyainIndex]);
 					}else {	//企画以外からの飛ばし
 						GameForm.KikakuPara[GameForm.ChosenMode] += GameForm.ChosenPoint;
 						GameForm.ModeForm = 0;
@@ -3678,7 +3678,7 @@ namespace form {
 							GameForm.ModeCaption = 52;
 						}
 						else if(GameForm.HumanTairyoku[GameForm.SyainHuman[GameForm.SyainIndex]] <= 20) {
-							GameForm.frmGame_.AddKaiwa(LT("すみません…ちょっと体力の限界が近いので休ませて下さい…"),GameForm.ModeForm,1,14,4,GameForm.SyainName[GameForm.SyainIndex],(int)GameForm.SyainFaceG[GameForm.SyainIndex],(int)GameForm.SyainBodyG[GameForm.SyainIndex]);
+							GameForm.frmGame_.AddKaiwa(LT("すみません…ちょっと体力の限界が近いので休ませて下さい…"),GameForm.ModeForm,1,14,4,GameForm.SyainName[GameForm.SyainIndex],GameForm.SyainFaceG[GameForm.SyainIndex],GameForm.SyainBodyG[GameForm.SyainIndex]);
 						}else {
 							GameForm.EduNewNaiyo = java.lang.JString.EMPTY;
 							for(i=0; i<GameForm.NaiyoMax; i++) {
