@@ -444,26 +444,26 @@ namespace form
                         }
                         else if (GameForm.FormPageNow == 6) {
                             apdat_.frmGame_.DrawString(graphics, GameForm.BosyuName[item], 32, 106 + 16 * i);
-                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)GameForm.BosyuHiyou[item]), 208, 106 + 16 * i, 1);
+                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", GameForm.BosyuHiyou[item]), 208, 106 + 16 * i, 1);
                         }
                         else if (GameForm.FormPageNow == 7) {
                             apdat_.frmGame_.DrawString(graphics, GameForm.SendenName[item], 32, 106 + 16 * i);
-                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)GameForm.SendenHiyou[item]), 208 + shift - 5, 106 + 16 * i, 1);
+                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", GameForm.SendenHiyou[item]), 208 + shift - 5, 106 + 16 * i, 1);
                         }
                         else if (GameForm.FormPageNow == 8) {
                             apdat_.frmGame_.DrawString(graphics, GameForm.CPUName[item], 32, 106 + 16 * i);
-                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)GameForm.CPUHiyou[item]), 208, 106 + 16 * i, 1);
+                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", GameForm.CPUHiyou[item]), 208, 106 + 16 * i, 1);
                         }
                         else if (GameForm.FormPageNow == 9) {
                             apdat_.frmGame_.DrawString(graphics, GameForm.MediaName[item], 32, 106 + 16 * i);
-                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)GameForm.MediaHiyou[item]), 208, 106 + 16 * i, 1);
+                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", GameForm.MediaHiyou[item]), 208, 106 + 16 * i, 1);
                         }
                         else {
                             if (GameForm.FormPageNow != 10) {
                                 continue;
                             }
                             apdat_.frmGame_.DrawString(graphics, GameForm.KeitaiName[item], 32, 106 + 16 * i);
-                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", (long)GameForm.KeitaiHiyou[item]), 208, 106 + 16 * i, 1);
+                            apdat_.frmGame_.DrawString(graphics, MyFormBase.YEN("万", GameForm.KeitaiHiyou[item]), 208, 106 + 16 * i, 1);
                         }
                     }
                 }

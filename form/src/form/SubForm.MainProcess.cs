@@ -74,7 +74,7 @@ namespace form
 			{
 				for (int j = i; j > 0; j--)
 				{
-					if (GameForm.GameDay[GameForm.HanbaiGame[(int)GameForm.TGameUpDown_[j]]] > GameForm.GameDay[GameForm.HanbaiGame[(int)GameForm.TGameUpDown_[j - 1]]])
+					if (GameForm.GameDay[GameForm.HanbaiGame[GameForm.TGameUpDown_[j]]] > GameForm.GameDay[GameForm.HanbaiGame[GameForm.TGameUpDown_[j - 1]]])
 					{
 						short tmp = GameForm.TGameUpDown_[j - 1];
 						GameForm.TGameUpDown_[j - 1] = GameForm.TGameUpDown_[j];
@@ -99,7 +99,7 @@ namespace form
 			for (int i = 0; i < gameCount; i++)
 			{
 				GameForm.InfoMode[GameForm.InfoMax] = 1;
-				GameForm.InfoList[GameForm.InfoMax] = (int)GameForm.TGameUpDown_[i];
+				GameForm.InfoList[GameForm.InfoMax] = GameForm.TGameUpDown_[i];
 				GameForm.InfoMax++;
 			}
 			if (GameForm.MyHardEnabled >= 1)

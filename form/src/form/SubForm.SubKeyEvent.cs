@@ -902,7 +902,7 @@ namespace form {
 								}
 								//ｵﾌｨｽを移転する質問
 								if(gaiwaAction == 17) {
-									GameForm.frmGame_.AddKaiwa(StringUtil.Replace(LT("<0>かけて|オフィスを移転しますか？"),YEN("万円",(long)GameForm.OfficeHikkosiHiyou[GameForm.KaishaOffice])),0,0,14,3);
+									GameForm.frmGame_.AddKaiwa(StringUtil.Replace(LT("<0>かけて|オフィスを移転しますか？"),YEN("万円",GameForm.OfficeHikkosiHiyou[GameForm.KaishaOffice])),0,0,14,3);
 									GameForm.EventYesNo = 0;
 									GameForm.EventGraphic = 2;
 									GameForm.EventActionMode = 2;
